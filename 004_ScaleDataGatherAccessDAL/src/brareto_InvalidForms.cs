@@ -1,0 +1,36 @@
+using System.Data;
+using System.Data.OleDb;//Please add references
+using Maticsoft.DBUtility;
+using ScaleDataGather.IDAL;
+namespace ScaleDataGather.AccessDAL
+{
+	public class brareto_InvalidForms:Ixmsdd_InvalidForms
+	{
+        /// <summary>
+        /// 获得称重报表的无效数据集
+        /// </summary>
+        public DataSet GetWeightingInvaildForm()
+        {
+            string cmdText = "select brareto_Forms.FormID, brareto_Goods.GoodsDesc,brareto_Forms.Gross,brareto_Forms.Tare,brareto_Forms.Suttle,"
+                +"brareto_Forms.Price,brareto_Forms.TotalValue,brareto_Supplier.Supplier,brareto_Forms.UserName, brareto_Forms.CreateTime "
+                +"from ((brareto_Forms INNER JOIN brareto_Goods ON brareto_Forms.GoodsID =brareto_Goods.GoodsID) INNER JOIN brareto_Supplier ON "
+                +"brareto_Forms.SupplierID =brareto_Supplier.SupplierID) "
+                +"WHERE brareto_Forms.isactive = 0 order by brareto_Forms.CreateTime DESC";            
+            return DbHelperOleDb.Query(cmdText);
+        }
+
+        /// <summary>
+        /// 获得计重报表的无效数据集
+        /// </summary>
+        public DataSet GetCountingInvaildForm()
+        {
+            string cmdText = "SELECT brareto_Forms.FormID, brareto_Goods.GoodsDesc, brareto_Forms.Gross, brareto_Forms.Tare,"
+                +"brareto_Forms.Suttle, brareto_Forms.Amount, brareto_Supplier.Supplier, brareto_Forms.UserName, brareto_Forms.CreateTime "
+                +"FROM ((brareto_Forms INNER JOIN brareto_Goods ON brareto_Forms.GoodsID = brareto_Goods.GoodsID ) INNER JOIN brareto_Supplier ON "
+                +"brareto_Forms.SupplierID = brareto_Supplier.SupplierID)  "
+                +"WHERE brareto_Forms.isactive = 0 ORDER BY brareto_Forms.CreateTime DESC ";
+            return DbHelperOleDb.Query(cmdText);
+        }
+		
+	}
+}
