@@ -1,6 +1,7 @@
 using System;
 using System.Data;
-using Excel;
+using Microsoft.Office.Interop.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ScaleDataGather.BLL
 {

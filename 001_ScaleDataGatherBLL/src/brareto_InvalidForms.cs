@@ -3,7 +3,6 @@ using ScaleDataGather.Model;
 using ScaleDataGather.IDAL;
 using ScaleDataGather.DALFactory;
 using LTP.Common;
-using ScaleDataGather.DBUtility;
 
 
 namespace ScaleDataGather.BLL
