@@ -12,9 +12,9 @@ namespace ScaleDataGather.BLL
     public class CombinationFormModel
     {
         //模板基本信息
-        private brareto_templates _templates;
+        private ScaleDataGather.Model.brareto_templates _templates;
         //称重记录
-        private List<brareto_Forms> _list;
+        private List<ScaleDataGather.Model.brareto_Forms> _list;
         /// <summary>
         /// This table is static and built only by the first constructor call in the process.
         /// Captions stay in the language that was active then, even if the interface language
@@ -22,10 +22,10 @@ namespace ScaleDataGather.BLL
         /// </summary>
         public static Hashtable hash = null;
 
-        private brareto_BasicSettings bs;
+        private ScaleDataGather.Model.brareto_BasicSettings bs;
         private brareto_Goods goodsbll;
 
-        public CombinationFormModel(brareto_templates _templates, List<brareto_Forms> _list, brareto_BasicSettings bs)
+        public CombinationFormModel(ScaleDataGather.Model.brareto_templates _templates, List<ScaleDataGather.Model.brareto_Forms> _list, ScaleDataGather.Model.brareto_BasicSettings bs)
         {
             this._templates = _templates;
             this._list = _list;
@@ -34,7 +34,7 @@ namespace ScaleDataGather.BLL
             // The captions are read by fixed position in this list, so the list must hold at least
             // 23 rows (index 22 is used) in a stable order. Reordering or removing rows changes or
             // breaks the captions.
-            List<brareto_InterfaceSetting> InferData = new brareto_InterfaceSetting().GetModelList("");
+            List<ScaleDataGather.Model.brareto_InterfaceSetting> InferData = new brareto_InterfaceSetting().GetModelList("");
             if (hash == null)
             {
                 //转换硬编码为界面可换语言
@@ -74,7 +74,7 @@ namespace ScaleDataGather.BLL
             brareto_FormsModel temp = null;
             // Each weighing record becomes one printable form, so an empty record list gives an
             // empty result.
-            foreach (brareto_Forms m in this._list)
+            foreach (ScaleDataGather.Model.brareto_Forms m in this._list)
             {
                 //条码基本信息
                 temp = new brareto_FormsModel();
@@ -116,11 +116,11 @@ namespace ScaleDataGather.BLL
         /// <param name="tag"></param>
         /// <param name="form"></param>
         /// <returns></returns>
-        string GetFormText(string tag, brareto_Forms form)
+        string GetFormText(string tag, ScaleDataGather.Model.brareto_Forms form)
         {
             // The goods record is looked up on every tag call. If GetModel returns null, the
             // goodsdesc and material tags throw.
-            brareto_Goods g = goodsbll.GetModel(form.GoodsID);
+            ScaleDataGather.Model.brareto_Goods g = goodsbll.GetModel(form.GoodsID);
             // A null tag throws here. Unknown tags print an empty string.
             switch (tag.ToLower())
             {
