@@ -94,6 +94,32 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void SupplierReportPutsASubtotalRowBetweenSuppliers()
+        {
+            // printFrm's supplier path forces B5
+            string output = Path.Combine(Dir, "ExcelModel", "bll_test_b5.xls");
+            DataTable dt = new DataTable();
+            for (int i = 0; i < 9; i++)
+            {
+                dt.Columns.Add("c" + i, typeof(string));
+            }
+            dt.Rows.Add("W001", "Steel", "M1", "12.5", "10", "2.5", "kg", "ACME", "t1");
+            dt.Rows.Add("W002", "Sand", "M2", "3", "2", "1", "kg", "Beta", "t2");
+            ScaleDataGather.Model.brareto_ReportWeight report = new ScaleDataGather.Model.brareto_ReportWeight();
+            report.Total = "Total";
+
+            new ExcelHelper(Path.Combine(Dir, "ExcelModel", "weighting.xlt"), output)
+                .DataTableToExcel_Weight(dt, 10000, 5, 1, report, PrintStencil.B5);
+
+            string[] lines = File.ReadAllLines(output);
+            File.Delete(output);
+            Assert.StartsWith("W001\t", lines[4]);
+            Assert.Equal("Total\t\t\t=SUM(D5:D5)\t=SUM(E5:E5)\t=SUM(F5:F5)", lines[5]);
+            Assert.StartsWith("W002\t", lines[6]);
+            Assert.Equal("Total\t\t\t=SUM(D7:D7)\t=SUM(E7:E7)\t=SUM(F7:F7)", lines[7]);
+        }
+
+        [Fact]
         public void ServerUpdateListIsReadInVersionOrder()
         {
             Directory.CreateDirectory(Path.Combine(Dir, "DBUpdate"));
