@@ -14,26 +14,16 @@ namespace System.Data.OleDb
         VarChar
     }
 
-    /// <summary>A statement parameter; bound by position, as OleDb binds them.</summary>
+    /// <summary>A statement parameter; only its Value is used (bound by position, as OleDb binds them).</summary>
     public class OleDbParameter
     {
         public OleDbParameter(string name, OleDbType dataType)
         {
-            ParameterName = name;
-            OleDbType = dataType;
         }
 
         public OleDbParameter(string name, OleDbType dataType, int size)
-            : this(name, dataType)
         {
-            Size = size;
         }
-
-        public string ParameterName { get; set; }
-
-        public OleDbType OleDbType { get; set; }
-
-        public int Size { get; set; }
 
         public object Value { get; set; }
     }
