@@ -125,7 +125,7 @@ namespace ScaleDataGather
         private List<Order> GainList, SiocList, SetList;
         #endregion 变量
           /// <summary>
-          /// Only UCR, UCC and UCW fill the three lists. AddGainOrder, AddSiocOrder and AddSetOrder
+          /// Both, Counting and Weighting fill the three lists. AddGainOrder, AddSiocOrder and AddSetOrder
           /// need all three lists to be non-null.
           /// </summary>
           public FrmOrder(Scale scale)
@@ -136,17 +136,17 @@ namespace ScaleDataGather
               LoadLetter();
               switch (scale.Type)
               {
-                  case Scale.ScaleType.UCR:
+                  case Model.Scale.ScaleType.Both:
                       GainList = ScaleDataGather.BLL.Order.LoadAllGaininformation();
                       SiocList = ScaleDataGather.BLL.Order.LoadAllSiocgifhwaddr();
                       SetList = ScaleDataGather.BLL.Order.LoadAllSet();
                       break;
-                  case Scale.ScaleType.UCC:
+                  case Model.Scale.ScaleType.Counting:
                       GainList = ScaleDataGather.BLL.Order.LoadCountingGaininformation();
                       SiocList = ScaleDataGather.BLL.Order.LoadCountingSiocgifhwaddr();
                       SetList = ScaleDataGather.BLL.Order.LoadCountingSet();
                       break;
-                  case Scale.ScaleType.UCW:
+                  case Model.Scale.ScaleType.Weighting:
                       GainList = ScaleDataGather.BLL.Order.LoadWeightingGaininformation();
                       SiocList = ScaleDataGather.BLL.Order.LoadWeightingSiocgifhwaddr();
                       SetList = ScaleDataGather.BLL.Order.LoadWeightingSet();

@@ -197,7 +197,7 @@ namespace ScaleDataGather
         private bool ValiData(string Weight, string Unit)
         {
 
-            brareto_Sacle_Unit model = new BLL.brareto_Sacle_Unit().GetModel(Convert.ToInt32(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["ScaleUnitID"]));
+            Model.brareto_Sacle_Unit model = new BLL.brareto_Sacle_Unit().GetModel(Convert.ToInt32(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["ScaleUnitID"]));
             // The scale's unit must equal the configured one, ignoring case and surrounding
             // spaces. A missing unit record counts as a mismatch.
             if (model == null || !Unit.ToLower().Trim().Equals(model.UnitDesc.ToLower().Trim()))
@@ -552,7 +552,7 @@ namespace ScaleDataGather
         private void PrintForm(object FormID)
         {
             //定义表格对象
-            List<brareto_Forms> listPrint = new List<brareto_Forms>();
+            List<Model.brareto_Forms> listPrint = new List<Model.brareto_Forms>();
             BLL.brareto_Forms QueryForms = new BLL.brareto_Forms();
             Model.brareto_Forms QueryFormsmodel = new Model.brareto_Forms();
             QueryFormsmodel.ID = Convert.ToInt32(FormID);

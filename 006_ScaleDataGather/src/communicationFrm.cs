@@ -15,7 +15,7 @@ namespace ScaleDataGather
     {
         #region
 
-        brareto_Meter meterBll = new brareto_Meter(); //仪表型号信息集合
+        BLL.brareto_Meter meterBll = new BLL.brareto_Meter(); //仪表型号信息集合
         public System.IO.Ports.SerialPort Port;
         public System.Threading.Thread thread;
         #endregion

@@ -634,7 +634,7 @@ namespace ScaleDataGather
             supplierFrm frm = new supplierFrm();
             if (System.Windows.Forms.DialogResult.OK == frm.ShowDialog())
             {
-                brareto_Supplier supplier = frm.Supplier;
+                Model.brareto_Supplier supplier = frm.Supplier;
                 this.txtCompany.Text = supplier.Supplier;
                 this.txtCompany.Tag = supplier.SupplierID;
             }
@@ -645,7 +645,7 @@ namespace ScaleDataGather
             goodsFrm frm = new goodsFrm();
             if (System.Windows.Forms.DialogResult.OK == frm.ShowDialog())
             {
-                brareto_Goods goods = frm.Goods;
+                Model.brareto_Goods goods = frm.Goods;
                 this.txtGoodsName.Text = goods.GoodsDesc;
                 this.txtMaterial.Text = goods.Material;
                 this.txtGoodsName.Tag = goods.GoodsID;
