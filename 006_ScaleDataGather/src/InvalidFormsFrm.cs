@@ -27,7 +27,7 @@ namespace ScaleDataGather
             tabControl.Name = "tabControl";
             tabControl.Dock = DockStyle.Fill;
 
-            Button btnRestore = new Button { Text = LoadXML.UiBtn_Comeback, AutoSize = true };
+            Button btnRestore = new Button { Text = LoadXML.UiRestore, AutoSize = true };
             Button btnDelete = new Button { Text = LoadXML.UiBtn_Delete, AutoSize = true };
             Button btnExit = new Button { Text = LoadXML.UiBtn_Exit, AutoSize = true, DialogResult = DialogResult.Cancel };
             btnRestore.Click += new EventHandler(btnRestore_Click);
@@ -91,6 +91,11 @@ namespace ScaleDataGather
         //恢复所选单据
         private void btnRestore_Click(object sender, EventArgs e)
         {
+            if (SelectedGrid.SelectedRows.Count == 0) return;
+            if (DialogResult.OK != MessageBox.Show(LoadXML.UiMsg_Reclaim, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+            {
+                return;
+            }
             BLL.brareto_Forms bll = new BLL.brareto_Forms();
             foreach (DataGridViewRow row in SelectedGrid.SelectedRows)
             {
@@ -105,7 +110,7 @@ namespace ScaleDataGather
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if (SelectedGrid.SelectedRows.Count == 0) return;
-            if (DialogResult.OK != MessageBox.Show(LoadXML.UiMsg_ArrirmDeleteData, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
+            if (DialogResult.OK != MessageBox.Show(LoadXML.UiMsg_Delete1, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
             {
                 return;
             }
