@@ -1,0 +1,288 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using B = ScaleDataGather.BLL;
+using M = ScaleDataGather.Model;
+
+namespace ScaleDataGather.Tests
+{
+    /// <summary>
+    /// fromsQueryFrm, reportFrm, stencilReportFrm, weightingFrm, PriceFrm, FrmGraph and
+    /// FrmSerialSetting, each driven through its own handlers on a fresh database.
+    /// </summary>
+    public class FormsBTests : IDisposable
+    {
+        private readonly TestDatabase db = new TestDatabase();
+        private int supplierSort;
+
+        public FormsBTests()
+        {
+            M.LoginUser.GetLoginUser().SetUser(new B.brareto_User().GetModel("admin"));
+            supplierSort = new B.brareto_SupplierSort().Add(new M.brareto_SupplierSort { SortDesc = "suppliers", IsActive = true });
+        }
+
+        public void Dispose()
+        {
+            db.Dispose();
+        }
+
+        // Runs a private handler; any message box it shows is answered with OK.
+        private static object Run(Form frm, string handler, params object[] args)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            try
+            {
+                return frm.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                          .Invoke(frm, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        private static FieldInfo FieldOf(object frm, string name)
+        {
+            return frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        }
+
+        private static T Field<T>(object frm, string name)
+        {
+            return (T)FieldOf(frm, name).GetValue(frm);
+        }
+
+        private static int AddGoods(string material)
+        {
+            int sortID = new B.brareto_GoodsSort().Add(new M.brareto_GoodsSort { SortDesc = "group", IsActive = true });
+            return new B.brareto_Goods().Add(new M.brareto_Goods { SortID = sortID, GoodsDesc = "goods " + material, Material = material, IsActive = true });
+        }
+
+        private int AddSupplier(string name)
+        {
+            return new B.brareto_Supplier().Add(new M.brareto_Supplier { SortID = supplierSort, Supplier = name, IsActive = true });
+        }
+
+        private static int AddSlip(int weightID, int goods, int supplier, string suttle, DateTime time)
+        {
+            M.brareto_Forms slip = new M.brareto_Forms
+            {
+                FormID = "", MeterID = 1, SortID = 1, GoodsID = goods, UserName = "admin", WeightID = weightID,
+                Gross = "10.5", Tare = "0.5", Suttle = suttle, Unit = "kg", Price = 2m, TotalValue = 21m,
+                recTypeID = true, CreateTime = time, isactive = true, SupplierID = supplier
+            };
+            return new B.brareto_Forms().Add(slip);
+        }
+
+        [Fact]
+        public void QueryFillsDSWithTheJoinedColumnsOfTheSlipsAsked()
+        {
+            int goodsA = AddGoods("A"), goodsB = AddGoods("B"), supplier = AddSupplier("ACME");
+            int wanted = AddSlip(2, goodsA, supplier, "10.0", DateTime.Now);
+            AddSlip(2, goodsB, supplier, "10.0", DateTime.Now);
+            AddSlip(2, goodsA, supplier, "10.0", DateTime.Now.AddDays(-3));
+
+            fromsQueryFrm frm = new fromsQueryFrm();
+            Field<DateTimePicker>(frm, "dtpBegin").Value = DateTime.Today;
+            Field<DateTimePicker>(frm, "dtpEnd").Value = DateTime.Now.AddMinutes(1);
+            Field<TextBox>(frm, "txtGoods").Tag = goodsA;
+            Run(frm, "btnOk_Click");
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            DataTable dt = frm.DS.Tables[0];
+            Assert.Equal(23, dt.Columns.Count);
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(wanted, Convert.ToInt32(dt.Rows[0]["ID"]));
+            Assert.Equal("goods A", dt.Rows[0]["GoodsDesc"]);
+            Assert.Equal("ACME", dt.Rows[0]["Supplier"]);
+        }
+
+        [Fact]
+        public void ReportListsTheSlipsOfOneSupplierAndExportsThem()
+        {
+            int goods = AddGoods("A"), acme = AddSupplier("ACME"), other = AddSupplier("Other");
+            AddSlip(2, goods, acme, "1.0", DateTime.Now);
+            AddSlip(1, goods, acme, "2.0", DateTime.Now);
+            AddSlip(2, goods, other, "3.0", DateTime.Now);
+
+            reportFrm frm = new reportFrm();
+            frm.Show();
+            try
+            {
+                Field<DateTimePicker>(frm, "dtpBegin").Value = DateTime.Today;
+                Field<DateTimePicker>(frm, "dtpEnd").Value = DateTime.Now.AddMinutes(1);
+                Field<TextBox>(frm, "txtSupplier").Text = "ACME";
+                Run(frm, "btnSearch_Click");
+
+                DataGridView dgv = Field<DataGridView>(frm, "dgvReport");
+                Assert.Equal(new[] { "1.0", "2.0" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Suttle"].Value.ToString()).OrderBy(s => s));
+                Assert.StartsWith("1/1", Field<Label>(frm, "lblPage").Text);
+
+                string file = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid() + ".xls");
+                Run(frm, "Export", file);
+                string text = File.ReadAllText(file);
+                File.Delete(file);
+                Assert.Contains("2.0", text);
+                Assert.DoesNotContain("3.0", text);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void ChosenStencilIsHandedOnWithOk()
+        {
+            stencilReportFrm frm = new stencilReportFrm();
+            Field<RadioButton>(frm, "rdoPaster").Checked = true;
+            Run(frm, "btnOk_Click");
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(B.PrintStencil.Inside, frm.printStencil);
+        }
+
+        [Fact]
+        public void WeighingSlipIsShownAsFrmBannerFillsIt()
+        {
+            List<M.brareto_InterfaceSetting> list = new B.brareto_InterfaceSetting().GetModelList("");
+            M.InterfaceSettings.GetInterfaceSettings().SetInterFaceSettingsList(list);
+            weightingFrm frm = new weightingFrm();
+            frm.Groosw = "10.5";
+            frm.TareW = "0.5";
+            frm.NetW = "10.0";
+            frm.BtnPrintTag = "7";
+            frm.Datetime = new DateTime(2024, 5, 6, 7, 8, 9);
+            frm.Show();
+            try
+            {
+                frm.FormIsShowInfo();
+                Assert.Equal(list[15].NewDesc, frm.Text);
+                Assert.Equal("10.0", Field<TextBox>(frm, "txtNet").Text);
+                Assert.Equal("2024-05-06", Field<Label>(frm, "lblDateTime").Text);
+                Assert.True(Field<Button>(frm, "btnPrint").Enabled);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void PricingSlipShowsPriceAndTotalWhereFrmBannerPutsThem()
+        {
+            List<M.brareto_InterfaceSetting> list = new B.brareto_InterfaceSetting().GetModelList("");
+            M.InterfaceSettings.GetInterfaceSettings().SetInterFaceSettingsList(list);
+            PriceFrm frm = new PriceFrm();
+            frm.Count = "21";
+            frm.Unitw = "2";
+            frm.Show();
+            try
+            {
+                Assert.Equal(list[16].NewDesc, frm.Text);
+                Assert.Equal(list[5].NewDesc, Field<Label>(frm, "lblTotal").Text);
+                Assert.Equal("21", Field<TextBox>(frm, "txtTotal").Text);
+                Assert.Equal("2", Field<TextBox>(frm, "txtPrice").Text);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void ChartSumsTheNetWeightOfTheWeighingSlipsPerDay()
+        {
+            int goods = AddGoods("A"), supplier = AddSupplier("ACME");
+            DateTime today = DateTime.Today;
+            AddSlip(2, goods, supplier, "10.0", today.AddDays(-1).AddHours(9));
+            AddSlip(2, goods, supplier, "2.5", today.AddDays(-1).AddHours(23));
+            AddSlip(2, goods, supplier, "4", today.AddMinutes(1));
+            AddSlip(2, goods, supplier, "3-05.12", today.AddMinutes(2));
+            AddSlip(1, goods, supplier, "100", today.AddMinutes(3));
+            AddSlip(2, goods, supplier, "50", today.AddDays(-9));
+
+            FrmGraph frm = new FrmGraph();
+            Run(frm, "btnCreateChart_Click");
+
+            SortedDictionary<DateTime, decimal> days = Field<SortedDictionary<DateTime, decimal>>(frm, "days");
+            Assert.Equal(new[] { today.AddDays(-1), today }, days.Keys);
+            Assert.Equal(new[] { 12.5m, 4m }, days.Values);
+        }
+
+        [Fact]
+        public void SavedScaleSettingsReachConfigHashTableAndTheIniOperationIniReads()
+        {
+            string port = "/dev/ttyFORMSB" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            M.brareto_Sacle_Unit kg = new B.brareto_Sacle_Unit().GetModelList("").First(u => u.UnitDesc == "kg");
+            FrmSerialSetting frm = new FrmSerialSetting(port, port);
+            Field<ComboBox>(frm, "cboUnit").SelectedItem = Field<ComboBox>(frm, "cboUnit").Items.Cast<M.brareto_Sacle_Unit>().First(u => u.UnitID == kg.UnitID);
+            Field<ComboBox>(frm, "cboBaudRate").SelectedItem = "4800";
+            Field<ComboBox>(frm, "cboStopBits").SelectedItem = "1.5";
+            Field<TextBox>(frm, "txtLowValue").Text = "1";
+            Field<TextBox>(frm, "txtHighValue").Text = "5";
+            Field<CheckBox>(frm, "chkAlarm").Checked = true;
+            Field<TextBox>(frm, "txtGoods").Text = "goods A";
+            Field<TextBox>(frm, "txtSupplier").Text = "ACME";
+            FieldOf(frm, "goodsID").SetValue(frm, "3");
+            FieldOf(frm, "goodSortID").SetValue(frm, "2");
+            FieldOf(frm, "supplierID").SetValue(frm, "4");
+            Run(frm, "btnSave_Click");
+            try
+            {
+                Hashtable config = M.ConfigHashTable.GetConfigHashTable().GetConfigByGuid(port);
+                Hashtable ini = OperationIni.LoadConfig(port);
+                foreach (Hashtable h in new[] { config, ini })
+                {
+                    Assert.Equal("4800", h["BaudRate"]);
+                    Assert.Equal("1.5", h["StopBits"]);
+                    Assert.Equal(kg.UnitID, Convert.ToInt32(h["ScaleUnitID"]));
+                    Assert.Equal(0, B.PublicMethod.IsLegality(h["LowValue"].ToString(), h["HightValue"].ToString(), "3"));
+                    Assert.True(Convert.ToBoolean(h["Alarm"]));
+                    Assert.Equal("", h["Music"]);
+                    Assert.Equal("goods A", h["GoodDesc"]);
+                    Assert.Equal("ACME", h["SupplierDesc"]);
+                    Assert.Equal(3, Convert.ToInt32(h["Goods"]));
+                    Assert.Equal(2, Convert.ToInt32(h["GoodSortID"]));
+                    Assert.Equal(4, Convert.ToInt32(h["Supplier"]));
+                }
+                Assert.Equal(12, ini.Count);
+
+                // Opened again, as FrmSerialScale's settings button does, it shows what is saved.
+                FrmSerialSetting again = new FrmSerialSetting(port, port);
+                Assert.Equal("4800", Field<ComboBox>(again, "cboBaudRate").Text);
+                Assert.Equal(kg.UnitID, ((M.brareto_Sacle_Unit)Field<ComboBox>(again, "cboUnit").SelectedItem).UnitID);
+                Assert.Equal("3", Field<string>(again, "goodsID"));
+            }
+            finally
+            {
+                M.ConfigHashTable.GetConfigHashTable().RemoveConfigByGuid(port);
+                File.Delete(Application.StartupPath + "/scaleconfig/_" + port + ".ini");
+            }
+        }
+
+        [Fact]
+        public void ScaleSettingsWithoutGoodsAreNotSaved()
+        {
+            string port = "/dev/ttyFORMSB" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            FrmSerialSetting frm = new FrmSerialSetting(port, port);
+            Field<ComboBox>(frm, "cboUnit").SelectedIndex = 0;
+            Field<TextBox>(frm, "txtSupplier").Text = "ACME";
+            Run(frm, "btnSave_Click");
+
+            Assert.Null(M.ConfigHashTable.GetConfigHashTable().GetConfigByGuid(port));
+            Assert.Null(OperationIni.LoadConfig(port));
+        }
+    }
+}
