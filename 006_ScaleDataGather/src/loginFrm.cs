@@ -48,7 +48,8 @@ namespace ScaleDataGather
         {
             this.cbbUserName.Text = "";
             this.txtUserPwd.Text = "";
-            this.cbbUserName.Focus();
+            // Called while the form is hidden, so the focus is set for when it shows.
+            this.ActiveControl = this.cbbUserName;
         }
 
         #region 登录
