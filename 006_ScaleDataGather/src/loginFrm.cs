@@ -81,7 +81,7 @@ namespace ScaleDataGather
                     return;
                 case 3:
                     // The flag stays set after a crash, so forcing is the only way back in.
-                    if (DialogResult.OK != MessageBox.Show(LoadXML.UiMsg_MsgUserIsLogin + "\r\n" + LoadXML.UiMsg_MsgUserThrustLogin, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+                    if (DialogResult.OK != MessageBox.Show(LoadXML.UiMsg_MsgUserThrustLogin, LoadXML.UiMsg_MsgUserIsLogin, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                         return;
                     break;
                 default:
