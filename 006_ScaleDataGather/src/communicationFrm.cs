@@ -67,7 +67,7 @@ namespace ScaleDataGather
             // table must hold at least one row and its image file must exist, or Load throws.
             System.Data.DataSet ds = meterBll.GetList("");
             //默认加载第一个仪表的图片
-            picMeter.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\" + ds.Tables[0].Rows[0]["imagePath"].ToString());
+            picMeter.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/" + ds.Tables[0].Rows[0]["imagePath"].ToString());
             try
             {
                 comMeter0.DataSource = ds.Tables[0];
@@ -279,7 +279,7 @@ namespace ScaleDataGather
                 int cout = ds.Tables[0].Rows.Count;
                 if (cout > 0)
                 {
-                    picMeter.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\" + ds.Tables[0].Rows[0]["imagePath"].ToString());
+                    picMeter.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/" + ds.Tables[0].Rows[0]["imagePath"].ToString());
                 }
             }
             catch (Exception ex)
