@@ -31,7 +31,8 @@ namespace ScaleDataGather
 
         public basicSettingsFrm()
         {
-            tlp.Dock = DockStyle.Fill;
+            tlp.Dock = DockStyle.Top;
+            tlp.AutoSize = true;
             tlp.ColumnCount = 3;
             tlp.Padding = new Padding(10);
             AddRow(LoadXML.UiLbl_CompanyName, txtCompany);
@@ -95,7 +96,7 @@ namespace ScaleDataGather
             txtLingPath.Text = bs.LingPath;
             cboUnit.DisplayMember = "UnitDesc";
             cboUnit.ValueMember = "UnitID";
-            cboUnit.DataSource = new BLL.brareto_Sacle_Unit().GetAllList().Tables[0];
+            cboUnit.DataSource = new BLL.brareto_Sacle_Unit().GetModelList("");
             cboUnit.SelectedValue = bs.ScaleUnitID ?? -1;
             BindTemplates(bs.Templates_id);
 
@@ -108,7 +109,7 @@ namespace ScaleDataGather
         {
             cboTemplates.DisplayMember = "tmpName";
             cboTemplates.ValueMember = "id";
-            cboTemplates.DataSource = new BLL.brareto_templates().GetList("").Tables[0];
+            cboTemplates.DataSource = new BLL.brareto_templates().GetModelList("");
             cboTemplates.SelectedValue = templatesID;
         }
 

@@ -18,7 +18,8 @@ namespace ScaleDataGather
 
         public editGoodsSortAndGoodsFrm()
         {
-            tlp.Dock = DockStyle.Fill;
+            tlp.Dock = DockStyle.Top;
+            tlp.AutoSize = true;
             tlp.ColumnCount = 2;
             tlp.Padding = new Padding(10);
             txtDesc.Name = "txtDesc";

@@ -20,7 +20,7 @@ namespace ScaleDataGather
         {
             // Entry 7 of the interface settings names the supplier, as in supplierFrm.
             string supplierDesc = new BLL.brareto_InterfaceSetting().GetModelList("")[7].NewDesc;
-            TableLayoutPanel tlp = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(10) };
+            TableLayoutPanel tlp = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(10) };
             string[] captions = { supplierDesc, LoadXML.UiFrm_Linkman, LoadXML.UiFrm_Address, LoadXML.UiFrm_Tel };
             TextBox[] boxes = { txtSupplier, txtLinkMan, txtAddress, txtTel };
             for (int i = 0; i < boxes.Length; i++)

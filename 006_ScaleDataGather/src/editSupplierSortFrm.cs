@@ -17,7 +17,7 @@ namespace ScaleDataGather
         {
             // Entry 7 of the interface settings names the supplier, as in supplierFrm.
             string supplierDesc = new BLL.brareto_InterfaceSetting().GetModelList("")[7].NewDesc;
-            TableLayoutPanel tlp = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(10) };
+            TableLayoutPanel tlp = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(10) };
             tlp.Controls.Add(new Label { Text = supplierDesc + LoadXML.UiMain_Group, AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
             txtSortDesc.Name = "txtSortDesc";
             txtSortDesc.Width = 220;

@@ -30,7 +30,8 @@ namespace ScaleDataGather
             // Captions by interface-settings entry: 1 gross, 2 tare, 3 net, 4 count, 5 total value,
             // 6 unit price, 7 supplier, 11 unit, 13 form no., 18 unit weight.
             List<Model.brareto_InterfaceSetting> list = new BLL.brareto_InterfaceSetting().GetModelList("");
-            tlp.Dock = DockStyle.Fill;
+            tlp.Dock = DockStyle.Top;
+            tlp.AutoSize = true;
             tlp.ColumnCount = 2;
             tlp.Padding = new Padding(10);
             AddRow(list[13].NewDesc, new TextBox { ReadOnly = true }, forms.FormID);
