@@ -227,12 +227,12 @@ INSERT INTO brareto_InterfaceSetting (ID, OldDesc, NewDesc, UpdateTime) VALUES (
 -- The print template admin's settings point at, with its labels.
 INSERT INTO brareto_templates (id, tmpName, sizeX, sizeY, barCodeSizeX, barCodeSizeY, barCodePostionX, barCodePostionY, BarCodePostion, HasBarCodeTitle, BarCodeType, cutline, IsHiddenBarCode)
     VALUES (1, 'Default', 400, 300, 220, 60, 90, 20, 0, 0, 'CODE128A', NULL, 0);
-INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 100, 'Arial', 0, 0, -1, 0, 10, 'goodsdesc');
-INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 130, 'Arial', 0, 0, 0, 0, 9, 'gross');
-INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 155, 'Arial', 0, 0, 0, 0, 9, 'tare');
-INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 180, 'Arial', 0, 0, 0, 0, 9, 'suttle');
-INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 205, 'Arial', 0, 0, 0, 0, 9, 'username');
-INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 230, 'Arial', 0, 0, 0, 0, 9, 'createtime');
+INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 100, 'Arial', 0, 0, -1, 0, 10, 'GoodsDesc');
+INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 130, 'Arial', 0, 0, 0, 0, 9, 'Gross');
+INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 155, 'Arial', 0, 0, 0, 0, 9, 'Tare');
+INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 180, 'Arial', 0, 0, 0, 0, 9, 'Suttle');
+INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 205, 'Arial', 0, 0, 0, 0, 9, 'UserName');
+INSERT INTO brareto_Lable (t_id, lableX, lableY, fontFamily, underline, strikeout, bold, italic, fontSize, mapping) VALUES (1, 20, 230, 'Arial', 0, 0, 0, 0, 9, 'CreateTime');
 
 -- Rights, read by position in PopedomID order: [4] void/edit slips, [6] goods, supplier and unit upkeep.
 INSERT INTO brareto_Popedom (PopedomID, PopedomDesc, CreateDate) VALUES (1, 'Communication settings', '2010-01-01 00:00:00');
