@@ -19,7 +19,7 @@ Usage (as root, since the link goes under /dev):
              printout is lost while nobody listens. Ctrl-C (or SIGTERM) ends it and removes
              the link.
 
-    --model  jce jwi700c jca          counting (meter type 1)
+    --model  jce jwi700c jca jdi      counting (meter type 1)
              jwe jwei jwi jwel jwenew jik6 snug2 snug3    weighing (meter type 2)
              jpl jwi700p              pricing (meter type 3)
              The script prints the meter model name (MeterModel) to choose for it.
@@ -76,6 +76,15 @@ def frame_jca(count, unit_g, tare, unit):
     lines = ["", "JCA", "T.W./G.W.", w(tare) + " " + unit, w(net + tare) + " " + unit, "N.W.",
              "U.W./PCS", w(net) + " " + unit, "%s g" % unit_g, "%d" % count, "~P1"]
     return "\r\n".join(lines) + "\r\n"
+
+
+# Counting: STX ... ETX; read from the end: tare, net, then "Total:" count and "U.W.:" unit
+# weight, then gross; each label is followed by a sign.
+@model("jdi", "ZALTARIX JDI", "counting")
+def frame_jdi(count, unit_g, tare, unit):
+    net = count * unit_g / 1000.0
+    return "\x02G.W.:+ %s %s\r\nU.W.:+ %s g\r\nTotal:+ %d pcs\r\nN.W.:+ %s %s\r\nT.W.:+ %s %s\r\n\x03" % (
+        w(net + tare), unit, unit_g, count, w(net), unit, w(tare), unit)
 
 
 # Weighing: "~P1" ends the record; fields 2 tare, 4 net, 6 gross and unit.
