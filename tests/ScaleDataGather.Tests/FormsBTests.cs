@@ -16,20 +16,16 @@ namespace ScaleDataGather.Tests
     /// fromsQueryFrm, reportFrm, stencilReportFrm, weightingFrm, PriceFrm, FrmGraph and
     /// FrmSerialSetting, each driven through its own handlers on a fresh database.
     /// </summary>
-    public class FormsBTests : IDisposable
+    [Collection(TestDatabase.Collection)]
+    public class FormsBTests
     {
-        private readonly TestDatabase db = new TestDatabase();
         private int supplierSort;
 
         public FormsBTests()
         {
+            TestDatabase.Fresh();
             M.LoginUser.GetLoginUser().SetUser(new B.brareto_User().GetModel("admin"));
             supplierSort = new B.brareto_SupplierSort().Add(new M.brareto_SupplierSort { SortDesc = "suppliers", IsActive = true });
-        }
-
-        public void Dispose()
-        {
-            db.Dispose();
         }
 
         // Runs a private handler; any message box it shows is answered with OK.
@@ -130,6 +126,8 @@ namespace ScaleDataGather.Tests
                 Assert.StartsWith("1/1", Field<Label>(frm, "lblPage").Text);
 
                 string file = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid() + ".xls");
+                // Under the test host, Application.StartupPath is the host's folder, not this one.
+                FieldOf(frm, "ModelFilePath").SetValue(frm, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelModel", "counting.xlt"));
                 Run(frm, "Export", file);
                 string text = File.ReadAllText(file);
                 File.Delete(file);
@@ -268,7 +266,10 @@ namespace ScaleDataGather.Tests
             finally
             {
                 M.ConfigHashTable.GetConfigHashTable().RemoveConfigByGuid(port);
-                File.Delete(Application.StartupPath + "/scaleconfig/_" + port + ".ini");
+                string file = Application.StartupPath + "/scaleconfig/_" + port + ".ini";
+                File.Delete(file);
+                Directory.Delete(Path.GetDirectoryName(file));
+                Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(file)));
             }
         }
 
