@@ -159,10 +159,10 @@ namespace ScaleDataGather
         /// </summary>
         private void btnOrder_Click(object sender, EventArgs e)
         {
-            FrmOrder frm = new FrmOrder(new Model.Scale());
-            if (frm.ShowDialog() != DialogResult.OK) return;
             try
             {
+                FrmOrder frm = new FrmOrder(new Model.Scale());
+                if (frm.ShowDialog() != DialogResult.OK) return;
                 using (SerialPort port = new SerialPort(portName, int.Parse(cboBaudRate.Text)))
                 {
                     port.StopBits = new StopBits[] { StopBits.One, StopBits.OnePointFive, StopBits.Two }[cboStopBits.SelectedIndex];

@@ -141,6 +141,36 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void ReportPagesThroughMoreSlipsThanAPageHolds()
+        {
+            int goods = AddGoods("A"), supplier = AddSupplier("ACME");
+            for (int i = 0; i < 51; i++) AddSlip(2, goods, supplier, i + "", DateTime.Now.AddSeconds(-i));
+
+            reportFrm frm = new reportFrm();
+            frm.Show();
+            try
+            {
+                Field<DateTimePicker>(frm, "dtpBegin").Value = DateTime.Today;
+                Field<DateTimePicker>(frm, "dtpEnd").Value = DateTime.Now.AddMinutes(1);
+                DataGridView dgv = Field<DataGridView>(frm, "dgvReport");
+                Run(frm, "btnSearch_Click");
+                Assert.Equal(50, dgv.Rows.Count);
+                Run(frm, "btnNext_Click");
+                Assert.Equal(1, dgv.Rows.Count);
+                Assert.Equal("50", dgv.Rows[0].Cells["Suttle"].Value);
+                Assert.StartsWith("2/2", Field<Label>(frm, "lblPage").Text);
+                Run(frm, "btnNext_Click");
+                Assert.StartsWith("2/2", Field<Label>(frm, "lblPage").Text);
+                Run(frm, "btnPrev_Click");
+                Assert.Equal(50, dgv.Rows.Count);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void ChosenStencilIsHandedOnWithOk()
         {
             stencilReportFrm frm = new stencilReportFrm();
@@ -270,6 +300,8 @@ namespace ScaleDataGather.Tests
                 File.Delete(file);
                 Directory.Delete(Path.GetDirectoryName(file));
                 Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(file)));
+                string folder = Application.StartupPath + "/scaleconfig";
+                if (!Directory.EnumerateFileSystemEntries(folder).Any()) Directory.Delete(folder);
             }
         }
 
