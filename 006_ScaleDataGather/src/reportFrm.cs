@@ -43,6 +43,7 @@ namespace ScaleDataGather
             txtSupplier.Click += new EventHandler(txtSupplier_Click);
             btnSearch = new Button();
             btnExport = new Button();
+            btnExport.AutoSize = true;
             btnPrev = new Button();
             btnNext = new Button();
             btnSearch.Click += new EventHandler(btnSearch_Click);
