@@ -15,7 +15,7 @@ namespace ScaleDataGather
     public class reportFrm : Form
     {
         private const int PageSize = 50;
-        private readonly string ModelFilePath = Application.StartupPath + "\\ExcelModel\\counting.xlt";
+        private readonly string ModelFilePath = Application.StartupPath + "/ExcelModel/counting.xlt";
         private int pageIndex = 1, pageCount = 0, totalCount = 0;
         private string strWhere;
         private List<Model.brareto_InterfaceSetting> list;
