@@ -15,7 +15,7 @@ namespace ScaleDataGather
     public class reportFrm : Form
     {
         private const int PageSize = 50;
-        private readonly string ModelFilePath = Application.StartupPath + "\\ExcelModel\\counting.xlt";
+        private readonly string ModelFilePath = Application.StartupPath + "/ExcelModel/counting.xlt";
         private int pageIndex = 1, pageCount = 0, totalCount = 0;
         private string strWhere;
         private List<Model.brareto_InterfaceSetting> list;
@@ -43,6 +43,7 @@ namespace ScaleDataGather
             txtSupplier.Click += new EventHandler(txtSupplier_Click);
             btnSearch = new Button();
             btnExport = new Button();
+            btnExport.AutoSize = true;
             btnPrev = new Button();
             btnNext = new Button();
             btnSearch.Click += new EventHandler(btnSearch_Click);
