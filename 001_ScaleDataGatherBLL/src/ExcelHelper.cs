@@ -1141,14 +1141,14 @@ namespace ScaleDataGather.BLL
                 #region 记录第一条数据中，指定列的值
                 string flagValue="-1";
                 string flagValue2 = "-1";
-                // In the price export, column 8 is the supplier key, column 2 the material key,
+                // In the price export, column 7 is the supplier key, column 2 the material key,
                 // and column 5 the always-on extra key. There is no special unit mode, so D and E
                 // are always summed by formula.
-                int flagIndex = 0;//8供应商,2物料
+                int flagIndex = 0;//7供应商,2物料
                 switch (collectType)
                 {
                     case ExcelHelper.CollectType.Supplier:
-                        flagIndex = 8;
+                        flagIndex = 7;
                         break;
                     case ExcelHelper.CollectType.Material:
                         flagIndex = 2;

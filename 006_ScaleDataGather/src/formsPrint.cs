@@ -43,18 +43,18 @@ namespace ScaleDataGather
                 barcodeControl1.Size = new Size(templatesModel.barCodeSizeX, templatesModel.barCodeSizeY);//设置条码的大小
 
                 barcodeControl1.BarcodeType = templatesFrm.GetBarcodeType(templatesModel.BarCodeType);
-                // Positions other than 1 (top) and 2 (bottom) print the barcode without its text.
+                // The positions are templatesFrm's: 0 text below, 1 above, 2 no text.
                 switch (templatesModel.BarCodePostion)
                 {
                     case 0:
                     default:
-                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.NoText;
+                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Bottom;
                         break;
                     case 1:
                         barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Top;
                         break;
                     case 2:
-                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Bottom;
+                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.NoText;
                         break;
                 }
             }
@@ -112,13 +112,13 @@ namespace ScaleDataGather
                 {
                     case 0:
                     default:
-                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.NoText;
+                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Bottom;
                         break;
                     case 1:
                         barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Top;
                         break;
                     case 2:
-                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Bottom;
+                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.NoText;
                         break;
                 }
             }
@@ -157,13 +157,13 @@ namespace ScaleDataGather
                 {
                     case 0:
                     default:
-                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.NoText;
+                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Bottom;
                         break;
                     case 1:
                         barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Top;
                         break;
                     case 2:
-                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.Bottom;
+                        barcodeControl1.TextPosition = Cobainsoft.Windows.Forms.BarcodeTextPosition.NoText;
                         break;
                 }
             }

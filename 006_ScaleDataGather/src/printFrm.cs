@@ -736,6 +736,8 @@ namespace ScaleDataGather
                     brareto_ReportPrice rpt_price = new brareto_ReportPrice();
                     rpt_price.Company = new BLL.brareto_BasicSettings().GetModelByUserName(
                         ScaleDataGather.Model.LoginUser.GetLoginUser().GetUser().UserName).Company;
+                    // There is no pricing report caption; entry 16 names the pricing slip type.
+                    rpt_price.ReportName = list[16].NewDesc;
                     rpt_price.ReportTime = string.Format("{0}：{1} — {2}", LoadXML.UiFrm_ReportTime,
                                                          beginTime.ToString("yyyy-MM-dd HH:mm:ss"),
                                                          endTime.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -756,6 +758,7 @@ namespace ScaleDataGather
 
                     excel = new ExcelHelper(OpenFilePath, SaveFilePath);
                     ProgressBarSetValue(50);
+                    excel.DataTableToExcel_Price(ds.Tables[0], 10000, 5, 1, rpt_price, Stencil);
                     ProgressBarSetValue(80);
                     break;
 

@@ -8,14 +8,41 @@
 // A cell value is written as its text (Convert.ToString, invariant culture); a text starting with "'"
 // (Excel's text prefix) is stored without it. Formats (Borders, Interior, HorizontalAlignment, Merge,
 // PageSetup) are accepted and not kept in the file. PrintPreview, Visible and Quit do nothing.
+// Installed as Excel's installer does it, when this library is first loaded (Installer below).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
 
+namespace System.Runtime.CompilerServices
+{
+    // Marks a module initializer (C# 9); .NET Framework 4.8 lacks the attribute.
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Microsoft.Office.Interop.Excel
 {
+    /// <summary>
+    /// What Excel 2003's installer leaves: Excel.exe in its folder (here the program's folder) and that folder
+    /// as value Path of HKLM\SOFTWARE\Microsoft\Office\11.0\Excel\InstallRoot, where 006
+    /// Code/ExportExcelFiles.cs looks for it. Mono keeps the registry in files (/etc/mono/registry).
+    /// </summary>
+    internal static class Installer
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Install()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            File.AppendAllText(folder + "Excel.exe", "");
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Office\11.0\Excel\InstallRoot"))
+            {
+                key.SetValue("Path", folder);
+            }
+        }
+    }
+
     public enum XlHAlign { xlHAlignRight = -4152 }
 
     public enum XlSaveAsAccessMode { xlExclusive = 3 }
