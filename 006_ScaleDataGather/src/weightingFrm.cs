@@ -10,19 +10,30 @@ namespace ScaleDataGather
     /// <summary>
     /// 称重单(只读)：显示一张已保存的称重单，可打印。
     /// FrmBanner fills it through the setters, calls Show and then FormIsShowInfo, as it does for
-    /// countingFrm.
+    /// countingFrm. PriceFrm is the same slip with other captions for its three values.
     /// </summary>
     public class weightingFrm : Form
     {
         private DateTime datetime;
         private Label lblCompany, lblBanner, lblFormID, lblDate, lblDateTime, lblFormsBottom, label14, lblOperator;
         private Label lblGoods, lblMaterial, lblSupplier, lblGross, lblTare, lblNet, lblUnit, lblCUnit;
-        private TextBox txtGoodsName, txtMaterial, txtCompany, txtGross, txtTare, txtNet;
+        private TextBox txtGoodsName, txtMaterial, txtCompany;
+        protected TextBox txtGross, txtTare, txtNet;
         private Button btnPrint, btnExit;
+        /// <summary>
+        /// Interface-setting positions of the title and of the three values' captions.
+        /// </summary>
+        private readonly int[] captions;
 
-        public weightingFrm()
+        public weightingFrm() : this(new int[] { 15, 1, 2, 3 })
         {
+        }
+
+        protected weightingFrm(int[] captions)
+        {
+            this.captions = captions;
             InitializeComponent();
+            this.Name = GetType().Name;
             this.Load += new EventHandler(weightingFrm_Load);
         }
 
@@ -79,7 +90,6 @@ namespace ScaleDataGather
             this.Controls.Add(foot);
             this.Controls.Add(table);
             this.Controls.Add(head);
-            this.Name = "weightingFrm";
             this.ClientSize = new Size(520, 300);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
@@ -95,13 +105,13 @@ namespace ScaleDataGather
             lblBanner.Text = bs.FormBanner;
             lblFormsBottom.Text = bs.FormBottom;
             List<Model.brareto_InterfaceSetting> list = InterfaceSettings.GetInterfaceSettings().GetInterFaceSettingsList();
-            this.Text = list[15].NewDesc;
+            this.Text = list[captions[0]].NewDesc;
             lblGoods.Text = list[0].NewDesc;
             lblMaterial.Text = list[22].NewDesc;
             lblSupplier.Text = list[7].NewDesc;
-            lblGross.Text = list[1].NewDesc;
-            lblTare.Text = list[2].NewDesc;
-            lblNet.Text = list[3].NewDesc;
+            lblGross.Text = list[captions[1]].NewDesc;
+            lblTare.Text = list[captions[2]].NewDesc;
+            lblNet.Text = list[captions[3]].NewDesc;
             lblUnit.Text = list[11].NewDesc;
             label14.Text = list[8].NewDesc;
             lblDate.Text = LoadXML.UiFrm_FormsTime;

@@ -51,7 +51,12 @@ namespace ScaleDataGather.Tests
 
         private static FieldInfo FieldOf(object frm, string name)
         {
-            return frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            Type type = frm.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
         }
 
         private static T Field<T>(object frm, string name)
@@ -219,9 +224,9 @@ namespace ScaleDataGather.Tests
             try
             {
                 Assert.Equal(list[16].NewDesc, frm.Text);
-                Assert.Equal(list[5].NewDesc, Field<Label>(frm, "lblTotal").Text);
-                Assert.Equal("21", Field<TextBox>(frm, "txtTotal").Text);
-                Assert.Equal("2", Field<TextBox>(frm, "txtPrice").Text);
+                Assert.Equal(list[5].NewDesc, Field<Label>(frm, "lblNet").Text);
+                Assert.Equal("21", Field<TextBox>(frm, "txtNet").Text);
+                Assert.Equal("2", Field<TextBox>(frm, "txtTare").Text);
             }
             finally
             {
