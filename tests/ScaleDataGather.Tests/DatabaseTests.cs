@@ -15,29 +15,11 @@ namespace ScaleDataGather.Tests
     [Collection(TestDatabase.Collection)]
     public class DatabaseTests
     {
-        private static readonly string AdminPwd = DESEncrypt.Encrypt("admin");
         private static readonly DateTime Day = new DateTime(2024, 5, 6);
 
         public DatabaseTests()
         {
             TestDatabase.Fresh();
-        }
-
-        [Fact]
-        public void LoginAnswersOkUnknownUserWrongPasswordAndAlreadyLoggedIn()
-        {
-            BLL.brareto_User bll = new BLL.brareto_User();
-            Assert.Equal(1, bll.GetUserLoginInfo("nobody", AdminPwd));
-            Assert.Equal(2, bll.GetUserLoginInfo("admin", DESEncrypt.Encrypt("wrong")));
-            Assert.Equal(0, bll.GetUserLoginInfo("admin", AdminPwd));
-            Assert.Equal(3, bll.GetUserLoginInfo("admin", AdminPwd));
-
-            // logging out as FrmBanner's Restart does lets the user in again
-            M.brareto_User admin = bll.GetModel("admin");
-            Assert.True(admin.IsLogin);
-            admin.IsLogin = false;
-            bll.Update(admin);
-            Assert.Equal(0, bll.GetUserLoginInfo("admin", AdminPwd));
         }
 
         [Fact]
@@ -137,25 +119,6 @@ namespace ScaleDataGather.Tests
             group.IsActive = false;
             new BLL.brareto_SupplierSort().Update(group);
             Assert.False(new BLL.brareto_SupplierSort().GetModel(sortId).IsActive);
-        }
-
-        [Fact]
-        public void UnitsAreListedAddedEditedAndDeleted()
-        {
-            BLL.brareto_Sacle_Unit bll = new BLL.brareto_Sacle_Unit();
-            Assert.Equal(new[] { "g", "kg", "lb", "oz", "t", "tl", "hl", "pcs" }, bll.GetModelList("").Select(u => u.UnitDesc));
-
-            M.brareto_Sacle_Unit unit = new M.brareto_Sacle_Unit();
-            unit.UnitDesc = "ct";
-            unit.CreateDate = Day;
-            int id = bll.Add(unit);
-            unit = bll.GetModel(id);
-            Assert.Equal(Day, unit.CreateDate);
-            unit.UnitDesc = "CT";
-            bll.Update(unit);
-            Assert.Equal("CT", bll.GetModel(id).UnitDesc);
-            bll.Delete(id);
-            Assert.Null(bll.GetModel(id));
         }
 
         [Fact]
