@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using Xunit;
 using B = ScaleDataGather.BLL;
 using M = ScaleDataGather.Model;
+using static ScaleDataGather.Tests.TestDatabase;
+using static ScaleDataGather.Tests.TestUi;
 
 namespace ScaleDataGather.Tests
 {
@@ -23,27 +25,6 @@ namespace ScaleDataGather.Tests
             M.LoginUser.GetLoginUser().SetUser(new B.brareto_User().GetModel("admin"));
         }
 
-        // Runs a handler; any message box it shows is answered with the given result.
-        private static void Run(Form frm, string handler, DialogResult answer = DialogResult.OK)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm") f.DialogResult = answer;
-            };
-            timer.Start();
-            try
-            {
-                frm.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                   .Invoke(frm, new object[] { null, EventArgs.Empty });
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
         private static T Find<T>(Form frm, string name) where T : Control
         {
             return (T)frm.Controls.Find(name, true)[0];
@@ -52,26 +33,6 @@ namespace ScaleDataGather.Tests
         private static string[] Column(DataGridView dgv, string column)
         {
             return dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
-        }
-
-        private static int AddGoods(string material)
-        {
-            int sortID = new B.brareto_GoodsSort().Add(new M.brareto_GoodsSort { SortDesc = "group", IsActive = true });
-            return new B.brareto_Goods().Add(new M.brareto_Goods { SortID = sortID, GoodsDesc = "goods " + material, Material = material, IsActive = true });
-        }
-
-        private static int AddSlip()
-        {
-            int supplierSort = new B.brareto_SupplierSort().Add(new M.brareto_SupplierSort { SortDesc = "suppliers", IsActive = true });
-            int supplier = new B.brareto_Supplier().Add(new M.brareto_Supplier { SortID = supplierSort, Supplier = "ACME", IsActive = true });
-            int goods = AddGoods("M-1");
-            M.brareto_Forms slip = new M.brareto_Forms
-            {
-                FormID = "", MeterID = 1, SortID = 1, GoodsID = goods, UserName = "admin", WeightID = 2,
-                Gross = "10.5", Tare = "0.5", Suttle = "10.0", Unit = "kg", recTypeID = true,
-                CreateTime = DateTime.Now, isactive = true, SupplierID = supplier
-            };
-            return new B.brareto_Forms().Add(slip);
         }
 
         [Fact]
@@ -217,7 +178,7 @@ namespace ScaleDataGather.Tests
         [Fact]
         public void VoidedSlipRestoredThroughInvalidFormsFrmIsListedAgain()
         {
-            int id = AddSlip();
+            int id = AddSlip(2, AddGoods("M-1"), AddSupplier("ACME"), "10.0", DateTime.Now);
             M.brareto_Forms slip = new B.brareto_Forms().GetModel(id);
             new B.brareto_Forms().Active(id, slip.FormID, false);
             using (InvalidFormsFrm frm = new InvalidFormsFrm())
@@ -236,7 +197,7 @@ namespace ScaleDataGather.Tests
         [Fact]
         public void VoidedSlipDeletedThroughInvalidFormsFrmIsGone()
         {
-            int id = AddSlip();
+            int id = AddSlip(2, AddGoods("M-1"), AddSupplier("ACME"), "10.0", DateTime.Now);
             new B.brareto_Forms().Active(id, new B.brareto_Forms().GetModel(id).FormID, false);
             using (InvalidFormsFrm frm = new InvalidFormsFrm())
             {
@@ -250,7 +211,7 @@ namespace ScaleDataGather.Tests
         [Fact]
         public void SlipEditedThroughFormsEditFrmIsSaved()
         {
-            int id = AddSlip();
+            int id = AddSlip(2, AddGoods("M-1"), AddSupplier("ACME"), "10.0", DateTime.Now);
             using (formsEditFrm frm = new formsEditFrm(new B.brareto_Forms().GetModel(id), "goods M-1", "ACME"))
             {
                 Find<TextBox>(frm, "txtTare").Text = "1.5";

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using Xunit;
 using B = ScaleDataGather.BLL;
 using M = ScaleDataGather.Model;
+using static ScaleDataGather.Tests.TestDatabase;
+using static ScaleDataGather.Tests.TestUi;
 
 namespace ScaleDataGather.Tests
 {
@@ -19,71 +21,10 @@ namespace ScaleDataGather.Tests
     [Collection(TestDatabase.Collection)]
     public class FormsBTests
     {
-        private int supplierSort;
-
         public FormsBTests()
         {
             TestDatabase.Fresh();
             M.LoginUser.GetLoginUser().SetUser(new B.brareto_User().GetModel("admin"));
-            supplierSort = new B.brareto_SupplierSort().Add(new M.brareto_SupplierSort { SortDesc = "suppliers", IsActive = true });
-        }
-
-        // Runs a private handler; any message box it shows is answered with OK.
-        private static object Run(Form frm, string handler, params object[] args)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-            try
-            {
-                return frm.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                          .Invoke(frm, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        private static FieldInfo FieldOf(object frm, string name)
-        {
-            Type type = frm.GetType();
-            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
-            {
-                type = type.BaseType;
-            }
-            return type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-        }
-
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)FieldOf(frm, name).GetValue(frm);
-        }
-
-        private static int AddGoods(string material)
-        {
-            int sortID = new B.brareto_GoodsSort().Add(new M.brareto_GoodsSort { SortDesc = "group", IsActive = true });
-            return new B.brareto_Goods().Add(new M.brareto_Goods { SortID = sortID, GoodsDesc = "goods " + material, Material = material, IsActive = true });
-        }
-
-        private int AddSupplier(string name)
-        {
-            return new B.brareto_Supplier().Add(new M.brareto_Supplier { SortID = supplierSort, Supplier = name, IsActive = true });
-        }
-
-        private static int AddSlip(int weightID, int goods, int supplier, string suttle, DateTime time)
-        {
-            M.brareto_Forms slip = new M.brareto_Forms
-            {
-                FormID = "", MeterID = 1, SortID = 1, GoodsID = goods, UserName = "admin", WeightID = weightID,
-                Gross = "10.5", Tare = "0.5", Suttle = suttle, Unit = "kg", Price = 2m, TotalValue = 21m,
-                recTypeID = true, CreateTime = time, isactive = true, SupplierID = supplier
-            };
-            return new B.brareto_Forms().Add(slip);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Xunit;
 using B = ScaleDataGather.BLL;
 using M = ScaleDataGather.Model;
+using static ScaleDataGather.Tests.TestUi;
 
 namespace ScaleDataGather.Tests
 {
@@ -22,35 +23,9 @@ namespace ScaleDataGather.Tests
         // answered with its first button (OK); its text is returned, or null when none was shown.
         private static string Login(loginFrm frm, string name, string pwd)
         {
-            FieldOf(frm, "cbbUserName").Text = name;
-            FieldOf(frm, "txtUserPwd").Text = pwd;
-            string shown = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                        f.DialogResult = DialogResult.OK;
-                    }
-            };
-            timer.Start();
-            try
-            {
-                typeof(loginFrm).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Invoke(frm, new object[] { null, System.EventArgs.Empty });
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return shown;
-        }
-
-        private static Control FieldOf(loginFrm frm, string name)
-        {
-            return (Control)typeof(loginFrm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Field<Control>(frm, "cbbUserName").Text = name;
+            Field<Control>(frm, "txtUserPwd").Text = pwd;
+            return Run(frm, "btnLogin_Click");
         }
 
         private static FrmBanner OpenBanner()
