@@ -15,7 +15,7 @@ namespace ScaleDataGather.BLL
         public LoadXML() { }
 
         //界面多语言
-         public static string UiXML = "xml\\Text.xml";
+         public static string UiXML = "XML\\Text.xml";
          /// <summary>
          /// Static field initializers run once, in the order they appear, the first time any member
          /// of LoadXML is used. UiXML is declared above this line, so it already holds the path

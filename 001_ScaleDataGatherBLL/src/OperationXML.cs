@@ -10,7 +10,7 @@ namespace ScaleDataGather.BLL
     /// XML文件操作类：语言文件、系统文件（序列号与试用期）、串口设置、数据输出与实时打印设置、数据库升级列表
     /// Relative paths are taken from the exe folder; '\' and '/' both work as separators.
     /// Files:
-    /// * xml\Text.xml (language): root / section / key, read with ReadXML(file, section, key).
+    /// * XML\Text.xml (language): root / section / key, read with ReadXML(file, section, key).
     /// * System.xml (sSystemFile, exe folder): root &lt;System&gt; with &lt;SER&gt; (serial, plain) and &lt;EDS&gt;
     ///   (last day of use, "yyyy-MM-dd", DES-encrypted). The first run writes an empty SER and a trial
     ///   end TrialDays ahead; an activation (SerialAct) moves the end one year on.

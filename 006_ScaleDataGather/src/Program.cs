@@ -13,7 +13,7 @@ namespace ScaleDataGather
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // xml\Text.xml is read relative to the current directory.
+            // XML\Text.xml is read relative to the current directory.
             Environment.CurrentDirectory = Application.StartupPath;
             Application.Run(new loginFrm());
         }

@@ -25,7 +25,7 @@ namespace ScaleDataGather.Tests
             {
                 madeFolder = !Directory.Exists(Path.GetDirectoryName(OrderFile));
                 Directory.CreateDirectory(Path.GetDirectoryName(OrderFile));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xml", "OrderFile.xml"), OrderFile);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XML", "OrderFile.xml"), OrderFile);
                 placed = true;
             }
         }

@@ -6,6 +6,9 @@ using Xunit;
 using B = ScaleDataGather.BLL;
 using M = ScaleDataGather.Model;
 
+// The program's files (licence file, COMSet.xml, settings, database) are shared by every test: none run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ScaleDataGather.Tests
 {
     // A fresh desktop database for tests that reach the data layer (BLL, forms).
