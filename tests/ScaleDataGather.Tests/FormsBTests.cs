@@ -16,20 +16,16 @@ namespace ScaleDataGather.Tests
     /// fromsQueryFrm, reportFrm, stencilReportFrm, weightingFrm, PriceFrm, FrmGraph and
     /// FrmSerialSetting, each driven through its own handlers on a fresh database.
     /// </summary>
-    public class FormsBTests : IDisposable
+    [Collection(TestDatabase.Collection)]
+    public class FormsBTests
     {
-        private readonly TestDatabase db = new TestDatabase();
         private int supplierSort;
 
         public FormsBTests()
         {
+            TestDatabase.Fresh();
             M.LoginUser.GetLoginUser().SetUser(new B.brareto_User().GetModel("admin"));
             supplierSort = new B.brareto_SupplierSort().Add(new M.brareto_SupplierSort { SortDesc = "suppliers", IsActive = true });
-        }
-
-        public void Dispose()
-        {
-            db.Dispose();
         }
 
         // Runs a private handler; any message box it shows is answered with OK.
@@ -130,11 +126,43 @@ namespace ScaleDataGather.Tests
                 Assert.StartsWith("1/1", Field<Label>(frm, "lblPage").Text);
 
                 string file = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid() + ".xls");
+                // Under the test host, Application.StartupPath is the host's folder, not this one.
+                FieldOf(frm, "ModelFilePath").SetValue(frm, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelModel", "counting.xlt"));
                 Run(frm, "Export", file);
                 string text = File.ReadAllText(file);
                 File.Delete(file);
                 Assert.Contains("2.0", text);
                 Assert.DoesNotContain("3.0", text);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void ReportPagesThroughMoreSlipsThanAPageHolds()
+        {
+            int goods = AddGoods("A"), supplier = AddSupplier("ACME");
+            for (int i = 0; i < 51; i++) AddSlip(2, goods, supplier, i + "", DateTime.Now.AddSeconds(-i));
+
+            reportFrm frm = new reportFrm();
+            frm.Show();
+            try
+            {
+                Field<DateTimePicker>(frm, "dtpBegin").Value = DateTime.Today;
+                Field<DateTimePicker>(frm, "dtpEnd").Value = DateTime.Now.AddMinutes(1);
+                DataGridView dgv = Field<DataGridView>(frm, "dgvReport");
+                Run(frm, "btnSearch_Click");
+                Assert.Equal(50, dgv.Rows.Count);
+                Run(frm, "btnNext_Click");
+                Assert.Equal(1, dgv.Rows.Count);
+                Assert.Equal("50", dgv.Rows[0].Cells["Suttle"].Value);
+                Assert.StartsWith("2/2", Field<Label>(frm, "lblPage").Text);
+                Run(frm, "btnNext_Click");
+                Assert.StartsWith("2/2", Field<Label>(frm, "lblPage").Text);
+                Run(frm, "btnPrev_Click");
+                Assert.Equal(50, dgv.Rows.Count);
             }
             finally
             {
@@ -268,7 +296,12 @@ namespace ScaleDataGather.Tests
             finally
             {
                 M.ConfigHashTable.GetConfigHashTable().RemoveConfigByGuid(port);
-                File.Delete(Application.StartupPath + "/scaleconfig/_" + port + ".ini");
+                string file = Application.StartupPath + "/scaleconfig/_" + port + ".ini";
+                File.Delete(file);
+                Directory.Delete(Path.GetDirectoryName(file));
+                Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(file)));
+                string folder = Application.StartupPath + "/scaleconfig";
+                if (!Directory.EnumerateFileSystemEntries(folder).Any()) Directory.Delete(folder);
             }
         }
 
