@@ -88,7 +88,7 @@ namespace ScaleDataGather
             this.lblPrimary.Font = new System.Drawing.Font("宋体", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lblPrimary.Location = new System.Drawing.Point(16, 21);
             this.lblPrimary.Name = "lblPrimary";
-            this.lblPrimary.Size = new System.Drawing.Size(176, 32);
+            this.lblPrimary.Size = new System.Drawing.Size(176, 36);
             this.lblPrimary.TabIndex = 9;
             this.lblPrimary.Text = "0.0";
             this.lblPrimary.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

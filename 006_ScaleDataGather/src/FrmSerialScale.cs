@@ -438,6 +438,9 @@ namespace ScaleDataGather
                         // so in count mode the unit checked is always "pcs".
                         if (Convert.ToBoolean(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["Alarm"]) && !ValiData(lblPrimary.Text, lblUnit.Text.Trim()))
                         {
+                            // The alarm panel is shown on the UI thread, as the save block below is.
+                            this.Invoke((MethodInvoker)(() =>
+                            {
                             this.BackColor = System.Drawing.Color.FromArgb(255, 192, 192);
                             gbAlarm.Visible = true;
                             this.Refresh();
@@ -450,6 +453,7 @@ namespace ScaleDataGather
                                 MediaPlayer.settings.setMode("loop", true);
                                 MediaPlayer.Ctlcontrols.play();
                             }
+                            }));
                             // Returning here ends the reader thread, so no further readings are
                             // taken or saved until Continue calls chkWork_CheckedChanged and
                             // starts a new thread.
