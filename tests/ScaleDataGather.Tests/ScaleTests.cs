@@ -1,0 +1,181 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using B = ScaleDataGather.BLL;
+using M = ScaleDataGather.Model;
+
+namespace ScaleDataGather.Tests
+{
+    /// <summary>
+    /// Readings from a scale on a socat pseudo-terminal pair (one end the program's port, the other
+    /// written here as the scale). Mono's SerialPort needs the process started with
+    /// LD_PRELOAD=stubs/scale/libptyshim.so to open a pseudo-terminal.
+    /// </summary>
+    [Collection(TestDatabase.Collection)]
+    public class ScaleTests : IDisposable
+    {
+        private const string Jwe = "ZALTARIX JWE Weighing Scale Series";
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "scaletest-" + Guid.NewGuid().ToString("N"));
+        private readonly string port;
+        private readonly Process socat;
+        private readonly FileStream scale;
+
+        public ScaleTests()
+        {
+            TestDatabase.Fresh();
+            Directory.CreateDirectory(dir);
+            port = Path.Combine(dir, "port");
+            string scaleEnd = Path.Combine(dir, "scale");
+            socat = Process.Start("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + scaleEnd);
+            while (!File.Exists(port) || !File.Exists(scaleEnd)) Thread.Sleep(50);
+            scale = new FileStream(scaleEnd, FileMode.Open, FileAccess.Write);
+        }
+
+        public void Dispose()
+        {
+            M.Ports.SelectPortInfo = new string[0, 3];
+            scale.Dispose();
+            socat.Kill();
+            socat.WaitForExit();
+            Directory.Delete(dir, true);
+            string ini = Path.Combine(Application.StartupPath, "scaleconfig");
+            if (Directory.Exists(ini)) Directory.Delete(ini, true);
+        }
+
+        private void Send(string frame)
+        {
+            byte[] data = Encoding.ASCII.GetBytes(frame);
+            scale.Write(data, 0, data.Length);
+            scale.Flush();
+        }
+
+        // Calls the parser as FrmSerialScale.GetData does, until it reports a whole record.
+        private string[] Parse(SerialPort sp, string meterModel, int meterTypeID, string frame)
+        {
+            Send(frame);
+            string GW = "", NW = "", TW = "", rest = "", unit = "";
+            bool isWeight = false, done = false;
+            for (int i = 0; i < 20 && !done; i++)
+            {
+                B.SerialPortBLL.getComPortDataInfo(meterModel, ref sp, ref GW, ref NW, ref TW, ref rest, ref unit,
+                    ref meterTypeID, ref isWeight, ref done);
+            }
+            return new[] { meterTypeID.ToString(), GW, NW, TW, unit };
+        }
+
+        [Fact]
+        public void ParserReadsAFrameOfEachMeterType()
+        {
+            SerialPort sp = new SerialPort(port, 9600, Parity.None, 8, StopBits.One);
+            sp.Encoding = Encoding.ASCII;
+            sp.ReadTimeout = 2000;
+            sp.Open();
+            try
+            {
+                // weighing: gross, net, tare and unit
+                Assert.Equal(new[] { "2", "2.500", "2.000", "0.500", "kg" }, Parse(sp, Jwe, 2,
+                    "\r\nT.W.:\r\n0.500 kg\r\nN.W.:\r\n2.000 kg\r\nG.W.:\r\n2.500 kg\r\n~P1\r\n"));
+                // counting: weight, unit weight and count
+                Assert.Equal(new[] { "1", "1.250", "12.5g/pcs", "100", "kg" }, Parse(sp, "ZALTARIX JCE Counting Scale Series", 1,
+                    "G.W.:+ 1.250 kg\r\nU.W.: 12.5 g/pcs\r\nTotal: 100 pcs\r\n"));
+                // pricing: weight, total value (in NW) and unit price (in TW)
+                Assert.Equal(new[] { "3", "1.500", "18.00", "12.00", "kg" }, Parse(sp, "ZALTARIX JPL Price Computing Scale Series", 3,
+                    "\r\nU.P.\r\n12.00\r\nWEIGHT\r\n1.500 kg\r\nTOTAL\r\n18.00\r\n~P1\r\n"));
+            }
+            finally
+            {
+                sp.Close();
+            }
+        }
+
+        private static bool PumpUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        private static T Field<T>(object frm, string name)
+        {
+            return (T)frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(frm);
+        }
+
+        // Saves the JWE scale on the port as communicationFrm does and its settings as FrmSerialSetting
+        // does (kg, 0.5 to 10, alarm with a sound), logs in, and ticks "start work" in the window
+        // FrmBanner's poller opens.
+        private FrmSerialScale StartScale(loginFrm login)
+        {
+            DataRow meter = new B.brareto_Meter().GetList("MeterModel='" + Jwe + "'").Tables[0].Rows[0];
+            string ini = Application.StartupPath + "/scaleconfig/_" + port + ".ini";
+            Directory.CreateDirectory(Path.GetDirectoryName(ini));
+            File.WriteAllLines(ini, new[] { "BaudRate=9600", "StopBits=1", "ScaleUnitID=2", "LowValue=0.5", "HightValue=10",
+                "Alarm=True", "Music=alarm.wav", "GoodDesc=Bolts", "SupplierDesc=Acme", "Goods=1", "GoodSortID=1", "Supplier=1" });
+            M.Ports.SelectPortInfo = new string[,] { { meter["MeterID"].ToString(), Jwe, port } };
+
+            login.Show();
+            Field<Control>(login, "cbbUserName").Text = "admin";
+            Field<Control>(login, "txtUserPwd").Text = "admin";
+            typeof(loginFrm).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(login, new object[] { null, EventArgs.Empty });
+            FrmSerialScale frm = null;
+            Assert.True(PumpUntil(() => (frm = Application.OpenForms.OfType<FrmSerialScale>().FirstOrDefault()) != null));
+            Field<CheckBox>(frm, "chkWork").Checked = true;
+            return frm;
+        }
+
+        // GetData reads until a reading raises the alarm, so the test ends with one: a reader left
+        // running is aborted when the test host unloads, and its catch then waits on a message box.
+        [Fact]
+        public void AReadingBecomesAListedSlipAndOneAboveTheLimitRaisesTheAlarm()
+        {
+            using (loginFrm login = new loginFrm())
+            {
+                FrmSerialScale frm = StartScale(login);
+                FrmBanner banner = (FrmBanner)frm.MdiParent;
+                try
+                {
+                    Send("\r\nT.W.:\r\n0.500 kg\r\nN.W.:\r\n2.000 kg\r\nG.W.:\r\n2.500 kg\r\n~P1\r\n");
+                    DataTable portTable = (DataTable)((DataGridView)banner.Controls.Find("Dgv" + port, true)[0]).DataSource;
+                    Assert.True(PumpUntil(() => portTable.Rows.Count == 1));
+                    M.brareto_Forms slip = new B.brareto_Forms().GetModelList("").Single();
+                    Assert.Equal(new object[] { 2, "kg", "2.500", "2.000", "0.500", "admin" },
+                        new object[] { slip.WeightID, slip.Unit, slip.Gross, slip.Suttle, slip.Tare, slip.UserName });
+                    Assert.Equal(slip.ID, portTable.Rows[0]["ID"]);
+                    DataGridView all = Field<DataGridView>(banner, "dgvALL");
+                    Assert.Equal("2.500", all.Rows.Cast<DataGridViewRow>().Single().Cells["Gross"].Value);
+
+                    Send("\r\nT.W.:\r\n1.250 kg\r\nN.W.:\r\n11.500 kg\r\nG.W.:\r\n12.750 kg\r\n~P1\r\n");
+                    GroupBox alarm = Field<GroupBox>(frm, "gbAlarm");
+                    Assert.True(PumpUntil(() => alarm.Visible));
+                    AxWMPLib.AxWindowsMediaPlayer player = Field<AxWMPLib.AxWindowsMediaPlayer>(frm, "MediaPlayer");
+                    Assert.True(player.Ctlcontrols.IsPlaying);
+                    Assert.Equal("alarm.wav", player.URL);
+                    Assert.Equal(B.LoadXML.UiMsg_ConfigError2, Field<Label>(frm, "lblAlarmMessage").Text);
+                    Assert.Single(new B.brareto_Forms().GetModelList(""));
+
+                    // Interrupt stops the sound and the work.
+                    Field<Button>(frm, "btnStop").PerformClick();
+                    Assert.False(player.Ctlcontrols.IsPlaying);
+                    Assert.False(Field<CheckBox>(frm, "chkWork").Checked);
+                }
+                finally
+                {
+                    frm.Close();
+                    banner.Dispose();
+                }
+            }
+        }
+    }
+}
