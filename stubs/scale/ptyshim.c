@@ -1,4 +1,4 @@
-/* Stand-in glue for the scale device (see scale.sh): Mono's SerialPort.Open and RtsEnable set the
+/* Stand-in glue for the scale device (see scale.py): Mono's SerialPort.Open and RtsEnable set the
  * modem lines with ioctl TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC, which a pseudo-terminal refuses
  * ("Inappropriate ioctl for device"). Loaded with LD_PRELOAD, this lets those four succeed on it.
  * Build: gcc -shared -fPIC -o libptyshim.so ptyshim.c -ldl */
