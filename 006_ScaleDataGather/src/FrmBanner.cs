@@ -300,8 +300,9 @@ namespace ScaleDataGather
                         tabControl.Controls.Add(tabPage);
 
                         // The grid creates its columns from the DataSource only once it has a
-                        // binding context, which it takes from its parents. Header setup therefore
-                        // has to come after the tab page joins tabControl.
+                        // binding context. Mono does not hand the parents' one to a grid on a tab
+                        // page not yet shown, so it is given here, before the header setup.
+                        dv.BindingContext = this.BindingContext;
                         SetDataGridViewHeaderText(dv);
                         tabControl.Update();
 
