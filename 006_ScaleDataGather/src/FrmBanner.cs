@@ -300,10 +300,9 @@ namespace ScaleDataGather
                         tabControl.Controls.Add(tabPage);
 
                         // The grid creates its columns from the DataSource only once it has a
-                        // binding context. Mono does not hand the parents' one to a grid on a tab
-                        // page not yet shown, so it is given here, before the header setup.
-                        dv.BindingContext = this.BindingContext;
-                        SetDataGridViewHeaderText(dv);
+                        // binding context. Mono binds a grid on a tab page only when the page is
+                        // shown, so the headers are set each time the grid has bound.
+                        dv.DataBindingComplete += delegate { SetDataGridViewHeaderText(dv); };
                         tabControl.Update();
 
                         //子窗口自动布局
