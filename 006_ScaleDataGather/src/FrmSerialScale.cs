@@ -443,6 +443,8 @@ namespace ScaleDataGather
                             {
                             this.BackColor = System.Drawing.Color.FromArgb(255, 192, 192);
                             gbAlarm.Visible = true;
+                            // Mono shows a control made visible under its siblings; the panel covers them.
+                            gbAlarm.BringToFront();
                             this.Refresh();
                             // The sound plays in a loop only when a non-blank sound path is
                             // configured. It stops on Continue or Interrupt.
