@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Xunit;
 using B = ScaleDataGather.BLL;
 using M = ScaleDataGather.Model;
+using static ScaleDataGather.Tests.TestUi;
 
 namespace ScaleDataGather.Tests
 {
@@ -105,11 +106,6 @@ namespace ScaleDataGather.Tests
                 Thread.Sleep(20);
             }
             return done();
-        }
-
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(frm);
         }
 
         // Saves the JWE scale on the port as communicationFrm does and its settings as FrmSerialSetting
