@@ -13,6 +13,8 @@ namespace ScaleDataGather
     {
         private delegate void CallbackCreatForm(string port, string SerialInfo, string MeterID);
         private Thread myThread;
+        // Set by Restart: closing then logs out and stops the scales, and the process stays up behind the login form.
+        private bool restarting;
 
         /// <summary>
         /// This form reads entries by fixed position, so the order of the list is part of the
@@ -35,8 +37,6 @@ namespace ScaleDataGather
         private void LoadLetter()
         {
             //語言載入
-            this.Text = LoadXML.UiFrm_aboutFmCopyRight1;//标题
-
             toolStripButton3.Tag = LoadXML.UiMain_ExitSystem;//退出系统
             toolStripButton3.Text = LoadXML.UiBtn_Exit;
             toolStripButton3.ToolTipText = LoadXML.UiMain_ExitSystem;
@@ -103,6 +103,8 @@ namespace ScaleDataGather
             // SerialPortDoWork raises it.
             CallbackCreatFormEvent += new CallbackCreatForm(CreatForm);
 
+            // The title is set before Overdue, which adds the trial notice to it.
+            this.Text = LoadXML.UiFrm_aboutFmCopyRight1;//标题
             Overdue();
 
             //界面配置实体集合
@@ -503,11 +505,10 @@ namespace ScaleDataGather
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
             // This handler is wired to toolStripButton3, the exit button; toolStripButton5 uses
-            // toolStripButton5_Click_1. Application.Exit raises FormClosing here, which ends the
-            // process.
+            // toolStripButton5_Click_1. Close raises FormClosing here, which ends the process.
             if (DialogResult.OK == MessageBox.Show(LoadXML.UiMsg_MsgConfirmExit, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
-                Application.Exit();
+                this.Close();
             }
         }
 
@@ -521,8 +522,6 @@ namespace ScaleDataGather
         {
             try
             {
-                ScaleDataGather.Model.LoginUser.GetLoginUser().GetUser().IsLogin = false;
-                new BLL.brareto_User().Update(ScaleDataGather.Model.LoginUser.GetLoginUser().GetUser());
                 foreach (System.Windows.Forms.Form fo in Application.OpenForms)
                 {
                     // The login form is found by its Name, compared without regard to case.
@@ -532,9 +531,9 @@ namespace ScaleDataGather
                         fo.Show();
                     }
                 }
-                // Dispose doesn't raise FormClosing, so the logout and exit there aren't reached,
-                // and the process stays up behind the login form.
-                this.Dispose();
+                // Close raises FormClosing, which logs out and closes the scale windows.
+                restarting = true;
+                this.Close();
             }
             catch
             {
@@ -682,13 +681,15 @@ namespace ScaleDataGather
             catch { }
             try
             {
+                // The user is read again, so logging out writes back no password changed since the login.
+                ScaleDataGather.Model.LoginUser.GetLoginUser().SetUser(new BLL.brareto_User().GetModel(ScaleDataGather.Model.LoginUser.GetLoginUser().GetUser().UserName));
                 ScaleDataGather.Model.LoginUser.GetLoginUser().GetUser().IsLogin = false;
                 new BLL.brareto_User().Update(ScaleDataGather.Model.LoginUser.GetLoginUser().GetUser());
             }
             catch { }
-            // This ends the whole process, the hidden login form and other open windows included,
-            // without raising their closing events.
-            Environment.Exit(0);
+            // Unless restarting, this ends the whole process, the hidden login form and other open
+            // windows included, without raising their closing events.
+            if (!restarting) Environment.Exit(0);
         }
 
         //增加记录

@@ -53,6 +53,8 @@ namespace ScaleDataGather
                 serialPort.DataBits = 8;
                 serialPort.StopBits = System.IO.Ports.StopBits.One;
                 serialPort.BaudRate = 9600;
+                // A read waits at most this long, so the reader sees a closed port and ends (GetData).
+                serialPort.ReadTimeout = 500;
                 label1.Text = port;
                 label2.Text = ScaleID;
                 this.MeterID = Int32.Parse(MeterID);
@@ -336,6 +338,8 @@ namespace ScaleDataGather
                 ClearDataTable();
                 ClearTabPage();
                 Ports.GetPorts().RemovePort(this.serialPort.PortName);
+                // Closing the main window (Exit, Restart, its close box) keeps the saved scale for the next start.
+                if (e.CloseReason == CloseReason.MdiFormClosing) return;
                 Ports.RemoveArryPort(this.serialPort.PortName);
                 ConfigHashTable.GetConfigHashTable().RemoveConfigByGuid(ScaleID);
                 System.IO.File.Delete(Application.StartupPath + "/scaleconfig/_"+ScaleID+".ini");
@@ -385,7 +389,8 @@ namespace ScaleDataGather
                 // An empty MeterTypeID, when no meter row was found, makes int.Parse throw, which
                 // ends the thread through the outer catch.
                 int iMeterTypeID = int.Parse(MeterTypeID);
-                while (true)
+                // The reader ends once the port is closed: by "start work", Settings or the window closing.
+                while (serialPort.IsOpen)
                 {
                     // Polls the scale every 500 ms.
                     Thread.Sleep(500);

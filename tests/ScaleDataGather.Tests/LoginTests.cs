@@ -60,6 +60,31 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void RestartLogsOutKeepingAPasswordChangedDuringTheSession()
+        {
+            using (loginFrm frm = new loginFrm())
+            {
+                frm.Show();
+                Assert.Null(Login(frm, "admin", "admin"));
+                // Users → Edit user: admin gives himself a new password.
+                using (userManageFrm users = new userManageFrm())
+                {
+                    Field<Control>(users, "txtEditUserName").Tag = "admin";
+                    Field<Control>(users, "txtEditUserPwd1").Text = Field<Control>(users, "txtEditUserPwd2").Text = "secret1";
+                    Assert.Equal(B.LoadXML.UiMsg_MsgPwdChanageSuccess, Run(users, "btnEditUserUpdate_Click"));
+                }
+                FrmBanner banner = OpenBanner();
+                Run(banner, "ReStartToolStripMenuItem_Click");
+                Assert.True(banner.IsDisposed);
+                Assert.True(frm.Visible);
+                Assert.False(new B.brareto_User().GetModel("admin").IsLogin);
+
+                Assert.Null(Login(frm, "admin", "secret1"));
+                OpenBanner().Dispose();
+            }
+        }
+
+        [Fact]
         public void WrongPasswordIsRefused()
         {
             using (loginFrm frm = new loginFrm())
