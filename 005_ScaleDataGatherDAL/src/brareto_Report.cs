@@ -56,13 +56,21 @@ namespace ScaleDataGather.DAL
         }
 
         /// <summary>
-        /// 计价的明细表，暂未实现，返回 null
+        /// 计价的明细表，按批次统计
         /// </summary>
         public DataSet ReportPriceing(int TypeID, int ID, DateTime beginTime, DateTime endTime)
         {
-            // Always returns null, not an empty DataSet, so callers must check for null before
-            // reading Tables; the parameters are accepted only to satisfy the interface.
-            return null;
+            SqlParameter[] parameters = {
+					new SqlParameter("@Type", SqlDbType.Int),
+					new SqlParameter("@ID", SqlDbType.Int),
+					new SqlParameter("@BeginTime", SqlDbType.DateTime),
+					new SqlParameter("@endTime", SqlDbType.DateTime)};
+            parameters[0].Value = TypeID;
+            parameters[1].Value = ID;
+            parameters[2].Value = beginTime;
+            parameters[3].Value = endTime;
+            DataSet ds = DbHelperSQL.RunProcedure("SP_brareto_ReportPriceing", parameters, "ReportPriceing");
+            return ds;
         }
 
         #endregion ExtensionMethod
