@@ -702,7 +702,7 @@ namespace ScaleDataGather.BLL
                 bool isHongKong = false;
                 HongKongUnit unit1 = null;
                 HongKongUnit unit2 = null;
-                int flagIndex_HK = 6;//分组比较的列值
+                int flagIndex_HK = 7;//分组比较的列值
 
                 #region 样品检查
                 // The unit mode is decided once per sheet from the first record. It is on if
@@ -1142,7 +1142,7 @@ namespace ScaleDataGather.BLL
                 string flagValue="-1";
                 string flagValue2 = "-1";
                 // In the price export, column 7 is the supplier key, column 2 the material key,
-                // and column 5 the always-on extra key. There is no special unit mode, so D and E
+                // and column 6 the always-on extra key. There is no special unit mode, so D and E
                 // are always summed by formula.
                 int flagIndex = 0;//7供应商,2物料
                 switch (collectType)
@@ -1160,7 +1160,7 @@ namespace ScaleDataGather.BLL
                 #region 记录当前数据行及分组比较列
                 int newRow = 0;
 
-                int flagIndex_HK = 5;//分组比较的列值
+                int flagIndex_HK = 6;//分组比较的列值
                 #endregion
 
                 //循环遍历第 sheetIndex 个sheet里的每一行

@@ -37,12 +37,12 @@ namespace ScaleDataGather.Tests
         }
 
         // Add numbers the slip itself; the slip's number is returned.
-        private static string AddSlip(int weightID, int goods, int supplier, string suttle, decimal? amount, decimal? price, decimal? total)
+        private static string AddSlip(int weightID, int goods, int supplier, string suttle, decimal? amount, decimal? price, decimal? total, string unitWeight = "0.5kg/pcs")
         {
             int id = new B.brareto_Forms().Add(new M.brareto_Forms
             {
                 FormID = "", MeterID = 1, SortID = 1, GoodsID = goods, UserName = "admin", WeightID = weightID,
-                Gross = suttle, Tare = "0", Suttle = suttle, Unit = "kg", UnitWeight = "0.5kg/pcs", Amount = amount,
+                Gross = suttle, Tare = "0", Suttle = suttle, Unit = "kg", UnitWeight = unitWeight, Amount = amount,
                 Price = price, TotalValue = total, recTypeID = true, CreateTime = DateTime.Now.AddMinutes(-1), isactive = true,
                 SupplierID = supplier
             });
@@ -108,6 +108,25 @@ namespace ScaleDataGather.Tests
             Assert.Equal("Total\t\t\t=SUM(D1:D6)\t=SUM(E1:E6)", lines[6]);
             Assert.StartsWith("Sand\tM2\t8\t4\t2\tkg\tBeta", Tail(lines[7]));
             Assert.Equal("Total\t\t\t=SUM(D8:D8)\t=SUM(E8:E8)", lines[8]);
+        }
+
+        [Fact]
+        public void CountingAndPricingReportsByGoodsTotalTwoSlipsOfOneGoodsInOneRow()
+        {
+            // the two slips of one goods differ in unit weight and in price, which group nothing
+            AddSlip(1, steel, acme, "1", 100, null, null, "10g/pcs");
+            AddSlip(1, steel, acme, "5", 250, null, null, "20g/pcs");
+            AddSlip(3, steel, acme, "1", null, 20.8m, 20.8m);
+            AddSlip(3, steel, acme, "1", null, 20m, 20m);
+
+            string[] counting = Report(B.PrintStencil.A5, "Counting", new B.brareto_Report().ReportCounting(1, 0, DateTime.Today, DateTime.Now), "counting.xlt");
+            string[] pricing = Report(B.PrintStencil.A5, "Priceing", new B.brareto_Report().ReportPriceing(1, 0, DateTime.Today, DateTime.Now), "priceing.xlt");
+
+            // one total of rows 5-6 (the header rows hold no numbers): 350 pcs, 40.8
+            Assert.StartsWith("Steel\tM1\t250\t", Tail(counting[5]));
+            Assert.Equal("Total\t\t\t=SUM(D1:D6)\t=SUM(E1:E6)\t=SUM(F1:F6)", counting[6]);
+            Assert.StartsWith("Steel\tM1\t20\t", Tail(pricing[5]));
+            Assert.Equal("Total\t\t\t=SUM(D1:D6)\t=SUM(E1:E6)", pricing[6]);
         }
 
         // Renders each page of a PrintDocument into a bitmap of the page's size.
