@@ -178,7 +178,7 @@ namespace ScaleDataGather.Tests
         [Fact]
         public void VoidedSlipRestoredThroughInvalidFormsFrmIsListedAgain()
         {
-            int id = AddSlip(2, AddGoods("M-1"), AddSupplier("ACME"), "10.0", DateTime.Now);
+            int id = AddSlip(1, AddGoods("M-1"), AddSupplier("ACME"), "10.0", DateTime.Now);
             M.brareto_Forms slip = new B.brareto_Forms().GetModel(id);
             new B.brareto_Forms().Active(id, slip.FormID, false);
             using (InvalidFormsFrm frm = new InvalidFormsFrm())
@@ -197,7 +197,7 @@ namespace ScaleDataGather.Tests
         [Fact]
         public void VoidedSlipDeletedThroughInvalidFormsFrmIsGone()
         {
-            int id = AddSlip(2, AddGoods("M-1"), AddSupplier("ACME"), "10.0", DateTime.Now);
+            int id = AddSlip(1, AddGoods("M-1"), AddSupplier("ACME"), "10.0", DateTime.Now);
             new B.brareto_Forms().Active(id, new B.brareto_Forms().GetModel(id).FormID, false);
             using (InvalidFormsFrm frm = new InvalidFormsFrm())
             {
@@ -206,6 +206,25 @@ namespace ScaleDataGather.Tests
                 Run(frm, "btnDelete_Click");
             }
             Assert.Null(new B.brareto_Forms().GetModel(id));
+        }
+
+        [Fact]
+        public void EachVoidedSlipTabListsOnlyItsKind()
+        {
+            int goods = AddGoods("M-1"), supplier = AddSupplier("ACME");
+            // a voided slip of the kind (1 counting, 2 weighing, 3 pricing), kind minutes ago
+            string[] slips = new[] { 1, 2, 3 }.Select(kind =>
+            {
+                M.brareto_Forms slip = new B.brareto_Forms().GetModel(AddSlip(kind, goods, supplier, "10.0", DateTime.Now.AddMinutes(-kind)));
+                new B.brareto_Forms().Active(slip.ID, slip.FormID, false);
+                return slip.FormID;
+            }).ToArray();
+            using (InvalidFormsFrm frm = new InvalidFormsFrm())
+            {
+                frm.Show();
+                Assert.Equal(new[] { slips[0] }, Column(Find<DataGridView>(frm, "dgvCounting"), "FormID"));
+                Assert.Equal(new[] { slips[1], slips[2] }, Column(Find<DataGridView>(frm, "dgvWeighting"), "FormID"));
+            }
         }
 
         [Fact]
