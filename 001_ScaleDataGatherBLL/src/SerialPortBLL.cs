@@ -210,6 +210,10 @@ namespace ScaleDataGather.BLL
                                 TraeW = null;
                                 
                             }
+                            else if (System.Text.RegularExpressions.Regex.Match(WeightData[1], @"[^\.\d+]\D*").Value.Replace("/pcs", "").ToLower() != sType.ToLower())
+                            {
+                                NetW = (Convert.ToString((Convert.ToDouble(NetW.Replace("g/pcs", "")) / 1000))) + sType + "/pcs";
+                            }
 
                             // Marks a complete record and drops the buffered text so the next call
                             // starts fresh.
@@ -235,8 +239,8 @@ namespace ScaleDataGather.BLL
                         string sCAPT1 = Encoding.ASCII.GetString(Data1);
                         sPackage += sCAPT1;
                         reStr = sCAPT1;
-                        // Same framing as the JCE series; this model additionally converts the
-                        // unit weight into the weighing unit.
+                        // Same framing as the JCE series, and like it converts the unit weight
+                        // into the weighing unit.
                         int iPosition3 = sPackage.LastIndexOf("Total:");
                         int iEndPosition = sPackage.LastIndexOf("pcs");
 

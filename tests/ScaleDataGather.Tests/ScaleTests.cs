@@ -84,8 +84,8 @@ namespace ScaleDataGather.Tests
                 // weighing: gross, net, tare and unit
                 Assert.Equal(new[] { "2", "2.500", "2.000", "0.500", "kg" }, Parse(sp, Jwe, 2,
                     "\r\nT.W.:\r\n0.500 kg\r\nN.W.:\r\n2.000 kg\r\nG.W.:\r\n2.500 kg\r\n~P1\r\n"));
-                // counting: weight, unit weight and count
-                Assert.Equal(new[] { "1", "1.250", "12.5g/pcs", "100", "kg" }, Parse(sp, "ZALTARIX JCE Counting Scale Series", 1,
+                // counting: weight, unit weight (in the weight's unit) and count
+                Assert.Equal(new[] { "1", "1.250", "0.0125kg/pcs", "100", "kg" }, Parse(sp, "ZALTARIX JCE Counting Scale Series", 1,
                     "G.W.:+ 1.250 kg\r\nU.W.: 12.5 g/pcs\r\nTotal: 100 pcs\r\n"));
                 // pricing: weight, total value (in NW) and unit price (in TW)
                 Assert.Equal(new[] { "3", "1.500", "18.00", "12.00", "kg" }, Parse(sp, "ZALTARIX JPL Price Computing Scale Series", 3,
