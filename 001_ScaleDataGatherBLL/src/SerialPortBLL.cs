@@ -498,7 +498,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+-]\D*");
                             }
 
                             if (ma.Success)
@@ -607,7 +607,7 @@ namespace ScaleDataGather.BLL
                                 }
                                 else
                                 {
-                                    ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+]\D*");
+                                    ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+-]\D*");
                                 }
                                 if (ma.Success)
                                 {
@@ -670,7 +670,7 @@ namespace ScaleDataGather.BLL
                             if(datalen > 10)
                             {
                                 
-                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+]\D*");
+                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+-]\D*");
                                 if (ma.Success)
                                 {
                                     sUnit = ma.Value;
@@ -697,7 +697,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[4], @"[^\.\d+]\D*");
+                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[4], @"[^\.\d+-]\D*");
                                 if (ma.Success)
                                 {
                                     sUnit = ma.Value;
@@ -754,7 +754,7 @@ namespace ScaleDataGather.BLL
                             string sUnit = null;
 
                             // Field order for this model: 1 tare, 3 net, 5 gross and unit.
-                            Match ma = System.Text.RegularExpressions.Regex.Match(strAry[5], @"[^\.\d+]\D*");
+                            Match ma = System.Text.RegularExpressions.Regex.Match(strAry[5], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sUnit = ma.Value;
@@ -817,7 +817,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+-]\D*");
                             }
 
                             if (ma.Success)
@@ -899,7 +899,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(sGrossW, @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(sGrossW, @"[^\.\d+-]\D*");
                             }
                             if (ma.Success)
                             {
@@ -961,7 +961,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(strAry[7], @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(strAry[7], @"[^\.\d+-]\D*");
                             }
 
                             if (ma.Success)
@@ -1059,7 +1059,7 @@ namespace ScaleDataGather.BLL
                          }
                          else
                          {
-                             Match mLv = System.Text.RegularExpressions.Regex.Match(sCropParameter, @"[^\.\d+]\D*");
+                             Match mLv = System.Text.RegularExpressions.Regex.Match(sCropParameter, @"[^\.\d+-]\D*");
                              if (mLv.Success)
                              {
                                  sType = mLv.Value;

@@ -97,6 +97,26 @@ namespace ScaleDataGather.Tests
             }
         }
 
+        [Fact]
+        public void ANegativeReadingKeepsItsSignWithTheNumberAndItsUnit()
+        {
+            SerialPort sp = new SerialPort(port, 9600, Parity.None, 8, StopBits.One);
+            sp.Encoding = Encoding.ASCII;
+            sp.ReadTimeout = 2000;
+            sp.Open();
+            try
+            {
+                Assert.Equal(new[] { "2", "-1.000", "-1.000", "0.000", "kg" }, Parse(sp, Jwe, 2,
+                    "\r\nT.W.:\r\n0.000 kg\r\nN.W.:\r\n-1.000 kg\r\nG.W.:\r\n-1.000 kg\r\n~P1\r\n"));
+                Assert.Equal(new[] { "3", "-1.500", "-18.00", "12.00", "kg" }, Parse(sp, "ZALTARIX JPL Price Computing Scale Series", 3,
+                    "\r\nU.P.\r\n12.00\r\nWEIGHT\r\n-1.500 kg\r\nTOTAL\r\n-18.00\r\n~P1\r\n"));
+            }
+            finally
+            {
+                sp.Close();
+            }
+        }
+
         private static bool PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
