@@ -332,13 +332,13 @@ namespace ScaleDataGather
         private bool chkisStarPort()
         {
             bool bflag = true;
-            // Stops at the first ticked row with no port chosen, so only one message is shown.
-            // With no ticked rows it returns true.
+            // Stops at the first ticked row with no port chosen, or with a port another ticked row
+            // holds, so only one message is shown. With no ticked rows it returns true.
             foreach (string item in getCheckedStar())  //查找已启用的端口
             {
                 string comPortName = item.Replace("chkStar", "comPort");
                 ComboBox comPort = (ComboBox)panel1.Controls.Find(comPortName, false)[0];
-                if ((comPort.Text )== "")
+                if ((comPort.Text )== "" || PortIsOccupy(comPort.Text, comPort.Name))
                 {
                     MessageBox.Show("请选择端口", LoadXML.UiMsg_MsgTitle);
                     bflag = false;

@@ -15,8 +15,8 @@ using static ScaleDataGather.Tests.TestUi;
 namespace ScaleDataGather.Tests
 {
     /// <summary>
-    /// fromsQueryFrm, reportFrm, stencilReportFrm, weightingFrm, PriceFrm, FrmGraph and
-    /// FrmSerialSetting, each driven through its own handlers on a fresh database.
+    /// fromsQueryFrm, reportFrm, stencilReportFrm, weightingFrm, PriceFrm, FrmGraph,
+    /// communicationFrm and FrmSerialSetting, each driven through its own handlers on a fresh database.
     /// </summary>
     [Collection(TestDatabase.Collection)]
     public class FormsBTests
@@ -193,6 +193,30 @@ namespace ScaleDataGather.Tests
             SortedDictionary<DateTime, decimal> days = Field<SortedDictionary<DateTime, decimal>>(frm, "days");
             Assert.Equal(new[] { today.AddDays(-1), today }, days.Keys);
             Assert.Equal(new[] { 12.5m, 4m }, days.Values);
+        }
+
+        [Fact]
+        public void OnePortOnTwoEnabledRowsIsRefused()
+        {
+            M.Ports.SelectPortInfo = new string[0, 3];
+            // Load shows the first meter's picture from Application.StartupPath, the test host's folder here.
+            M.brareto_Meter meter = new B.brareto_Meter().GetModel(1);
+            meter.ImagePath = string.Concat(Enumerable.Repeat("../", 20)) + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "meter.png");
+            new B.brareto_Meter().Update(meter);
+            using (communicationFrm frm = new communicationFrm())
+            {
+                frm.PortNum = 2;
+                frm.Show();
+                foreach (string row in new[] { "0", "1" })
+                {
+                    ComboBox port = (ComboBox)frm.Controls.Find("comPort" + row, true)[0];
+                    port.SelectedIndex = port.Items.Add("/dev/ttyFORMSB");
+                    ((CheckBox)frm.Controls.Find("chkStar" + row, true)[0]).Checked = true;
+                }
+                Assert.Equal("请选择端口", Run(frm, "toolStripButton1_Click"));
+                Assert.True(frm.Visible);
+                Assert.Equal(0, M.Ports.SelectPortInfo.GetLength(0));
+            }
         }
 
         [Fact]
