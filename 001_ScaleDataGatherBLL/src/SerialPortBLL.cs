@@ -210,6 +210,10 @@ namespace ScaleDataGather.BLL
                                 TraeW = null;
                                 
                             }
+                            else if (System.Text.RegularExpressions.Regex.Match(WeightData[1], @"[^\.\d+]\D*").Value.Replace("/pcs", "").ToLower() != sType.ToLower())
+                            {
+                                NetW = (Convert.ToString((Convert.ToDouble(NetW.Replace("g/pcs", "")) / 1000))) + sType + "/pcs";
+                            }
 
                             // Marks a complete record and drops the buffered text so the next call
                             // starts fresh.
@@ -235,8 +239,8 @@ namespace ScaleDataGather.BLL
                         string sCAPT1 = Encoding.ASCII.GetString(Data1);
                         sPackage += sCAPT1;
                         reStr = sCAPT1;
-                        // Same framing as the JCE series; this model additionally converts the
-                        // unit weight into the weighing unit.
+                        // Same framing as the JCE series, and like it converts the unit weight
+                        // into the weighing unit.
                         int iPosition3 = sPackage.LastIndexOf("Total:");
                         int iEndPosition = sPackage.LastIndexOf("pcs");
 
@@ -494,7 +498,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+-]\D*");
                             }
 
                             if (ma.Success)
@@ -603,7 +607,7 @@ namespace ScaleDataGather.BLL
                                 }
                                 else
                                 {
-                                    ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+]\D*");
+                                    ma = System.Text.RegularExpressions.Regex.Match(WeightData[3], @"[^\.\d+-]\D*");
                                 }
                                 if (ma.Success)
                                 {
@@ -666,7 +670,7 @@ namespace ScaleDataGather.BLL
                             if(datalen > 10)
                             {
                                 
-                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+]\D*");
+                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+-]\D*");
                                 if (ma.Success)
                                 {
                                     sUnit = ma.Value;
@@ -693,7 +697,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[4], @"[^\.\d+]\D*");
+                                Match ma = System.Text.RegularExpressions.Regex.Match(strAry[4], @"[^\.\d+-]\D*");
                                 if (ma.Success)
                                 {
                                     sUnit = ma.Value;
@@ -750,7 +754,7 @@ namespace ScaleDataGather.BLL
                             string sUnit = null;
 
                             // Field order for this model: 1 tare, 3 net, 5 gross and unit.
-                            Match ma = System.Text.RegularExpressions.Regex.Match(strAry[5], @"[^\.\d+]\D*");
+                            Match ma = System.Text.RegularExpressions.Regex.Match(strAry[5], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sUnit = ma.Value;
@@ -813,7 +817,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(strAry[6], @"[^\.\d+-]\D*");
                             }
 
                             if (ma.Success)
@@ -895,7 +899,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(sGrossW, @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(sGrossW, @"[^\.\d+-]\D*");
                             }
                             if (ma.Success)
                             {
@@ -957,7 +961,7 @@ namespace ScaleDataGather.BLL
                             }
                             else
                             {
-                                ma = System.Text.RegularExpressions.Regex.Match(strAry[7], @"[^\.\d+]\D*");
+                                ma = System.Text.RegularExpressions.Regex.Match(strAry[7], @"[^\.\d+-]\D*");
                             }
 
                             if (ma.Success)
@@ -1055,7 +1059,7 @@ namespace ScaleDataGather.BLL
                          }
                          else
                          {
-                             Match mLv = System.Text.RegularExpressions.Regex.Match(sCropParameter, @"[^\.\d+]\D*");
+                             Match mLv = System.Text.RegularExpressions.Regex.Match(sCropParameter, @"[^\.\d+-]\D*");
                              if (mLv.Success)
                              {
                                  sType = mLv.Value;
