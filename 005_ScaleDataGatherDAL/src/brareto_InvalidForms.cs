@@ -17,7 +17,7 @@ namespace ScaleDataGather.DAL
 				+"brareto_Forms.Price,brareto_Forms.TotalValue,brareto_Supplier.Supplier,brareto_Forms.UserName, brareto_Forms.CreateTime "
 				+"from brareto_Forms INNER JOIN brareto_Goods ON brareto_Forms.GoodsID =brareto_Goods.GoodsID INNER JOIN brareto_Supplier ON "
 				+"brareto_Forms.SupplierID =brareto_Supplier.SupplierID "
-				+"WHERE brareto_Forms.isactive = 0 order by brareto_Forms.CreateTime DESC";
+				+"WHERE brareto_Forms.isactive = 0 and brareto_Forms.WeightID <> 1 order by brareto_Forms.CreateTime DESC";
 			return DbHelperSQL.Query(cmdText);
 		}
 
@@ -30,7 +30,7 @@ namespace ScaleDataGather.DAL
 				+"brareto_Forms.Suttle, brareto_Forms.Amount, brareto_Supplier.Supplier, brareto_Forms.UserName, brareto_Forms.CreateTime "
 				+"FROM brareto_Forms INNER JOIN brareto_Goods ON brareto_Forms.GoodsID = brareto_Goods.GoodsID INNER JOIN brareto_Supplier ON "
 				+"brareto_Forms.SupplierID = brareto_Supplier.SupplierID "
-				+"WHERE brareto_Forms.isactive = 0 ORDER BY brareto_Forms.CreateTime DESC ";
+				+"WHERE brareto_Forms.isactive = 0 and brareto_Forms.WeightID = 1 ORDER BY brareto_Forms.CreateTime DESC ";
 			return DbHelperSQL.Query(cmdText);
 		}
 	}
