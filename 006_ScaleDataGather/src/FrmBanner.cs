@@ -145,6 +145,10 @@ namespace ScaleDataGather
             //检索界面
             dgvSearch.DataSource = dsMain.Tables["search"];
             SetDataGridViewHeaderText(dgvSearch);
+            // Mono builds a grid's columns again on each rebind and when a hidden tab is first
+            // shown, so both grids get their headers each time they have bound.
+            dgvALL.DataBindingComplete += delegate { SetDataGridViewHeaderText(dgvALL); };
+            dgvSearch.DataBindingComplete += delegate { SetDataGridViewHeaderText(dgvSearch); };
 
             // The worker is a background thread, so it never keeps the process alive. It starts in
             // Load, once the form's handle exists, because CreatForm relies on BeginInvoke.

@@ -55,6 +55,9 @@ namespace ScaleDataGather
             dgv.AllowUserToAddRows = dgv.AllowUserToDeleteRows = false;
             dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgv.RowPostPaint += new DataGridViewRowPostPaintEventHandler(UiSetting.dgv_RowPostPaint);
+            // Mono builds a grid's columns again when its tab is first shown, so the captions are
+            // set each time the grid has bound.
+            dgv.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgv_DataBindingComplete);
             TabPage page = new TabPage(caption);
             page.Controls.Add(dgv);
             tabControl.TabPages.Add(page);
@@ -70,17 +73,19 @@ namespace ScaleDataGather
             BLL.brareto_InvalidForms bll = new BLL.brareto_InvalidForms();
             dgvCounting.DataSource = bll.GetCountingInvaildForm().Tables[0];
             dgvWeighting.DataSource = bll.GetWeightingInvaildForm().Tables[0];
+        }
+
+        private void dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
             // Column captions by interface-settings entry: 0 goods, 1 gross, 2 tare, 3 net, 4 count,
             // 5 total value, 6 unit price, 7 supplier, 8 operator, 9 weigh time, 13 form no.
             string[] columns = { "GoodsDesc", "Gross", "Tare", "Suttle", "Amount", "TotalValue", "Price", "Supplier", "UserName", "CreateTime" };
-            foreach (DataGridView dgv in new DataGridView[] { dgvCounting, dgvWeighting })
+            for (int i = 0; i < columns.Length; i++)
             {
-                for (int i = 0; i < columns.Length; i++)
-                {
-                    if (dgv.Columns.Contains(columns[i])) dgv.Columns[columns[i]].HeaderText = list[i].NewDesc;
-                }
-                dgv.Columns["FormID"].HeaderText = list[13].NewDesc;
+                if (dgv.Columns.Contains(columns[i])) dgv.Columns[columns[i]].HeaderText = list[i].NewDesc;
             }
+            dgv.Columns["FormID"].HeaderText = list[13].NewDesc;
         }
 
         private DataGridView SelectedGrid

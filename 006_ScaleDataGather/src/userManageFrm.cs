@@ -25,6 +25,9 @@ namespace ScaleDataGather
             dgvUserListAdd.RowPostPaint += new DataGridViewRowPostPaintEventHandler(UiSetting.dgv_RowPostPaint);
             dgvUserListPower.RowPostPaint += new DataGridViewRowPostPaintEventHandler(UiSetting.dgv_RowPostPaint);
             dgvUserListDelete.RowPostPaint += new DataGridViewRowPostPaintEventHandler(UiSetting.dgv_RowPostPaint);
+            dgvUserListAdd.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvUser_DataBindingComplete);
+            dgvUserListPower.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvUser_DataBindingComplete);
+            dgvUserListDelete.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvUser_DataBindingComplete);
 
             dgvUser_DataBind(dgvUserListAdd);
             LoadLetter();
@@ -399,6 +402,14 @@ namespace ScaleDataGather
         public void dgvUser_DataBind(DataGridView dgv)
         {
             dgv.DataSource = new ScaleDataGather.BLL.brareto_User().GetList("").Tables[0];
+        }
+        /// <summary>
+        /// Mono builds a grid's columns again when it is first shown, so they are set each time
+        /// the grid has bound.
+        /// </summary>
+        private void dgvUser_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
             dgv.Columns["ID"].Visible = false;
             dgv.Columns["UserName"].HeaderText = BLL.LoadXML.UiLbl_UserName;
             dgv.Columns["uPwd"].Visible = false;
