@@ -51,6 +51,8 @@ namespace ScaleDataGather
                 tabControl1.TabPages.RemoveByKey("tpAdduser");
                 tabControl1.TabPages.RemoveByKey("tpUserPower");
                 tabControl1.TabPages.RemoveByKey("tpDeleteUser");
+                // On Mono the page left after removing the selected ones stays hidden until shown.
+                tpChangePwd.Show();
             }
         }
         /// <summary>
