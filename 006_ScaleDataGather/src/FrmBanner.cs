@@ -149,6 +149,7 @@ namespace ScaleDataGather
             // shown, so both grids get their headers each time they have bound.
             dgvALL.DataBindingComplete += delegate { SetDataGridViewHeaderText(dgvALL); };
             dgvSearch.DataBindingComplete += delegate { SetDataGridViewHeaderText(dgvSearch); };
+            ValiUserPower();
 
             // The worker is a background thread, so it never keeps the process alive. It starts in
             // Load, once the form's handle exists, because CreatForm relies on BeginInvoke.
