@@ -1094,6 +1094,8 @@ namespace ScaleDataGather
                         catch
                         { }
                     }
+                    // dgvALL is bound to a table of its own, so it is queried again, as EditForms does.
+                    MainDataGridView_DataBind();
                 }
             }
             catch (Exception)
