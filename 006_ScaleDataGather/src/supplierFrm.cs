@@ -131,9 +131,8 @@ namespace ScaleDataGather
             this.btnAddSupplierSort.Visible = this.btnAddSupplier.Visible = this.btnDeleteSupplier.Visible = this.btnDeleteSupplierSort.Visible = this.txtSupplierSort.Visible = this.txtAddress.Visible = this.txtLinkMan.Visible = this.txtSupplier.Visible = this.txtTel.Visible = LoginUser.GetLoginUser().GetUser().UserPower[6].IsActive;
             if (LoginUser.GetLoginUser().GetUser().UserPower[6].IsActive)
             {
-                // The taller size shows the input rows at y 337 and below. The 387 height trims
-                // that area when the inputs are hidden.
-                this.Size = new System.Drawing.Size(828, 505);
+                // The designed size shows the input rows at y 337 and below. Without the inputs
+                // the form is trimmed below.
                 // The edit menus are attached only for users with the flag, so others get no edit
                 // dialog.
                 this.dgvSupplierSort.ContextMenuStrip = this.cmsSupplierSort;
@@ -141,7 +140,9 @@ namespace ScaleDataGather
             }
             else
             {
-                this.Size = new System.Drawing.Size(828, 387);
+                // The group boxes, anchored to the bottom, then end where the input rows begin;
+                // it is measured on the controls, so it holds after auto-scaling.
+                this.Height -= this.groupBox1.Height - this.btnDeleteSupplierSort.Top;
             }
         }
 
