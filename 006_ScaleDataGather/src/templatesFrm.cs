@@ -622,9 +622,8 @@ namespace ScaleDataGather
             if (sender.GetType().Name == "Label")
             {
                 l = (Label)sender;
-                // The FixedSingle border and DeepSkyBlue back colour mark the selection. Focus
-                // routes arrow keys to obj_PreviewKeyDown.
-                l.BorderStyle = BorderStyle.FixedSingle;
+                // The DeepSkyBlue back colour marks the selection. Focus routes arrow keys to
+                // obj_PreviewKeyDown.
                 l.BackColor = Color.DeepSkyBlue;
                 l.Focus();
             }
@@ -640,17 +639,22 @@ namespace ScaleDataGather
         private void lbl_MouseEnter(object sender, EventArgs e)
         {
             Label lbl = (Label)sender;
-            lbl.BorderStyle = BorderStyle.FixedSingle;
+            // Mono recreates a label's window on each BorderStyle change, which raises Leave and
+            // Enter again, so hovering is shown by a back colour; a selected label keeps its own.
+            if (lbl.BackColor != Color.DeepSkyBlue)
+            {
+                lbl.BackColor = Color.LightBlue;
+            }
         }
 
         private void lbl_MouseLeave(object sender, EventArgs e)
         {
             Label lbl = (Label)sender;
-            // A DeepSkyBlue back colour marks a selected label, so leaving it keeps the border on.
+            // A DeepSkyBlue back colour marks a selected label, so leaving it keeps that colour.
             // The highlight colour set in obj_Click must match this test.
             if (lbl.BackColor != Color.DeepSkyBlue)
             {
-                lbl.BorderStyle = BorderStyle.None;
+                lbl.BackColor = Color.Transparent;
             }
         }
 
