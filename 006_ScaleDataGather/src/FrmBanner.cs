@@ -147,6 +147,11 @@ namespace ScaleDataGather
             //检索界面
             dgvSearch.DataSource = dsMain.Tables["search"];
             SetDataGridViewHeaderText(dgvSearch);
+            // Mono builds a grid's columns again on each rebind and when a hidden tab is first
+            // shown, so both grids get their headers each time they have bound.
+            dgvALL.DataBindingComplete += delegate { SetDataGridViewHeaderText(dgvALL); };
+            dgvSearch.DataBindingComplete += delegate { SetDataGridViewHeaderText(dgvSearch); };
+            ValiUserPower();
 
             // The worker is a background thread, so it never keeps the process alive. It starts in
             // Load, once the form's handle exists, because CreatForm relies on BeginInvoke.
@@ -1090,6 +1095,8 @@ namespace ScaleDataGather
                         catch
                         { }
                     }
+                    // dgvALL is bound to a table of its own, so it is queried again, as EditForms does.
+                    MainDataGridView_DataBind();
                 }
             }
             catch (Exception)
