@@ -151,8 +151,6 @@ namespace ScaleDataGather.Tests
             return frm;
         }
 
-        // GetData reads until a reading raises the alarm, so the test ends with one: a reader left
-        // running is aborted when the test host unloads, and its catch then waits on a message box.
         [Fact]
         public void AReadingBecomesAListedSlipAndOneAboveTheLimitRaisesTheAlarm()
         {
