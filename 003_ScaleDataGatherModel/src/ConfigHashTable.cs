@@ -33,8 +33,9 @@ namespace ScaleDataGather.Model
                 {
                     if (configHashTable == null)
                     {
-                        configHashTable = new ConfigHashTable();
-                        configHashTable.ht = new Hashtable();
+                        ConfigHashTable instance = new ConfigHashTable();
+                        instance.ht = new Hashtable();
+                        configHashTable = instance;
                     }
                 }
             }
@@ -45,7 +46,7 @@ namespace ScaleDataGather.Model
         {
             foreach (object key in h.Keys)
             {
-                ht[key] = h;
+                ht[key] = h[key];
             }
         }
 

@@ -152,5 +152,17 @@ namespace ScaleDataGather.Tests
             OperationXML.WriteComXML(null, "9600", "8", "1", "None");
             Assert.Equal(0, OperationXML.getSaveComInfo().GetLength(0));
         }
+
+        [Fact]
+        public void ScaleSettingsSetTogetherAreKeptPerScale()
+        {
+            System.Collections.Hashtable first = new System.Collections.Hashtable { { "BaudRate", "9600" } };
+            System.Collections.Hashtable second = new System.Collections.Hashtable { { "BaudRate", "4800" } };
+            Model.ConfigHashTable.GetConfigHashTable().SetAllConfigHashTable(
+                new System.Collections.Hashtable { { "scale-a", first }, { "scale-b", second } });
+
+            Assert.Same(first, Model.ConfigHashTable.GetConfigHashTable().GetConfigByGuid("scale-a"));
+            Assert.Same(second, Model.ConfigHashTable.GetConfigHashTable().GetConfigByGuid("scale-b"));
+        }
     }
 }
