@@ -156,6 +156,7 @@ namespace ScaleDataGather.AccessDAL
 			{
 				strSql.Append(" where " + strWhere);
 			}
+			strSql.Append(" order by ID");
 			return DbHelperOleDb.Query(strSql.ToString());
 		}
 		/// <summary>

@@ -57,7 +57,7 @@ namespace ScaleDataGather.AccessDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("UPDATE [brareto_SupplierSort] SET ");
-			strSql.Append("[SortDesc] = @SortDesc,[IsActive] = @IsActive,[CreateDate] = now() ");
+			strSql.Append("[SortDesc] = @SortDesc,[IsActive] = @IsActive ");
 			strSql.Append(" WHERE SortID=@SortID");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@SortDesc", OleDbType.VarChar,100),

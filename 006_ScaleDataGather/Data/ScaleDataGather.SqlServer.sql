@@ -287,7 +287,7 @@ INSERT INTO brareto_SupplierSort (SortDesc, IsActive, CreateDate) VALUES (@SortD
 SET @SortID = SCOPE_IDENTITY()
 GO
 CREATE PROCEDURE SP_brareto_SupplierSort_Update @SortID int, @SortDesc varchar(100), @IsActive bit AS
-UPDATE brareto_SupplierSort SET SortDesc = @SortDesc, IsActive = @IsActive, CreateDate = GETDATE() WHERE SortID = @SortID
+UPDATE brareto_SupplierSort SET SortDesc = @SortDesc, IsActive = @IsActive WHERE SortID = @SortID
 GO
 CREATE PROCEDURE SP_brareto_SupplierSort_Delete @SortID int AS
 DELETE FROM brareto_SupplierSort WHERE SortID = @SortID
