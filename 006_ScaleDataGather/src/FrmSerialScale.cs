@@ -270,6 +270,8 @@ namespace ScaleDataGather
                     }
                     if (!serialPort.IsOpen)
                     {
+                        // The settings saved since the last start take effect when the port opens.
+                        LoadConfig();
                         serialPort.Open();
                     }
                     // A new reader starts only when none is alive, so toggling the box never runs

@@ -152,6 +152,44 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void WorkStartedAgainAfterSettingsUsesTheSavedBaudRateAndStopBits()
+        {
+            using (loginFrm login = new loginFrm())
+            {
+                FrmSerialScale frm = StartScale(login);
+                FrmBanner banner = (FrmBanner)frm.MdiParent;
+                try
+                {
+                    // Settings: 4800 baud, 2 stop bits, Save; then "start work" again.
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        FrmSerialSetting settings = Application.OpenForms.OfType<FrmSerialSetting>().FirstOrDefault();
+                        if (settings == null) return;
+                        timer.Stop();
+                        Field<ComboBox>(settings, "cboBaudRate").SelectedItem = "4800";
+                        Field<ComboBox>(settings, "cboStopBits").SelectedItem = "2";
+                        Run(settings, "btnSave_Click");
+                    };
+                    timer.Start();
+                    Run(frm, "btnSettings_Click");
+                    timer.Dispose();
+                    Field<CheckBox>(frm, "chkWork").Checked = true;
+
+                    SerialPort sp = Field<SerialPort>(frm, "serialPort");
+                    Assert.True(sp.IsOpen);
+                    Assert.Equal(4800, sp.BaudRate);
+                    Assert.Equal(StopBits.Two, sp.StopBits);
+                }
+                finally
+                {
+                    frm.Close();
+                    banner.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void AReadingBecomesAListedSlipAndOneAboveTheLimitRaisesTheAlarm()
         {
             using (loginFrm login = new loginFrm())
