@@ -403,6 +403,9 @@ namespace ScaleDataGather
                     if (revsuccess)
                     {
                         StringBuilder strBuilder = new StringBuilder();
+                        // The reading is shown on the UI thread, as the alarm and save blocks below are.
+                        this.Invoke((MethodInvoker)(() =>
+                        {
                         // Meter type 1 is the count mode: TW is the piece count and isWeight picks
                         // the caption shown for GW.
                         if (iMeterTypeID == 1)
@@ -441,9 +444,10 @@ namespace ScaleDataGather
                             if (NW != null) { strBuilder.Append(" " + InterfaceSettings.GetInterfaceSettings().GetInterFaceSettingsList()[5].NewDesc + ":" + NW); }
                             lblUnit.Text = stype;
                         }
+                        }));
                         // Validation reads back the text just written to lblPrimary and lblUnit,
                         // so in count mode the unit checked is always "pcs".
-                        if (Convert.ToBoolean(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["Alarm"]) && !ValiData(lblPrimary.Text, lblUnit.Text.Trim()))
+                        if (Convert.ToBoolean(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["Alarm"]) && !(bool)this.Invoke((Func<bool>)(() => ValiData(lblPrimary.Text, lblUnit.Text.Trim()))))
                         {
                             // The alarm panel is shown on the UI thread, as the save block below is.
                             this.Invoke((MethodInvoker)(() =>

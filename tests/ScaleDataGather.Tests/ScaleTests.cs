@@ -190,6 +190,30 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void AReadingIsShownAndSavedOnTheWindowsThread()
+        {
+            using (loginFrm login = new loginFrm())
+            {
+                FrmSerialScale frm = StartScale(login);
+                FrmBanner banner = (FrmBanner)frm.MdiParent;
+                // As on .NET: a control touched from another thread throws.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Send("\r\nT.W.:\r\n0.500 kg\r\nN.W.:\r\n2.000 kg\r\nG.W.:\r\n2.500 kg\r\n~P1\r\n");
+                    Assert.True(PumpUntil(() => new B.brareto_Forms().GetModelList("").Count == 1));
+                    Assert.Equal("2.000", Field<Label>(frm, "lblPrimary").Text);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                    frm.Close();
+                    banner.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void AReadingBecomesAListedSlipAndOneAboveTheLimitRaisesTheAlarm()
         {
             using (loginFrm login = new loginFrm())
