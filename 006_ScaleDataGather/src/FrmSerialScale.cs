@@ -547,8 +547,9 @@ namespace ScaleDataGather
             {
                 model.WeightID = 3;
                 model.Suttle = GW;
-                model.Price = decimal.Parse(TW);
-                model.TotalValue = decimal.Parse(NW);
+                // A value the scale did not send stays empty, as the display leaves it out.
+                model.Price = TW == null ? (decimal?)null : decimal.Parse(TW);
+                model.TotalValue = NW == null ? (decimal?)null : decimal.Parse(NW);
             }
             BLL.brareto_Forms o = new BLL.brareto_Forms();
             int id=o.Add(model);

@@ -214,6 +214,29 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void APricingReadingWithoutPriceAndTotalIsSavedWithoutThem()
+        {
+            using (loginFrm login = new loginFrm())
+            {
+                FrmSerialScale frm = StartScale(login);
+                FrmBanner banner = (FrmBanner)frm.MdiParent;
+                try
+                {
+                    // As GetData saves a reading of meter type 3 that left TW and NW null.
+                    frm.GetType().GetMethod("InsertForms", BindingFlags.Instance | BindingFlags.NonPublic)
+                       .Invoke(frm, new object[] { "kg", "1.500", null, null, 3, false });
+                    M.brareto_Forms slip = new B.brareto_Forms().GetModelList("WeightID=3").Single();
+                    Assert.Equal(new object[] { "1.500", null, null }, new object[] { slip.Suttle, slip.Price, slip.TotalValue });
+                }
+                finally
+                {
+                    frm.Close();
+                    banner.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void AReadingBecomesAListedSlipAndOneAboveTheLimitRaisesTheAlarm()
         {
             using (loginFrm login = new loginFrm())
