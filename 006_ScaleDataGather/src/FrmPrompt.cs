@@ -332,8 +332,7 @@ namespace ScaleDataGather
                     cbo2.Size = new Size(143, 20);
                     cbo2.Location = new Point(128, 61);
 
-                    // These Values start at 1, but Btn_CM_Click sends SelectedIndex, which starts
-                    // at 0.
+                    // Btn_CM_Click sends the chosen row's Value, 1 to 3.
                     string[,] sValue2 = { { BLL.LoadXML.FrmPrompt_DONOSend, "1"},
                                          {BLL.LoadXML.FrmPrompt_Stable, "2"},
                                          {BLL.LoadXML.FrmPrompt_RealTime, "3"} };
@@ -515,9 +514,8 @@ namespace ScaleDataGather
         private void Btn_CM_Click(object sender, EventArgs e)
         {
             ComboBox cbo = (ComboBox)this.Controls.Find("cbo", false)[0];
-            // Sends the zero-based index, not the bound Value column, so the list order decides
-            // the digit. The first entry sends "0" and the third sends "2".
-            this.orderValue = cbo.SelectedIndex + "";
+            // Sends the bound Value column: the first entry sends "1" and the third sends "3".
+            this.orderValue = cbo.SelectedValue + "";
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 

@@ -94,5 +94,37 @@ namespace ScaleDataGather.Tests
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal("SU-001", frm.Order.Value);
         }
+
+        // Clicks the command's button and answers its FrmPrompt with fill, then OK; returns the command sent.
+        private static string Prompt(string command, Action<Form> fill)
+        {
+            FrmOrder frm = new FrmOrder(new M.Scale());
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmPrompt);
+                if (prompt == null) return;
+                timer.Stop();
+                fill(prompt);
+                ((Button)prompt.Controls.Find("btnOk", false)[0]).PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                Click(frm, Buttons(frm, "tpSet").First(b => ((M.Order)b.Tag).Value == command));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return frm.Order.Value;
+        }
+
+        [Fact]
+        public void CommunicationModeSendsTheCodeOfTheChosenMode()
+        {
+            // The first mode, "do not send", has the code 1.
+            Assert.Equal("CM-1", Prompt("CM-", p => ((ComboBox)p.Controls.Find("cbo", false)[0]).SelectedIndex = 0));
+        }
     }
 }
