@@ -459,8 +459,8 @@ namespace ScaleDataGather
                 return;
             }
             // Gives four comma-separated fields: first, second, mode code, then 1 or 0 for the
-            // check box. For example "100,20,2,1".
-            this.orderValue = nud1.Value + "," + nud2.Value + "," + cbo.SelectedValue + "," + (chk.Checked ? 1 : 0);
+            // check box. For example "100,20,2,1". A decimal is written with a point in any culture.
+            this.orderValue = nud1.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + nud2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + cbo.SelectedValue + "," + (chk.Checked ? 1 : 0);
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
 
         }

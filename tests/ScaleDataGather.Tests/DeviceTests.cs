@@ -126,5 +126,24 @@ namespace ScaleDataGather.Tests
             // The first mode, "do not send", has the code 1.
             Assert.Equal("CM-1", Prompt("CM-", p => ((ComboBox)p.Controls.Find("cbo", false)[0]).SelectedIndex = 0));
         }
+
+        [Fact]
+        public void WeightLimitsKeepTheirPointWhereTheCultureWritesACommaInstead()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("WC-100.5,20.5,0,0", Prompt("WC-", p =>
+                {
+                    ((NumericUpDown)p.Controls.Find("nud1", false)[0]).Value = 100.5m;
+                    ((NumericUpDown)p.Controls.Find("nud2", false)[0]).Value = 20.5m;
+                }));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
