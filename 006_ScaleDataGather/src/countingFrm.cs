@@ -179,6 +179,10 @@ namespace ScaleDataGather
                 {
                     this.lblCUnit.Text = frm.Unit.UnitDesc;
                 }
+                else
+                {
+                    return false;
+                }
             }
             return true;
         }

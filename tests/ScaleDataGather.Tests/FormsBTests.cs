@@ -176,6 +176,32 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void CountingSlipWithoutAUnitIsNotSavedWhenTheUnitChoiceIsCancelled()
+        {
+            using (countingFrm frm = new countingFrm())
+            {
+                foreach (string box in new[] { "txtGoodsName", "txtCompany", "txtCount", "txtTotalW", "txtUnitW" })
+                    Field<TextBox>(frm, box).Text = "1";
+                // The count unit keeps its placeholder "[ ]"; the unit list it opens is cancelled.
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f is unitSelectFrm || f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.Cancel;
+                };
+                timer.Start();
+                try
+                {
+                    Assert.False((bool)typeof(countingFrm).GetMethod("CheckForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void ChartSumsTheNetWeightOfTheWeighingSlipsPerDay()
         {
             int goods = AddGoods("A"), supplier = AddSupplier("ACME");
