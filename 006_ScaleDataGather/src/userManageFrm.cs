@@ -262,6 +262,9 @@ namespace ScaleDataGather
             {
                 lblUserPwd1Vali.Text = "";
             }
+            // A confirmation already typed is checked again against the changed password.
+            if (txtPwd2.Text.Length > 0)
+                txtPwd2_TextChanged(sender, e);
         }
         /// <summary>
         /// txtPwd2_TextChanged

@@ -85,6 +85,21 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void UserIsNotAddedWhenThePasswordIsChangedAfterItsConfirmation()
+        {
+            M.LoginUser.GetLoginUser().SetUser(new B.brareto_User().GetModel("admin"));
+            using (userManageFrm users = new userManageFrm())
+            {
+                Field<Control>(users, "txtUserName").Text = "bob";
+                Field<Control>(users, "txtPwd1").Text = "secret1";
+                Field<Control>(users, "txtPwd2").Text = "secret1";
+                Field<Control>(users, "txtPwd1").Text = "secret2";
+                Assert.Equal(B.LoadXML.UiMsg_MsgImportErr, Run(users, "btnAdd_Click"));
+                Assert.False(new B.brareto_User().Exists("bob"));
+            }
+        }
+
+        [Fact]
         public void WrongPasswordIsRefused()
         {
             using (loginFrm frm = new loginFrm())
