@@ -366,6 +366,11 @@ namespace ScaleDataGather
                     {
                         new ScaleDataGather.BLL.brareto_User().Delete(lblDeleteUserName.Text);
                     }
+                    else
+                    {
+                        // The user has slips, so this way deletes nothing: another way must be chosen.
+                        MessageBox.Show(BLL.LoadXML.UiMsg_MsgDeleteType, BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
                     break;
                 case 2:
                     new ScaleDataGather.BLL.brareto_User().DeleteUserRegInfo(lblDeleteUserName.Text);
