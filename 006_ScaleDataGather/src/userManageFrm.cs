@@ -590,7 +590,7 @@ namespace ScaleDataGather
             }
             catch (Exception)
             {
-                MessageBox.Show(BLL.LoadXML.UiMsg_MsgPristinePwdIsError, BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(BLL.LoadXML.UiMsg_MsgSaveFail, BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtEditUserPwd1.Focus();
                 txtEditUserPwd2.Text = "";
                 txtEditUserPwd1.SelectAll();
