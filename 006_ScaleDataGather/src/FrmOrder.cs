@@ -231,6 +231,7 @@ namespace ScaleDataGather
                     _order.Value = _order.Value + frmPrompt.OrderValue;
                     this.DialogResult = DialogResult.OK;
                 }
+                frmPrompt.Dispose();
             }
         }
     }
