@@ -68,10 +68,10 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
-                // On any failure the port goes onto the blank-out list and the form is still
-                // built, possibly without its controls.
+                // On any failure the port goes onto the blank-out list, the error is shown and the
+                // form is still built, possibly without its controls.
                 Ports.GetPorts().AddBlankOutPort(port);
-                string strSelesct = ex.Message;
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle);
             }
         }
 
