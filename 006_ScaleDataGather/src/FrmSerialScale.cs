@@ -68,10 +68,10 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
-                // On any failure the port goes onto the blank-out list and the form is still
-                // built, possibly without its controls.
+                // On any failure the port goes onto the blank-out list, the error is shown and the
+                // form is still built, possibly without its controls.
                 Ports.GetPorts().AddBlankOutPort(port);
-                string strSelesct = ex.Message;
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle);
             }
         }
 
@@ -270,6 +270,8 @@ namespace ScaleDataGather
                     }
                     if (!serialPort.IsOpen)
                     {
+                        // The settings saved since the last start take effect when the port opens.
+                        LoadConfig();
                         serialPort.Open();
                     }
                     // A new reader starts only when none is alive, so toggling the box never runs
@@ -401,6 +403,9 @@ namespace ScaleDataGather
                     if (revsuccess)
                     {
                         StringBuilder strBuilder = new StringBuilder();
+                        // The reading is shown on the UI thread, as the alarm and save blocks below are.
+                        this.Invoke((MethodInvoker)(() =>
+                        {
                         // Meter type 1 is the count mode: TW is the piece count and isWeight picks
                         // the caption shown for GW.
                         if (iMeterTypeID == 1)
@@ -439,9 +444,10 @@ namespace ScaleDataGather
                             if (NW != null) { strBuilder.Append(" " + InterfaceSettings.GetInterfaceSettings().GetInterFaceSettingsList()[5].NewDesc + ":" + NW); }
                             lblUnit.Text = stype;
                         }
+                        }));
                         // Validation reads back the text just written to lblPrimary and lblUnit,
                         // so in count mode the unit checked is always "pcs".
-                        if (Convert.ToBoolean(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["Alarm"]) && !ValiData(lblPrimary.Text, lblUnit.Text.Trim()))
+                        if (Convert.ToBoolean(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["Alarm"]) && !(bool)this.Invoke((Func<bool>)(() => ValiData(lblPrimary.Text, lblUnit.Text.Trim()))))
                         {
                             // The alarm panel is shown on the UI thread, as the save block below is.
                             this.Invoke((MethodInvoker)(() =>
@@ -541,8 +547,9 @@ namespace ScaleDataGather
             {
                 model.WeightID = 3;
                 model.Suttle = GW;
-                model.Price = decimal.Parse(TW);
-                model.TotalValue = decimal.Parse(NW);
+                // A value the scale did not send stays empty, as the display leaves it out.
+                model.Price = TW == null ? (decimal?)null : decimal.Parse(TW);
+                model.TotalValue = NW == null ? (decimal?)null : decimal.Parse(NW);
             }
             BLL.brareto_Forms o = new BLL.brareto_Forms();
             int id=o.Add(model);

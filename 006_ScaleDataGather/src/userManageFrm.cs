@@ -262,6 +262,9 @@ namespace ScaleDataGather
             {
                 lblUserPwd1Vali.Text = "";
             }
+            // A confirmation already typed is checked again against the changed password.
+            if (txtPwd2.Text.Length > 0)
+                txtPwd2_TextChanged(sender, e);
         }
         /// <summary>
         /// txtPwd2_TextChanged
@@ -362,6 +365,11 @@ namespace ScaleDataGather
                     if (new ScaleDataGather.BLL.brareto_Forms().HasCount(lblDeleteUserName.Text) == 0)
                     {
                         new ScaleDataGather.BLL.brareto_User().Delete(lblDeleteUserName.Text);
+                    }
+                    else
+                    {
+                        // The user has slips, so this way deletes nothing: another way must be chosen.
+                        MessageBox.Show(BLL.LoadXML.UiMsg_MsgDeleteType, BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     break;
                 case 2:
@@ -582,7 +590,7 @@ namespace ScaleDataGather
             }
             catch (Exception)
             {
-                MessageBox.Show(BLL.LoadXML.UiMsg_MsgPristinePwdIsError, BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(BLL.LoadXML.UiMsg_MsgSaveFail, BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtEditUserPwd1.Focus();
                 txtEditUserPwd2.Text = "";
                 txtEditUserPwd1.SelectAll();

@@ -152,6 +152,91 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void WorkStartedAgainAfterSettingsUsesTheSavedBaudRateAndStopBits()
+        {
+            using (loginFrm login = new loginFrm())
+            {
+                FrmSerialScale frm = StartScale(login);
+                FrmBanner banner = (FrmBanner)frm.MdiParent;
+                try
+                {
+                    // Settings: 4800 baud, 2 stop bits, Save; then "start work" again.
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        FrmSerialSetting settings = Application.OpenForms.OfType<FrmSerialSetting>().FirstOrDefault();
+                        if (settings == null) return;
+                        timer.Stop();
+                        Field<ComboBox>(settings, "cboBaudRate").SelectedItem = "4800";
+                        Field<ComboBox>(settings, "cboStopBits").SelectedItem = "2";
+                        Run(settings, "btnSave_Click");
+                    };
+                    timer.Start();
+                    Run(frm, "btnSettings_Click");
+                    timer.Dispose();
+                    Field<CheckBox>(frm, "chkWork").Checked = true;
+
+                    SerialPort sp = Field<SerialPort>(frm, "serialPort");
+                    Assert.True(sp.IsOpen);
+                    Assert.Equal(4800, sp.BaudRate);
+                    Assert.Equal(StopBits.Two, sp.StopBits);
+                }
+                finally
+                {
+                    frm.Close();
+                    banner.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void AReadingIsShownAndSavedOnTheWindowsThread()
+        {
+            using (loginFrm login = new loginFrm())
+            {
+                FrmSerialScale frm = StartScale(login);
+                FrmBanner banner = (FrmBanner)frm.MdiParent;
+                // As on .NET: a control touched from another thread throws.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Send("\r\nT.W.:\r\n0.500 kg\r\nN.W.:\r\n2.000 kg\r\nG.W.:\r\n2.500 kg\r\n~P1\r\n");
+                    Assert.True(PumpUntil(() => new B.brareto_Forms().GetModelList("").Count == 1));
+                    Assert.Equal("2.000", Field<Label>(frm, "lblPrimary").Text);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                    frm.Close();
+                    banner.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void APricingReadingWithoutPriceAndTotalIsSavedWithoutThem()
+        {
+            using (loginFrm login = new loginFrm())
+            {
+                FrmSerialScale frm = StartScale(login);
+                FrmBanner banner = (FrmBanner)frm.MdiParent;
+                try
+                {
+                    // As GetData saves a reading of meter type 3 that left TW and NW null.
+                    frm.GetType().GetMethod("InsertForms", BindingFlags.Instance | BindingFlags.NonPublic)
+                       .Invoke(frm, new object[] { "kg", "1.500", null, null, 3, false });
+                    M.brareto_Forms slip = new B.brareto_Forms().GetModelList("WeightID=3").Single();
+                    Assert.Equal(new object[] { "1.500", null, null }, new object[] { slip.Suttle, slip.Price, slip.TotalValue });
+                }
+                finally
+                {
+                    frm.Close();
+                    banner.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void AReadingBecomesAListedSlipAndOneAboveTheLimitRaisesTheAlarm()
         {
             using (loginFrm login = new loginFrm())
