@@ -265,7 +265,7 @@ namespace ScaleDataGather.BLL
                 int preInsertRow = 0;//记录上一个插入指定行的行值
                 #endregion
 
-                int newRow = 0;
+                int newRow = startRow;
                 bool isHongKong = false;
                 HongKongUnit unit1 = null;
                 HongKongUnit unit2 = null;
@@ -698,7 +698,7 @@ namespace ScaleDataGather.BLL
                 #endregion
 
                 #region 记录第一条数据中，需要判断是否是港制单位的值
-                int newRow = 0;
+                int newRow = startRow;
                 bool isHongKong = false;
                 HongKongUnit unit1 = null;
                 HongKongUnit unit2 = null;
@@ -1158,7 +1158,7 @@ namespace ScaleDataGather.BLL
                 #endregion
 
                 #region 记录当前数据行及分组比较列
-                int newRow = 0;
+                int newRow = startRow;
 
                 int flagIndex_HK = 6;//分组比较的列值
                 #endregion

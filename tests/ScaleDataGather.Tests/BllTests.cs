@@ -120,6 +120,33 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void SupplierReportOverTwoSheetsGoesOnWithTheRowsTheFirstSheetCouldNotHold()
+        {
+            // two slips a sheet: the third one makes a second sheet
+            string output = Path.Combine(Dir, "ExcelModel", "bll_test_sheets.xls");
+            DataTable dt = new DataTable();
+            for (int i = 0; i < 9; i++)
+            {
+                dt.Columns.Add("c" + i, typeof(string));
+            }
+            dt.Rows.Add("W001", "Steel", "M1", "12.5", "10", "2.5", "kg", "ACME", "t1");
+            dt.Rows.Add("W002", "Sand", "M2", "3", "2", "1", "kg", "ACME", "t2");
+            dt.Rows.Add("W003", "Clay", "M3", "7", "6", "1", "kg", "ACME", "t3");
+            ScaleDataGather.Model.brareto_ReportWeight report = new ScaleDataGather.Model.brareto_ReportWeight();
+            report.Total = "Total";
+
+            new ExcelHelper(Path.Combine(Dir, "ExcelModel", "weighting.xlt"), output)
+                .DataTableToExcel_Weight(dt, 2, 5, 1, report, PrintStencil.B5);
+
+            string[] lines = File.ReadAllLines(output);
+            File.Delete(output);
+            int second = Array.IndexOf(lines, "[Sheet-2]");
+            Assert.StartsWith("W001\t", lines[5]);
+            Assert.StartsWith("W002\t", lines[6]);
+            Assert.StartsWith("W003\t", lines[second + 5]);
+        }
+
+        [Fact]
         public void ServerUpdateListIsReadInVersionOrder()
         {
             Directory.CreateDirectory(Path.Combine(Dir, "DBUpdate"));
