@@ -433,6 +433,10 @@ namespace ScaleDataGather.BLL
                     }
                 }
 
+                // endRow counts DataTable rows from the first sheet; from here on it is this
+                // sheet's own row count, so the total row sits just below this sheet's data.
+                endRow = endRow - startRow;
+
                 #region 最后一条数据后合计行的插入
 
                 //"总计"合并单元格
@@ -874,6 +878,10 @@ namespace ScaleDataGather.BLL
                     }
                 }
 
+                // endRow counts DataTable rows from the first sheet; from here on it is this
+                // sheet's own row count, so the total row sits just below this sheet's data.
+                endRow = endRow - startRow;
+
                 #region 最后一条数据后合计行的插入
 
                 //"总计"合并单元格
@@ -1255,6 +1263,10 @@ namespace ScaleDataGather.BLL
                         newRow++;//执行第 newRow 行数据
                     }
                 }
+
+                // endRow counts DataTable rows from the first sheet; from here on it is this
+                // sheet's own row count, so the total row sits just below this sheet's data.
+                endRow = endRow - startRow;
 
                 #region 最后一条数据后合计行的插入
 

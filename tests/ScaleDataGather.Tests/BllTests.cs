@@ -144,6 +144,8 @@ namespace ScaleDataGather.Tests
             Assert.StartsWith("W001\t", lines[5]);
             Assert.StartsWith("W002\t", lines[6]);
             Assert.StartsWith("W003\t", lines[second + 5]);
+            // the second sheet's total comes right below its one slip
+            Assert.Equal("Total\t\t\t=SUM(D1:D5)\t=SUM(E1:E5)\t=SUM(F1:F5)", lines[second + 6]);
         }
 
         [Fact]
