@@ -87,8 +87,8 @@ namespace ScaleDataGather.BLL
                 }
             }
 
-            // SaveExcel saves, releases and kills the process, and swallows any exception. The
-            // caller gets no error if the save fails.
+            // SaveExcel saves, releases and kills the process. A failed save reaches the caller
+            // as its exception.
             this.SaveExcel(ref beforeTime,ref afterTime,ref excel, ref workBook, ref workSheet);
         }
 
@@ -1482,8 +1482,10 @@ namespace ScaleDataGather.BLL
         /// <param name="workSheet">工作表</param>
         private void SaveExcel(ref System.DateTime beforeTime, ref System.DateTime afterTime,ref Excel.Application app,ref Excel.Workbook workBook,ref Excel.Worksheet workSheet)
         {
-            // The save and release steps run in one try. Any failure is swallowed, and the finally
-            // block still kills the process so no hidden Excel is left behind.
+            // The save and release steps run in one try. A failure goes on to the caller when the
+            // output file was not written (the constructor removed any old one); a failure in
+            // releasing after a good save is passed over. The finally block still kills the
+            // process so no hidden Excel is left behind.
             try
             {
                 //2.将文件写入另存为输出文件
@@ -1510,6 +1512,10 @@ namespace ScaleDataGather.BLL
             }
             catch (System.Exception)
             {
+                if (!System.IO.File.Exists(outputFile))
+                {
+                    throw;
+                }
             }
             finally
             {

@@ -149,6 +149,19 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void ExportToAFolderThatIsNotThereFails()
+        {
+            // as reportFrm exports the listed slips, to a path whose folder is missing
+            string output = Path.Combine(Dir, "ExcelModel", "missing", "bll_test.xls");
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Form No.", typeof(string));
+            dt.Rows.Add("W001");
+
+            Assert.ThrowsAny<Exception>(() => new ExcelHelper(Path.Combine(Dir, "ExcelModel", "weighting.xlt"), output).ToExcel(dt));
+            Assert.False(File.Exists(output));
+        }
+
+        [Fact]
         public void ServerUpdateListIsReadInVersionOrder()
         {
             Directory.CreateDirectory(Path.Combine(Dir, "DBUpdate"));
