@@ -605,9 +605,9 @@ namespace ScaleDataGather.BLL
                 workSheet.Cells[4, 8] = reportWeight.Supplier;
                 workSheet.Cells[4, 9] = reportWeight.WeightTime;
 
-                // The print area ends at endRow + top. That is one row past the last record, since
-                // records occupy rows top to top + count - 1.
-                workSheet.PageSetup.PrintArea = "A1:I" + (endRow + top);
+                // The print area ends at endRow - startRow + top. That is one row past the last
+                // record, since records occupy rows top to top + count - 1.
+                workSheet.PageSetup.PrintArea = "A1:I" + (endRow - startRow + top);
                 #endregion
             }
             if (sheetCount == 0)
@@ -1068,7 +1068,7 @@ namespace ScaleDataGather.BLL
                 workSheet.Cells[4, 9] = reportCount.Supplier;
                 workSheet.Cells[4, 10] = reportCount.WeightTime;
 
-                workSheet.PageSetup.PrintArea = "A1:J" + (endRow + top);
+                workSheet.PageSetup.PrintArea = "A1:J" + (endRow - startRow + top);
                 #endregion
             }
             if (sheetCount == 0)
@@ -1443,7 +1443,7 @@ namespace ScaleDataGather.BLL
                 workSheet.Cells[4, 8] = reportCount.Supplier;
                 workSheet.Cells[4, 9] = reportCount.WeightTime;
 
-                workSheet.PageSetup.PrintArea = "A1:I" + (endRow + top);
+                workSheet.PageSetup.PrintArea = "A1:I" + (endRow - startRow + top);
                 #endregion
             }
             if (sheetCount == 0)
