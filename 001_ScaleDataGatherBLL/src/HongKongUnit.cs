@@ -59,9 +59,10 @@ namespace ScaleDataGather.BLL
             this._liang += Getliang(str);
             this._qian += Getqian(str);
 
-            // Carries base 16: 20 qian become 1 liang and 4 qian.
-            this._liang += this._qian / 16;
-            this._qian = this._qian % 16;
+            // The two digits after splic2 are the liang's decimals (qian, then tenths of a qian),
+            // so 100 of them carry: 120 become 1 liang and 20.
+            this._liang += this._qian / 100;
+            this._qian = this._qian % 100;
 
             // 17 liang become 1 jin and 1 liang.
             this._jin += this._liang / 16;

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ScaleDataGather.Tests
 {
-    // Business layer: licence trial, Excel export, server update list, serial-port settings.
+    // Business layer: licence trial, Excel export, server update list, serial-port settings, Hong Kong weights.
     public class BllTests
     {
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -193,6 +193,16 @@ namespace ScaleDataGather.Tests
 
             OperationXML.WriteComXML(null, "9600", "8", "1", "None");
             Assert.Equal(0, OperationXML.getSaveComInfo().GetLength(0));
+        }
+
+        [Fact]
+        public void HongKongWeightsAddUpInJinLiangAndQian()
+        {
+            // 0.60 liang twice is 1.20 liang
+            HongKongUnit unit = new HongKongUnit();
+            unit.Sum("0-00.60");
+            unit.Sum("0-00.60");
+            Assert.Equal("0-01.20", unit.SumWeight);
         }
     }
 }
