@@ -34,8 +34,8 @@ namespace ScaleDataGather.BLL
         {
             bool flage = true;
             // The first punctuation character becomes the jin/liang separator and the second
-            // becomes the liang/qian one. A null str throws here, before the null check below.
-            foreach (char splic in str)
+            // becomes the liang/qian one. A null str is read as empty here, for the check below.
+            foreach (char splic in str ?? "")
             {
                 if (flage && Char.IsPunctuation(splic))
                 {
