@@ -69,9 +69,9 @@ namespace ScaleDataGather.BLL
         /// </summary>
         public static bool IsHongKongNumber(string num)
         {
-            // The pattern has no anchors, so any text that contains "1-05.12" matches, even with
-            // extra characters around it.
-            return Regex.IsMatch(num, @"\d+-\d{2}\.\d{2}");
+            // The whole text must be the weight, such as "1-05.12": HongKongNumToInt32 reads all
+            // of it.
+            return Regex.IsMatch(num, @"^\d+-\d{2}\.\d{2}$");
         }
 
         /// <summary>

@@ -204,5 +204,12 @@ namespace ScaleDataGather.Tests
             unit.Sum("0-00.60");
             Assert.Equal("0-01.20", unit.SumWeight);
         }
+
+        [Fact]
+        public void HongKongWeightIsCheckedAgainstItsLimits()
+        {
+            // a weight with its unit after it is not one of the two formats
+            Assert.Equal(4, PublicMethod.IsLegality("1-00.00", "2-00.00", "1-05.12tl"));
+        }
     }
 }
