@@ -138,8 +138,9 @@ namespace ScaleDataGather.BLL
             int Jin = Convert.ToInt32(num.Substring(0, num.IndexOf('-')));
             int liang = Convert.ToInt32(num.Substring(num.IndexOf('-') + 1, num.IndexOf('.') - 1 - num.IndexOf('-')));
             int qian = Convert.ToInt32(num.Substring(num.IndexOf('.') + 1));
-            // Each unit is 16 of the next, so 1-02.03 gives 1*256 + 2*16 + 3 = 291 qian.
-            return Jin * 16 * 16 + liang * 16 + qian;
+            // A jin is 16 liang and a liang 100 of the two digits after the dot (qian, then tenths
+            // of a qian), so 1-02.03 gives 1*1600 + 2*100 + 3 = 1803.
+            return Jin * 16 * 100 + liang * 100 + qian;
         }
 
         /// <summary>

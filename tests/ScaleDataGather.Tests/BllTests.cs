@@ -210,6 +210,8 @@ namespace ScaleDataGather.Tests
         {
             // a weight with its unit after it is not one of the two formats
             Assert.Equal(4, PublicMethod.IsLegality("1-00.00", "2-00.00", "1-05.12tl"));
+            // 1 jin 0.20 liang lies between 1 jin and 1 jin 1 liang
+            Assert.Equal(0, PublicMethod.IsLegality("1-00.00", "1-01.00", "1-00.20"));
         }
     }
 }
