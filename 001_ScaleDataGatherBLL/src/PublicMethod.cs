@@ -80,10 +80,9 @@ namespace ScaleDataGather.BLL
         public static int IsLegality(string LowValue, string HeightValue, string num)
         {
             //非香港计重方式
-            if (IsNumber(LowValue) && IsNumber(num))
+            if (IsNumber(LowValue) && IsNumber(HeightValue) && IsNumber(num))
             {
                 decimal Low = Convert.ToDecimal(LowValue);
-                // HeightValue is not checked by IsNumber, so non-numeric text throws here.
                 decimal Heigth = Convert.ToDecimal(HeightValue);
                 decimal Value = Convert.ToDecimal(num);
 
@@ -93,7 +92,7 @@ namespace ScaleDataGather.BLL
                 }
                 return 2;
             }
-            else if (IsHongKongNumber(LowValue) && IsHongKongNumber(num))
+            else if (IsHongKongNumber(LowValue) && IsHongKongNumber(HeightValue) && IsHongKongNumber(num))
             {
                 // Both bounds are strict in this branch, while the decimal branch includes its
                 // ends: a value equal to LowValue gives 2 here.
