@@ -94,9 +94,8 @@ namespace ScaleDataGather.BLL
             }
             else if (IsHongKongNumber(LowValue) && IsHongKongNumber(HeightValue) && IsHongKongNumber(num))
             {
-                // Both bounds are strict in this branch, while the decimal branch includes its
-                // ends: a value equal to LowValue gives 2 here.
-                if (Num1LessThanNum2(LowValue, num) && Num1LessThanNum2(num, HeightValue))
+                // As in the decimal branch, a value equal to either limit is within them.
+                if (!Num1LessThanNum2(num, LowValue) && !Num1LessThanNum2(HeightValue, num))
                 {
                     return 0;
                 }
