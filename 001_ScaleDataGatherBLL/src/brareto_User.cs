@@ -77,11 +77,11 @@ namespace ScaleDataGather.BLL
 		public ScaleDataGather.Model.brareto_User GetModel(string UserName)
 		{
 			
-			// If no user is found and the data layer returns null, reading UserName on the next
-			// line throws.
+			// If no user is found the data layer returns null, and so does this method.
 			ScaleDataGather.Model.brareto_User model=dal.GetModel(UserName);
 			//这里对子表进行设置
-            model.UserPower = new ScaleDataGather.BLL.brareto_UserPower().GetModelList(" UserName='" + (model.UserName ?? "").Replace("'", "''") + "' ");
+            if (model != null)
+                model.UserPower = new ScaleDataGather.BLL.brareto_UserPower().GetModelList(" UserName='" + (model.UserName ?? "").Replace("'", "''") + "' ");
             
 			return model;
 		}

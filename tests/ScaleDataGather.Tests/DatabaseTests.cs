@@ -34,6 +34,12 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void UserNotOnFileHasNoModel()
+        {
+            Assert.Null(new BLL.brareto_User().GetModel("clerk"));
+        }
+
+        [Fact]
         public void AddedUserGetsSwitchedOffRightsAndACopyOfAdminsSettings()
         {
             // as userManageFrm's add and rights tabs do
