@@ -46,9 +46,8 @@ namespace ScaleDataGather.BLL
        {
            if (str == null || str == string.Empty) { return false; }//验证传入参数
            str = str.Trim();
-           // Only "GUID" is looked for, but the cut starts after "GUID:", so the colon must
-           // follow. At least 11 characters must come after it or Substring throws.
-           if (str.IndexOf("GUID") >= 0)//验证标签数据
+           // The reply must hold "GUID:" and at least the 11 characters of the ID after it.
+           if (str.IndexOf("GUID:") >= 0 && str.Length >= str.IndexOf("GUID:") + 5 + 11)//验证标签数据
            {
                ScaleID = str.Substring(str.IndexOf("GUID:") + 5, 11);
                return true;
