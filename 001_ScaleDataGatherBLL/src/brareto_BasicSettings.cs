@@ -75,8 +75,8 @@ namespace ScaleDataGather.BLL
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// Any failure while loading or caching is swallowed, and the caller then gets
-				// null, the same as for an ID with no record.
+				// A failure while loading or caching goes on to the caller, so null means only
+				// that no record has this ID.
 				try
 				{
 					objModel = dal.GetModel(ID);
@@ -90,7 +90,7 @@ namespace ScaleDataGather.BLL
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ScaleDataGather.Model.brareto_BasicSettings)objModel;
 		}
