@@ -71,7 +71,7 @@ namespace ScaleDataGather.BLL
 			object objModel = DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// Exceptions are swallowed, so a failed load looks the same as a missing record.
+				// A failed load goes on to the caller, so null means only a missing record.
 				try
 				{
 					objModel = dal.GetModel(PopedomID);
@@ -81,7 +81,7 @@ namespace ScaleDataGather.BLL
 						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ScaleDataGather.Model.brareto_Popedom)objModel;
 		}
