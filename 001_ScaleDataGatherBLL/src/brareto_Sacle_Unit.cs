@@ -68,8 +68,8 @@ namespace ScaleDataGather.BLL
             object objModel = LTP.Common.DataCache.GetCache(CacheKey);
             if (objModel == null)
             {
-                // Database or config errors are swallowed here, and the method then returns null,
-                // which is the same result as a missing record.
+                // Database or config errors go on to the caller, so null means only a missing
+                // record.
                 try
                 {
                     objModel = dal.GetModel(UnitID);
@@ -82,7 +82,7 @@ namespace ScaleDataGather.BLL
                     }
                 }
                 catch
-                { }
+                { throw; }
             }
             return (ScaleDataGather.Model.brareto_Sacle_Unit)objModel;
         }
