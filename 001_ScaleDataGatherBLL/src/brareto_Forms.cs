@@ -88,7 +88,7 @@ namespace ScaleDataGather.BLL
 			object objModel = DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// A failing read is swallowed, and the method then returns null.
+				// A failing read goes on to the caller.
 				try
 				{
 					objModel = dal.GetModel(FormID,ID);
@@ -98,7 +98,7 @@ namespace ScaleDataGather.BLL
 						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ScaleDataGather.Model.brareto_Forms)objModel;
 		}
