@@ -64,8 +64,8 @@ namespace ScaleDataGather.BLL
 		{
 			
 			string CacheKey = "brareto_MeterTypeModel-" + MeterTypeID;
-			// Same cache scheme as the basic settings: key by ID, no caching of null, errors give
-			// null.
+			// Same cache scheme as the basic settings: key by ID, no caching of null, errors go
+			// on to the caller.
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
@@ -78,7 +78,7 @@ namespace ScaleDataGather.BLL
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ScaleDataGather.Model.brareto_MeterType)objModel;
 		}
