@@ -82,9 +82,8 @@ namespace ScaleDataGather.BLL
 		public ScaleDataGather.Model.brareto_Forms GetModelByCache(string FormID,int ID)
 		{
 			
-			// FormID and ID are joined with no separator, so "A1"+2 and "A"+12 both give the key
-			// "...A12" and can return each other's cached record.
-			string CacheKey = "brareto_FormsModel-" + FormID+ID;
+			// FormID and ID are joined with a separator, so "A1"+2 and "A"+12 give different keys.
+			string CacheKey = "brareto_FormsModel-" + FormID+"-"+ID;
 			object objModel = DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
