@@ -87,8 +87,8 @@ namespace ScaleDataGather.BLL
                 }
             }
 
-            // SaveExcel saves, releases and kills the process, and swallows any exception. The
-            // caller gets no error if the save fails.
+            // SaveExcel saves, releases and kills the process. A failed save reaches the caller
+            // as its exception.
             this.SaveExcel(ref beforeTime,ref afterTime,ref excel, ref workBook, ref workSheet);
         }
 
@@ -265,7 +265,7 @@ namespace ScaleDataGather.BLL
                 int preInsertRow = 0;//记录上一个插入指定行的行值
                 #endregion
 
-                int newRow = 0;
+                int newRow = startRow;
                 bool isHongKong = false;
                 HongKongUnit unit1 = null;
                 HongKongUnit unit2 = null;
@@ -432,6 +432,10 @@ namespace ScaleDataGather.BLL
                         newRow++;//执行第 newRow 行数据
                     }
                 }
+
+                // endRow counts DataTable rows from the first sheet; from here on it is this
+                // sheet's own row count, so the total row sits just below this sheet's data.
+                endRow = endRow - startRow;
 
                 #region 最后一条数据后合计行的插入
 
@@ -601,9 +605,9 @@ namespace ScaleDataGather.BLL
                 workSheet.Cells[4, 8] = reportWeight.Supplier;
                 workSheet.Cells[4, 9] = reportWeight.WeightTime;
 
-                // The print area ends at endRow + top. That is one row past the last record, since
-                // records occupy rows top to top + count - 1.
-                workSheet.PageSetup.PrintArea = "A1:I" + (endRow + top);
+                // The print area ends at endRow - startRow + top. That is one row past the last
+                // record, since records occupy rows top to top + count - 1.
+                workSheet.PageSetup.PrintArea = "A1:I" + (endRow - startRow + top);
                 #endregion
             }
             if (sheetCount == 0)
@@ -698,7 +702,7 @@ namespace ScaleDataGather.BLL
                 #endregion
 
                 #region 记录第一条数据中，需要判断是否是港制单位的值
-                int newRow = 0;
+                int newRow = startRow;
                 bool isHongKong = false;
                 HongKongUnit unit1 = null;
                 HongKongUnit unit2 = null;
@@ -873,6 +877,10 @@ namespace ScaleDataGather.BLL
                         newRow++;//执行第 newRow 行数据
                     }
                 }
+
+                // endRow counts DataTable rows from the first sheet; from here on it is this
+                // sheet's own row count, so the total row sits just below this sheet's data.
+                endRow = endRow - startRow;
 
                 #region 最后一条数据后合计行的插入
 
@@ -1060,7 +1068,7 @@ namespace ScaleDataGather.BLL
                 workSheet.Cells[4, 9] = reportCount.Supplier;
                 workSheet.Cells[4, 10] = reportCount.WeightTime;
 
-                workSheet.PageSetup.PrintArea = "A1:J" + (endRow + top);
+                workSheet.PageSetup.PrintArea = "A1:J" + (endRow - startRow + top);
                 #endregion
             }
             if (sheetCount == 0)
@@ -1158,7 +1166,7 @@ namespace ScaleDataGather.BLL
                 #endregion
 
                 #region 记录当前数据行及分组比较列
-                int newRow = 0;
+                int newRow = startRow;
 
                 int flagIndex_HK = 6;//分组比较的列值
                 #endregion
@@ -1255,6 +1263,10 @@ namespace ScaleDataGather.BLL
                         newRow++;//执行第 newRow 行数据
                     }
                 }
+
+                // endRow counts DataTable rows from the first sheet; from here on it is this
+                // sheet's own row count, so the total row sits just below this sheet's data.
+                endRow = endRow - startRow;
 
                 #region 最后一条数据后合计行的插入
 
@@ -1431,7 +1443,7 @@ namespace ScaleDataGather.BLL
                 workSheet.Cells[4, 8] = reportCount.Supplier;
                 workSheet.Cells[4, 9] = reportCount.WeightTime;
 
-                workSheet.PageSetup.PrintArea = "A1:I" + (endRow + top);
+                workSheet.PageSetup.PrintArea = "A1:I" + (endRow - startRow + top);
                 #endregion
             }
             if (sheetCount == 0)
@@ -1470,8 +1482,10 @@ namespace ScaleDataGather.BLL
         /// <param name="workSheet">工作表</param>
         private void SaveExcel(ref System.DateTime beforeTime, ref System.DateTime afterTime,ref Excel.Application app,ref Excel.Workbook workBook,ref Excel.Worksheet workSheet)
         {
-            // The save and release steps run in one try. Any failure is swallowed, and the finally
-            // block still kills the process so no hidden Excel is left behind.
+            // The save and release steps run in one try. A failure goes on to the caller when the
+            // output file was not written (the constructor removed any old one); a failure in
+            // releasing after a good save is passed over. The finally block still kills the
+            // process so no hidden Excel is left behind.
             try
             {
                 //2.将文件写入另存为输出文件
@@ -1498,6 +1512,10 @@ namespace ScaleDataGather.BLL
             }
             catch (System.Exception)
             {
+                if (!System.IO.File.Exists(outputFile))
+                {
+                    throw;
+                }
             }
             finally
             {

@@ -34,8 +34,8 @@ namespace ScaleDataGather.BLL
         {
             bool flage = true;
             // The first punctuation character becomes the jin/liang separator and the second
-            // becomes the liang/qian one. A null str throws here, before the null check below.
-            foreach (char splic in str)
+            // becomes the liang/qian one. A null str is read as empty here, for the check below.
+            foreach (char splic in str ?? "")
             {
                 if (flage && Char.IsPunctuation(splic))
                 {
@@ -59,9 +59,10 @@ namespace ScaleDataGather.BLL
             this._liang += Getliang(str);
             this._qian += Getqian(str);
 
-            // Carries base 16: 20 qian become 1 liang and 4 qian.
-            this._liang += this._qian / 16;
-            this._qian = this._qian % 16;
+            // The two digits after splic2 are the liang's decimals (qian, then tenths of a qian),
+            // so 100 of them carry: 120 become 1 liang and 20.
+            this._liang += this._qian / 100;
+            this._qian = this._qian % 100;
 
             // 17 liang become 1 jin and 1 liang.
             this._jin += this._liang / 16;

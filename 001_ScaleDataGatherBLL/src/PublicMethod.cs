@@ -69,9 +69,9 @@ namespace ScaleDataGather.BLL
         /// </summary>
         public static bool IsHongKongNumber(string num)
         {
-            // The pattern has no anchors, so any text that contains "1-05.12" matches, even with
-            // extra characters around it.
-            return Regex.IsMatch(num, @"\d+-\d{2}\.\d{2}");
+            // The whole text must be the weight, such as "1-05.12": HongKongNumToInt32 reads all
+            // of it.
+            return Regex.IsMatch(num, @"^\d+-\d{2}\.\d{2}$");
         }
 
         /// <summary>
@@ -80,10 +80,9 @@ namespace ScaleDataGather.BLL
         public static int IsLegality(string LowValue, string HeightValue, string num)
         {
             //非香港计重方式
-            if (IsNumber(LowValue) && IsNumber(num))
+            if (IsNumber(LowValue) && IsNumber(HeightValue) && IsNumber(num))
             {
                 decimal Low = Convert.ToDecimal(LowValue);
-                // HeightValue is not checked by IsNumber, so non-numeric text throws here.
                 decimal Heigth = Convert.ToDecimal(HeightValue);
                 decimal Value = Convert.ToDecimal(num);
 
@@ -93,11 +92,10 @@ namespace ScaleDataGather.BLL
                 }
                 return 2;
             }
-            else if (IsHongKongNumber(LowValue) && IsHongKongNumber(num))
+            else if (IsHongKongNumber(LowValue) && IsHongKongNumber(HeightValue) && IsHongKongNumber(num))
             {
-                // Both bounds are strict in this branch, while the decimal branch includes its
-                // ends: a value equal to LowValue gives 2 here.
-                if (Num1LessThanNum2(LowValue, num) && Num1LessThanNum2(num, HeightValue))
+                // As in the decimal branch, a value equal to either limit is within them.
+                if (!Num1LessThanNum2(num, LowValue) && !Num1LessThanNum2(HeightValue, num))
                 {
                     return 0;
                 }
@@ -138,8 +136,9 @@ namespace ScaleDataGather.BLL
             int Jin = Convert.ToInt32(num.Substring(0, num.IndexOf('-')));
             int liang = Convert.ToInt32(num.Substring(num.IndexOf('-') + 1, num.IndexOf('.') - 1 - num.IndexOf('-')));
             int qian = Convert.ToInt32(num.Substring(num.IndexOf('.') + 1));
-            // Each unit is 16 of the next, so 1-02.03 gives 1*256 + 2*16 + 3 = 291 qian.
-            return Jin * 16 * 16 + liang * 16 + qian;
+            // A jin is 16 liang and a liang 100 of the two digits after the dot (qian, then tenths
+            // of a qian), so 1-02.03 gives 1*1600 + 2*100 + 3 = 1803.
+            return Jin * 16 * 100 + liang * 100 + qian;
         }
 
         /// <summary>

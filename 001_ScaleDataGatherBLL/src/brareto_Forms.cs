@@ -82,13 +82,12 @@ namespace ScaleDataGather.BLL
 		public ScaleDataGather.Model.brareto_Forms GetModelByCache(string FormID,int ID)
 		{
 			
-			// FormID and ID are joined with no separator, so "A1"+2 and "A"+12 both give the key
-			// "...A12" and can return each other's cached record.
-			string CacheKey = "brareto_FormsModel-" + FormID+ID;
+			// FormID and ID are joined with a separator, so "A1"+2 and "A"+12 give different keys.
+			string CacheKey = "brareto_FormsModel-" + FormID+"-"+ID;
 			object objModel = DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// A failing read is swallowed, and the method then returns null.
+				// A failing read goes on to the caller.
 				try
 				{
 					objModel = dal.GetModel(FormID,ID);
@@ -98,7 +97,7 @@ namespace ScaleDataGather.BLL
 						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ScaleDataGather.Model.brareto_Forms)objModel;
 		}

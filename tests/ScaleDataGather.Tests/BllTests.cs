@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ScaleDataGather.Tests
 {
-    // Business layer: licence trial, Excel export, server update list, serial-port settings.
+    // Business layer: licence trial, Excel export, server update list, serial-port settings, Hong Kong weights.
     public class BllTests
     {
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -120,6 +120,48 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void SupplierReportOverTwoSheetsGoesOnWithTheRowsTheFirstSheetCouldNotHold()
+        {
+            // two slips a sheet: the third one makes a second sheet
+            string output = Path.Combine(Dir, "ExcelModel", "bll_test_sheets.xls");
+            DataTable dt = new DataTable();
+            for (int i = 0; i < 9; i++)
+            {
+                dt.Columns.Add("c" + i, typeof(string));
+            }
+            dt.Rows.Add("W001", "Steel", "M1", "12.5", "10", "2.5", "kg", "ACME", "t1");
+            dt.Rows.Add("W002", "Sand", "M2", "3", "2", "1", "kg", "ACME", "t2");
+            dt.Rows.Add("W003", "Clay", "M3", "7", "6", "1", "kg", "ACME", "t3");
+            ScaleDataGather.Model.brareto_ReportWeight report = new ScaleDataGather.Model.brareto_ReportWeight();
+            report.Total = "Total";
+
+            new ExcelHelper(Path.Combine(Dir, "ExcelModel", "weighting.xlt"), output)
+                .DataTableToExcel_Weight(dt, 2, 5, 1, report, PrintStencil.B5);
+
+            string[] lines = File.ReadAllLines(output);
+            File.Delete(output);
+            int second = Array.IndexOf(lines, "[Sheet-2]");
+            Assert.StartsWith("W001\t", lines[5]);
+            Assert.StartsWith("W002\t", lines[6]);
+            Assert.StartsWith("W003\t", lines[second + 5]);
+            // the second sheet's total comes right below its one slip
+            Assert.Equal("Total\t\t\t=SUM(D1:D5)\t=SUM(E1:E5)\t=SUM(F1:F5)", lines[second + 6]);
+        }
+
+        [Fact]
+        public void ExportToAFolderThatIsNotThereFails()
+        {
+            // as reportFrm exports the listed slips, to a path whose folder is missing
+            string output = Path.Combine(Dir, "ExcelModel", "missing", "bll_test.xls");
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Form No.", typeof(string));
+            dt.Rows.Add("W001");
+
+            Assert.ThrowsAny<Exception>(() => new ExcelHelper(Path.Combine(Dir, "ExcelModel", "weighting.xlt"), output).ToExcel(dt));
+            Assert.False(File.Exists(output));
+        }
+
+        [Fact]
         public void ServerUpdateListIsReadInVersionOrder()
         {
             Directory.CreateDirectory(Path.Combine(Dir, "DBUpdate"));
@@ -163,6 +205,25 @@ namespace ScaleDataGather.Tests
 
             Assert.Same(first, Model.ConfigHashTable.GetConfigHashTable().GetConfigByGuid("scale-a"));
             Assert.Same(second, Model.ConfigHashTable.GetConfigHashTable().GetConfigByGuid("scale-b"));
+        }
+
+        [Fact]
+        public void HongKongWeightsAddUpInJinLiangAndQian()
+        {
+            // 0.60 liang twice is 1.20 liang
+            HongKongUnit unit = new HongKongUnit();
+            unit.Sum("0-00.60");
+            unit.Sum("0-00.60");
+            Assert.Equal("0-01.20", unit.SumWeight);
+        }
+
+        [Fact]
+        public void HongKongWeightIsCheckedAgainstItsLimits()
+        {
+            // a weight with its unit after it is not one of the two formats
+            Assert.Equal(4, PublicMethod.IsLegality("1-00.00", "2-00.00", "1-05.12tl"));
+            // 1 jin 0.20 liang lies between 1 jin and 1 jin 1 liang
+            Assert.Equal(0, PublicMethod.IsLegality("1-00.00", "1-01.00", "1-00.20"));
         }
     }
 }
