@@ -94,8 +94,8 @@ namespace ScaleDataGather.BLL
 
         /// <summary>
         /// Called once per burst of received bytes. reStr carries the partial printout between
-        /// calls: it is prefixed to the new bytes, set to the newest chunk while a record is
-        /// incomplete, and cleared to "" once a record is parsed and isSteady is set true. Any
+        /// calls: it is prefixed to the new bytes, set to all the text buffered so far while a record
+        /// is incomplete, and cleared to "" once a record is parsed and isSteady is set true. Any
         /// exception is swallowed, so a failed read or a short record leaves the outputs as they
         /// were and isSteady false.
         /// </summary>
@@ -136,7 +136,7 @@ namespace ScaleDataGather.BLL
                         // The accumulated text, not the new chunk, is searched for markers, so a
                         // printout split across several reads is still recognised.
                         sPackage += sCAPT;
-                        reStr = sCAPT;
+                        reStr = sPackage;
                         int iTotalPosition = sPackage.LastIndexOf("Total:");
                         int iTotalEndPosition = sPackage.LastIndexOf("pcs");
 
@@ -238,7 +238,7 @@ namespace ScaleDataGather.BLL
 
                         string sCAPT1 = Encoding.ASCII.GetString(Data1);
                         sPackage += sCAPT1;
-                        reStr = sCAPT1;
+                        reStr = sPackage;
                         // Same framing as the JCE series, and like it converts the unit weight
                         // into the weighing unit.
                         int iPosition3 = sPackage.LastIndexOf("Total:");
@@ -338,7 +338,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT7 = Encoding.ASCII.GetString(Data7);
 
                         sPackage += sCAPT7;
-                        reStr = sCAPT7;
+                        reStr = sPackage;
                         // Records end with the "~P1" marker; index 0 is excluded, so a buffer that
                         // begins with the marker is not treated as complete.
                         if (sPackage.LastIndexOf("~P1") > 0)
@@ -348,8 +348,8 @@ namespace ScaleDataGather.BLL
                             string[] WeightData = sPackage.Split(',');
                             iMeterTypeID = 1;
 
-                            // Breaks out of the switch with reStr still holding only the last
-                            // chunk and isSteady false; the fields read below need index 9.
+                            // Breaks out of the switch with reStr still holding the buffered text
+                            // and isSteady false; the fields read below need index 9.
                             if (WeightData.Length < 10)
                             {
                                 break;
@@ -476,7 +476,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT8 = Encoding.ASCII.GetString(Data8);
 
                         sPackage += sCAPT8;
-                        reStr = sCAPT8;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             // Labels are removed with their sign; other '+' signs stay and are
@@ -547,7 +547,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT9 = Encoding.ASCII.GetString(Data9);
 
                         sPackage += sCAPT9;
-                        reStr = sCAPT9;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:+", "").Replace("G.W.:+", "").Replace("T.W.:+", "").Replace("+", "");
@@ -657,7 +657,7 @@ namespace ScaleDataGather.BLL
 
                         string sCAPT4 = Encoding.ASCII.GetString(Data4);
                         sPackage += sCAPT4;
-                        reStr = sCAPT4;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("+", "");
@@ -744,7 +744,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT3 = Encoding.ASCII.GetString(Data3);
 
                         sPackage += sCAPT3;
-                        reStr = sCAPT3;
+                        reStr = sPackage;
                         // This model ends each record with a form feed instead of "~P1".
                         if (sPackage.LastIndexOf("\f") > 0)
                         {
@@ -800,7 +800,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT2 = Encoding.ASCII.GetString(Data2);
 
                         sPackage += sCAPT2;
-                        reStr = sCAPT2;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("+", "");
@@ -867,7 +867,7 @@ namespace ScaleDataGather.BLL
                         // before buffering, so labels and values run together without separators.
                         sCAPT5 = sCAPT5.Replace(" ", "").Replace("\r", "").Replace("\n", "").Replace("\u0002", "").Replace("\u0003", "").Replace("E~P1", "");
                         sPackage += sCAPT5;
-                        reStr = sCAPT5;
+                        reStr = sPackage;
 
                         // Each label is searched independently; a missing label leaves that output
                         // unchanged from the previous call.
@@ -945,7 +945,7 @@ namespace ScaleDataGather.BLL
 
                         string sCAP11 = Encoding.ASCII.GetString(Data11);
                         sPackage += sCAP11;
-                        reStr = sCAP11;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             // Field order for this model: 3 tare, 4 gross, 7 net and unit.
@@ -1009,7 +1009,7 @@ namespace ScaleDataGather.BLL
                          string sCAPT6 = Encoding.ASCII.GetString(Data6);
                         sCAPT6 = sCAPT6.Replace(" ", "").Replace("\r", "").Replace("\n", "");
                          sPackage += sCAPT6;
-                         reStr = sCAPT6;
+                         reStr = sPackage;
 
                          // Five characters or fewer cannot hold a labelled value, so the call
                          // waits for more data.
@@ -1088,7 +1088,7 @@ namespace ScaleDataGather.BLL
                          string sCAPT12 = Encoding.ASCII.GetString(Data12);
                          sCAPT12 = sCAPT12.Replace(" ", "").Replace("\r", "").Replace("\n", "");
                          sPackage += sCAPT12;
-                         reStr = sCAPT12;
+                         reStr = sPackage;
 
                          // ETX marks the end of a record; until it arrives the partial text stays
                          // buffered.
@@ -1171,8 +1171,8 @@ namespace ScaleDataGather.BLL
 
                          string sCAPT13 = Encoding.ASCII.GetString(Data13);
                          sPackage += sCAPT13;
-                         // ETX marks a complete record; otherwise reStr keeps only the latest
-                         // chunk and the next call rebuilds the buffer from it.
+                         // ETX marks a complete record; otherwise reStr keeps the buffered text
+                         // and the next call adds to it.
                          int iPosition2 = sPackage.IndexOf("\u0003");
                          if (iPosition2 != -1)
                          {
@@ -1295,7 +1295,7 @@ namespace ScaleDataGather.BLL
                          }
                          else
                          {
-                             reStr = sCAPT13;
+                             reStr = sPackage;
                          }
                          break;
                     default:

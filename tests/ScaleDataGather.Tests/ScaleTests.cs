@@ -117,6 +117,43 @@ namespace ScaleDataGather.Tests
             }
         }
 
+        // Calls the parser as FrmSerialScale.GetData does while a printout arrives in parts: one call
+        // after each part, then calls until it reports a whole record.
+        private string[] ParseParts(SerialPort sp, string meterModel, int meterTypeID, params string[] parts)
+        {
+            string GW = "", NW = "", TW = "", rest = "", unit = "";
+            bool isWeight = false, done = false;
+            for (int p = 0; p < parts.Length && !done; p++)
+            {
+                Send(parts[p]);
+                for (int i = 0; i < (p < parts.Length - 1 ? 1 : 20) && !done; i++)
+                {
+                    B.SerialPortBLL.getComPortDataInfo(meterModel, ref sp, ref GW, ref NW, ref TW, ref rest, ref unit,
+                        ref meterTypeID, ref isWeight, ref done);
+                }
+            }
+            return new[] { meterTypeID.ToString(), GW, NW, TW, unit };
+        }
+
+        private SerialPort OpenPort()
+        {
+            SerialPort sp = new SerialPort(port, 9600, Parity.None, 8, StopBits.One);
+            sp.Encoding = Encoding.ASCII;
+            sp.ReadTimeout = 2000;
+            sp.Open();
+            return sp;
+        }
+
+        [Fact]
+        public void APrintoutSplitOverSeveralReadsIsParsedWhole()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                Assert.Equal(new[] { "2", "2.500", "2.000", "0.500", "kg" }, ParseParts(sp, Jwe, 2,
+                    "\r\nT.W.:\r\n0.500 kg\r\nN.W.:", "\r\n2.000 kg\r\nG.W.:\r\n", "2.500 kg\r\n~P1\r\n"));
+            }
+        }
+
         private static bool PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
