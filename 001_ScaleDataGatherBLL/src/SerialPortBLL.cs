@@ -1289,9 +1289,8 @@ namespace ScaleDataGather.BLL
                                  NetW = NetW + sType + "/pcs";
                              }
 
-                             // Unlike the other models reStr is not cleared here; it still holds
-                             // the parsed record.
                              isSteady = true;
+                             reStr = "";
                          }
                          else
                          {

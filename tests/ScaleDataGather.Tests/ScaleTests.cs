@@ -135,6 +135,27 @@ namespace ScaleDataGather.Tests
             return new[] { meterTypeID.ToString(), GW, NW, TW, unit };
         }
 
+        // Calls the parser as FrmSerialScale.GetData does for one printout after another, keeping its
+        // variables from one printout to the next; gives what it reports for each.
+        private string[][] ParseInTurn(SerialPort sp, string meterModel, int meterTypeID, params string[] frames)
+        {
+            string GW = "", NW = "", TW = "", rest = "", unit = "";
+            bool isWeight = false, done = false;
+            string[][] read = new string[frames.Length][];
+            for (int f = 0; f < frames.Length; f++)
+            {
+                Send(frames[f]);
+                done = false;
+                for (int i = 0; i < 20 && !done; i++)
+                {
+                    B.SerialPortBLL.getComPortDataInfo(meterModel, ref sp, ref GW, ref NW, ref TW, ref rest, ref unit,
+                        ref meterTypeID, ref isWeight, ref done);
+                }
+                read[f] = new[] { meterTypeID.ToString(), GW, NW, TW, unit };
+            }
+            return read;
+        }
+
         private SerialPort OpenPort()
         {
             SerialPort sp = new SerialPort(port, 9600, Parity.None, 8, StopBits.One);
@@ -151,6 +172,19 @@ namespace ScaleDataGather.Tests
             {
                 Assert.Equal(new[] { "2", "2.500", "2.000", "0.500", "kg" }, ParseParts(sp, Jwe, 2,
                     "\r\nT.W.:\r\n0.500 kg\r\nN.W.:", "\r\n2.000 kg\r\nG.W.:\r\n", "2.500 kg\r\n~P1\r\n"));
+            }
+        }
+
+        [Fact]
+        public void AJdiPrintoutIsReadFromItselfNotFromTheOneBefore()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                string[][] read = ParseInTurn(sp, "ZALTARIX JDI", 1,
+                    "\x02G.W.:+ 1.250 kg\r\nU.W.:+ 12.5 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 1.250 kg\r\nT.W.:+ 0.000 kg\r\n\x03",
+                    "\x02G.W.:+ 1.000 kg\r\nU.W.:+ 25.0 g\r\nTotal:+ 40 pcs\r\nN.W.:+ 1.000 kg\r\nT.W.:+ 0.000 kg\r\n\x03");
+                Assert.Equal(new[] { "1", "1.250", "12.5g/pcs", "100", "g" }, read[0]);
+                Assert.Equal(new[] { "1", "1.000", "25.0g/pcs", "40", "g" }, read[1]);
             }
         }
 
