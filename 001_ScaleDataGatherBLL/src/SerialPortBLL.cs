@@ -1264,10 +1264,11 @@ namespace ScaleDataGather.BLL
                              else
                              {
                                  iMeterTypeID = 2;
+                                 isNetWeight = false;
                              }
 
-                             // Gross is only read from the printout when no tare was in use; with
-                             // a tare it was already set from the net weight above.
+                             // Gross is read from the printout except in count mode with a tare,
+                             // where it was already set from the net weight above.
                              if (!isNetWeight)
                              {
                                  int iG = sPackage.IndexOf("G.W.");

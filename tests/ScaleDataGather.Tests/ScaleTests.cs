@@ -188,6 +188,20 @@ namespace ScaleDataGather.Tests
             }
         }
 
+        [Fact]
+        public void AJdiWeighingAfterACountWithATareReadsItsGross()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                string[][] read = ParseInTurn(sp, "ZALTARIX JDI", 1,
+                    "\x02G.W.:+ 1.750 kg\r\nU.W.:+ 12.5 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 1.250 kg\r\nT.W.:+ 0.500 kg\r\n\x03",
+                    "\x02G.W.:+ 2.500 kg\r\nN.W.:+ 2.000 kg\r\nT.W.:+ 0.500 kg\r\n\x03");
+                // the net weight keeps the sign that follows its label
+                Assert.Equal(new[] { "1", "+1.250", "12.5g/pcs", "100", "g" }, read[0]);
+                Assert.Equal(new[] { "2", "2.500", "+2.000", "0.500", "kg" }, read[1]);
+            }
+        }
+
         private static bool PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
