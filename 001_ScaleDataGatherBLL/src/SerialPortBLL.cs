@@ -863,6 +863,8 @@ namespace ScaleDataGather.BLL
                         }
 
                         string sCAPT5 = Encoding.ASCII.GetString(Data5);
+                        // ETX ends a printout; it is looked for before it is stripped below.
+                        bool isEnd5 = sCAPT5.EndsWith("\u0003");
                         // All whitespace, line breaks, STX/ETX and the "E~P1" trailer are stripped
                         // before buffering, so labels and values run together without separators.
                         sCAPT5 = sCAPT5.Replace(" ", "").Replace("\r", "").Replace("\n", "").Replace("\u0002", "").Replace("\u0003", "").Replace("E~P1", "");
@@ -875,9 +877,9 @@ namespace ScaleDataGather.BLL
                         int iPNetW = sPackage.LastIndexOf("N.W.");
                         int iPTraeW = sPackage.LastIndexOf("T.W.");
                         
-                        // Only the gross label completes a record; a buffer with net or tare but
-                        // no gross keeps accumulating.
-                        if (iPGrossW != -1)
+                        // Only the gross label with the ETX after it completes a record; a buffer
+                        // without both keeps accumulating.
+                        if (iPGrossW != -1 && isEnd5)
                         {
                             // Skips the 4-character label plus 2 more characters, e.g. "G.W.:+"; a
                             // buffer ending within those 6 characters throws in Substring.
@@ -1007,13 +1009,16 @@ namespace ScaleDataGather.BLL
                          }
 
                          string sCAPT6 = Encoding.ASCII.GetString(Data6);
+                         // A line break ends a printout; it is looked for before it is stripped.
+                         bool isEnd6 = sCAPT6.EndsWith("\n");
                         sCAPT6 = sCAPT6.Replace(" ", "").Replace("\r", "").Replace("\n", "");
                          sPackage += sCAPT6;
                          reStr = sPackage;
 
-                         // Five characters or fewer cannot hold a labelled value, so the call
-                         // waits for more data.
-                         if (sPackage.Length <= 5)
+                         // Five characters or fewer cannot hold a labelled value, and a printout
+                         // whose line break has not arrived is not whole, so the call waits for
+                         // more data.
+                         if (sPackage.Length <= 5 || !isEnd6)
                          {
                              break;
                          }

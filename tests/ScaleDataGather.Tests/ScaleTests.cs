@@ -172,6 +172,11 @@ namespace ScaleDataGather.Tests
             {
                 Assert.Equal(new[] { "2", "2.500", "2.000", "0.500", "kg" }, ParseParts(sp, Jwe, 2,
                     "\r\nT.W.:\r\n0.500 kg\r\nN.W.:", "\r\n2.000 kg\r\nG.W.:\r\n", "2.500 kg\r\n~P1\r\n"));
+                // a balance printout split within its weight waits for its end
+                Assert.Equal(new[] { "2", "12.3456", null, null, "g" }, ParseParts(sp, "ZALTARIX SNUGII Precision Balance", 2,
+                    "ST,GW+ 12.3", "456 g\r\n"));
+                Assert.Equal(new[] { "2", "12.3456", "12.3456", "0.0000", "g" }, ParseParts(sp, "ZALTARIX SNUGIII Precision Balance", 2,
+                    "\x02T.W.:+ 0.0000 g\r\nN.W.:+ 12.3456 g\r\nG.W.:+ 12.3", "456 g\r\nE~P1\x03"));
             }
         }
 
