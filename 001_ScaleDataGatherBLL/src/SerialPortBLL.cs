@@ -142,9 +142,9 @@ namespace ScaleDataGather.BLL
 
                         // Position 0 is excluded on purpose: a record that starts with "Total:"
                         // has no weight lines before it and would break the indexing below. The
-                        // test also passes when "pcs" appears before "Total:", because both are
-                        // independent last-occurrence searches.
-                        if ((iTotalPosition > 0) && (iTotalEndPosition >= 0))
+                        // "pcs" must follow "Total:", so a count line cut short waits for the rest
+                        // (the unit weight's "g/pcs" comes before it).
+                        if ((iTotalPosition > 0) && (iTotalEndPosition > iTotalPosition))
                         {
                             //判断毛净重
                             if (sPackage.IndexOf("N.W.") >= 0)
@@ -244,7 +244,7 @@ namespace ScaleDataGather.BLL
                         int iPosition3 = sPackage.LastIndexOf("Total:");
                         int iEndPosition = sPackage.LastIndexOf("pcs");
 
-                        if ((iPosition3 > 0) && (iEndPosition >= 0))
+                        if ((iPosition3 > 0) && (iEndPosition > iPosition3))
                         {
 
                             //判断毛净重

@@ -172,6 +172,11 @@ namespace ScaleDataGather.Tests
             {
                 Assert.Equal(new[] { "2", "2.500", "2.000", "0.500", "kg" }, ParseParts(sp, Jwe, 2,
                     "\r\nT.W.:\r\n0.500 kg\r\nN.W.:", "\r\n2.000 kg\r\nG.W.:\r\n", "2.500 kg\r\n~P1\r\n"));
+                // a count printout split within its count waits for its end
+                Assert.Equal(new[] { "1", "1.250", "0.0125kg/pcs", "100", "kg" }, ParseParts(sp, "ZALTARIX JCE Counting Scale Series", 1,
+                    "G.W.:+ 1.250 kg\r\nU.W.: 12.5 g/pcs\r\nTotal: 1", "00 pcs\r\n"));
+                Assert.Equal(new[] { "1", "1.250", "0.0125kg/pcs", "100", "kg" }, ParseParts(sp, "Zaltarix JWI-700C Counting Indicator Series", 1,
+                    "G.W.:+ 1.250 kg\r\nU.W.: 12.5 g/pcs\r\nTotal: 1", "00 pcs\r\n"));
                 // a balance printout split within its weight waits for its end
                 Assert.Equal(new[] { "2", "12.3456", null, null, "g" }, ParseParts(sp, "ZALTARIX SNUGII Precision Balance", 2,
                     "ST,GW+ 12.3", "456 g\r\n"));
