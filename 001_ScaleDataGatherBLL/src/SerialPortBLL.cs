@@ -1026,9 +1026,9 @@ namespace ScaleDataGather.BLL
                          int iNPosition = sPackage.LastIndexOf("NW+");
 
                          string sCropParameter = null;
-                         // Index 0 is not accepted for "GW+", so a buffer that starts with it
-                         // falls through to the net branch.
-                         if (iGPosition > 0)
+                         // A buffer may start with "GW+", as a printout does once the buffer was
+                         // cleared.
+                         if (iGPosition >= 0)
                          {
                              sCropParameter = sPackage.Substring(iGPosition + 3);
                              Match ma = System.Text.RegularExpressions.Regex.Match(sCropParameter, @"[.+\d+-]+");

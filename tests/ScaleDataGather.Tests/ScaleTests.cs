@@ -212,6 +212,16 @@ namespace ScaleDataGather.Tests
             }
         }
 
+        [Fact]
+        public void ABalancePrintoutThatBeginsWithItsGrossLabelGivesItsGross()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                Assert.Equal(new[] { "2", "12.3456", null, null, "g" }, Parse(sp, "ZALTARIX SNUGII Precision Balance", 2,
+                    "GW+ 12.3456 g\r\n"));
+            }
+        }
+
         private static bool PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
