@@ -93,6 +93,22 @@ namespace ScaleDataGather.BLL
         }
 
         /// <summary>
+        /// Grams in one kilogram, tonne, pound or ounce, the units a gram unit weight is given in;
+        /// 0 for any other unit, in which it keeps its grams.
+        /// </summary>
+        private static double GramsPerUnit(string unit)
+        {
+            switch (unit.ToLower())
+            {
+                case "kg": return 1000;
+                case "t": return 1000000;
+                case "lb": return 453.59237;
+                case "oz": return 28.349523125;
+                default: return 0;
+            }
+        }
+
+        /// <summary>
         /// Called once per burst of received bytes. reStr carries the partial printout between
         /// calls: it is prefixed to the new bytes, set to all the text buffered so far while a record
         /// is incomplete, and cleared to "" once a record is parsed and isSteady is set true. Any
@@ -210,9 +226,9 @@ namespace ScaleDataGather.BLL
                                 TraeW = null;
                                 
                             }
-                            else if (System.Text.RegularExpressions.Regex.Match(WeightData[1], @"[^\.\d+]\D*").Value.Replace("/pcs", "").ToLower() != sType.ToLower())
+                            else if (System.Text.RegularExpressions.Regex.Match(WeightData[1], @"[^\.\d+]\D*").Value.Replace("/pcs", "").ToLower() == "g" && GramsPerUnit(sType) > 0)
                             {
-                                NetW = (Convert.ToString((Convert.ToDouble(NetW.Replace("g/pcs", "")) / 1000))) + sType + "/pcs";
+                                NetW = (Convert.ToString((Convert.ToDouble(NetW.Replace("g/pcs", "")) / GramsPerUnit(sType)))) + sType + "/pcs";
                             }
 
                             // Marks a complete record and drops the buffered text so the next call
@@ -239,7 +255,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT1 = Encoding.ASCII.GetString(Data1);
                         sPackage += sCAPT1;
                         reStr = sPackage;
-                        // Same framing as the JCE series, and like it converts the unit weight
+                        // Same framing as the JCE series, and like it converts a gram unit weight
                         // into the weighing unit.
                         int iPosition3 = sPackage.LastIndexOf("Total:");
                         int iEndPosition = sPackage.LastIndexOf("pcs");
@@ -310,10 +326,10 @@ namespace ScaleDataGather.BLL
 
                                 TraeW = null;
                             }
-                            else if (sUnit.ToLower() != sType.ToLower())
+                            else if (sUnit.ToLower() == "g" && GramsPerUnit(sType) > 0)
                             {
                                 NetW = NetW.Replace("g/pcs", "");
-                                NetW = (Convert.ToString((Convert.ToDouble(NetW) / 1000))) + sType + "/pcs";
+                                NetW = (Convert.ToString((Convert.ToDouble(NetW) / GramsPerUnit(sType)))) + sType + "/pcs";
                             }
 
                             isSteady = true;
@@ -440,18 +456,19 @@ namespace ScaleDataGather.BLL
                                 }
                                 
                             }
-                            else if (sUnit1.ToLower() != sType1.ToLower())
+                            else if (sUnit1.ToLower() == "g" && GramsPerUnit(sType1) > 0)
                             {
                                 // Gram unit weight converted to the weighing unit, e.g. NetW "350"
                                 // becomes 0.35 and then "0.35kg/pcs".
-                                Decimal fweight = Convert.ToDecimal(NetW) / 1000;
+                                Decimal fweight = Convert.ToDecimal(NetW) / (Decimal)GramsPerUnit(sType1);
                                 NetW = fweight.ToString();
                                 NetW = NetW + sType1 + "/pcs";
                             }
                             else
                             {
-                                // Units already agree, so the raw field with its unit is used as
-                                // the unit weight.
+                                // Otherwise (units that agree, a unit weight not in grams, or a
+                                // weighing unit GramsPerUnit does not know) the raw field with its
+                                // own unit is used as the unit weight.
                                 NetW = WeightData[8] + "/pcs";
                             }
 

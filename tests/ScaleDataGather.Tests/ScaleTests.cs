@@ -222,6 +222,21 @@ namespace ScaleDataGather.Tests
             }
         }
 
+        [Fact]
+        public void AGramUnitWeightIsGivenInTheUnitOfTheWeight()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                // 100 pieces of 45.359237 g (0.1 lb) weighed in pounds
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "ZALTARIX JCE Counting Scale Series", 1,
+                    "G.W.:+ 10.000 lb\r\nU.W.: 45.359237 g/pcs\r\nTotal: 100 pcs\r\n"));
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "Zaltarix JWI-700C Counting Indicator Series", 1,
+                    "G.W.:+ 10.000 lb\r\nU.W.: 45.359237 g/pcs\r\nTotal: 100 pcs\r\n"));
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "ZALTARIX JCA Counting Scale Series", 1,
+                    "\r\nJCA\r\nT.W./G.W.\r\n0.000 lb\r\n10.000 lb\r\nN.W.\r\nU.W./PCS\r\n10.000 lb\r\n45.359237 g\r\n100\r\n~P1\r\n"));
+            }
+        }
+
         private static bool PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
