@@ -75,19 +75,21 @@ namespace ScaleDataGather.BLL
         {
             SerialPort Port = null;
 
-            // Parity is always None whatever aParity holds. A stop-bit string other than "1",
-            // "1.5" or "2" leaves Port null, and a null sStopBit throws here.
+            // The parity is the one aParity names ("None", "Odd", "Even", "Mark" or "Space"; None
+            // when unset). A stop-bit string other than "1", "1.5" or "2" leaves Port null, and a
+            // null sStopBit throws here.
+            Parity parity = (Parity)Enum.Parse(typeof(Parity), sParity ?? "None", true);
             if (sStopBit.Equals("1"))
             {
-                Port = new SerialPort(sComPort, iBaudRate, Parity.None, iDataBytes, StopBits.One);
+                Port = new SerialPort(sComPort, iBaudRate, parity, iDataBytes, StopBits.One);
             }
             else if (sStopBit.Equals("1.5"))
             {
-                Port = new SerialPort(sComPort, iBaudRate, Parity.None, iDataBytes, StopBits.OnePointFive);
+                Port = new SerialPort(sComPort, iBaudRate, parity, iDataBytes, StopBits.OnePointFive);
             }
             else if (sStopBit.Equals("2"))
             {
-                Port = new SerialPort(sComPort, iBaudRate, Parity.None, iDataBytes, StopBits.Two); 
+                Port = new SerialPort(sComPort, iBaudRate, parity, iDataBytes, StopBits.Two); 
             }
             return Port;
         }

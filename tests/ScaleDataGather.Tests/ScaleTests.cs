@@ -237,6 +237,16 @@ namespace ScaleDataGather.Tests
             }
         }
 
+        [Fact]
+        public void APortTakesTheConfiguredParity()
+        {
+            B.SerialPortBLL config = new B.SerialPortBLL { ComPort = port, BaudRate = 9600, aParity = "Even", DataBytes = 8, StopBit = "1" };
+            using (SerialPort sp = config.GetPort())
+            {
+                Assert.Equal(Parity.Even, sp.Parity);
+            }
+        }
+
         private static bool PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
