@@ -173,21 +173,20 @@ namespace ScaleDataGather.BLL
                             {
                                 isNetWeight = false;
                             }
-                            // Order matters. The specific "N.W.:+" and "G.W.:+" are removed before
-                            // the bare "+", otherwise the sign would go first and leave "N.W.:"
-                            // behind; the final ".W.:" catches any remaining label such as
-                            // "T.W.:". After this each printout line becomes one comma-separated
-                            // field.
-                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:+", "").Replace("G.W.:+", "").Replace("+", "").Replace("U.W.:","").Replace(".W.:","");
+                            // The "N.W.:" and "G.W.:" labels are removed whole, so the sign after
+                            // them stays with the number until a bare "+" is dropped; the final
+                            // ".W.:" catches any remaining label such as "T.W.:". After this each
+                            // printout line becomes one comma-separated field.
+                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:", "").Replace("G.W.:", "").Replace("+", "").Replace("U.W.:","").Replace(".W.:","");
                             // Field 0 is the first weight line, field 1 the unit weight and field
                             // 2 the third weight. Fewer than three fields throws IndexOutOfRange,
                             // which the outer catch hides.
                             string[] WeightData = sPackage.Split(',');
                             iMeterTypeID = 1;
 
-                            // Takes the first character that is not '.', digit or '+', plus the
-                            // following non-digits, as the unit. For "1.250kg" this gives "kg".
-                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+]\D*");
+                            // Takes the first character that is not '.', digit, '+' or '-', plus
+                            // the following non-digits, as the unit. For "-1.250kg" this gives "kg".
+                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sType = ma.Value;
@@ -274,15 +273,15 @@ namespace ScaleDataGather.BLL
                             {
                                 isNetWeight = false;
                             }
-                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:+", "").Replace("G.W.:+", "").Replace("+", "").Replace("U.W.:", "").Replace(".W.:", "");
+                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:", "").Replace("G.W.:", "").Replace("+", "").Replace("U.W.:", "").Replace(".W.:", "");
                             string[] WeightData = sPackage.Split(',');
                             iMeterTypeID = 1;
 
                             string sUnit = null;
-                            // sType and sUnit both come from this regex, so either can stay null
+                            // sType and sUnit both come from a unit regex, so either can stay null
                             // if a field has no letters; the later ToLower then throws and the
                             // outer catch hides it.
-                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+]\D*");
+                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sType = ma.Value;
@@ -407,7 +406,7 @@ namespace ScaleDataGather.BLL
                                 GrossW = ma.Value;
                             }
 
-                            ma = System.Text.RegularExpressions.Regex.Match(WeightData[7], @"[^\.\d+]\D*");
+                            ma = System.Text.RegularExpressions.Regex.Match(WeightData[7], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sType1 = ma.Value;
