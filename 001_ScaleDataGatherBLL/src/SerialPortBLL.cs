@@ -1279,7 +1279,17 @@ namespace ScaleDataGather.BLL
                                      // "kg" is found as "kg" only if no earlier 'g' occurs; "/pcs"
                                      // and "pcs" also count as units.
                                      string sType1 = @"((g)|(kg)|(lb)|(oz)|(tl)|(hl)|(t)|(/pcs)|(pcs))";
-                                     sType = System.Text.RegularExpressions.Regex.Match(sCropParameter1,sType1).Value;
+                                     string sUnitW = System.Text.RegularExpressions.Regex.Match(sCropParameter1,sType1).Value;
+                                     // A gram unit weight is given in the weight's unit (read with
+                                     // the tare), as in the JCE branch; another keeps its own unit.
+                                     if (sUnitW == "g" && GramsPerUnit(sType) > 0)
+                                     {
+                                         NetW = Convert.ToString(Convert.ToDouble(NetW) / GramsPerUnit(sType));
+                                     }
+                                     else
+                                     {
+                                         sType = sUnitW;
+                                     }
                                    
                                  }
                                  sPackage = sPackage.Substring(0, iuLength);
@@ -1309,7 +1319,7 @@ namespace ScaleDataGather.BLL
                              if (iMeterTypeID == 1)
                              {
                                  // In count mode the unit weight gets its unit and "/pcs", e.g.
-                                 // "12.5" with "g" becomes "12.5g/pcs".
+                                 // "0.0125" with "kg" becomes "0.0125kg/pcs".
                                  NetW = NetW + sType + "/pcs";
                              }
 

@@ -193,8 +193,8 @@ namespace ScaleDataGather.Tests
                 string[][] read = ParseInTurn(sp, "ZALTARIX JDI", 1,
                     "\x02G.W.:+ 1.250 kg\r\nU.W.:+ 12.5 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 1.250 kg\r\nT.W.:+ 0.000 kg\r\n\x03",
                     "\x02G.W.:+ 1.000 kg\r\nU.W.:+ 25.0 g\r\nTotal:+ 40 pcs\r\nN.W.:+ 1.000 kg\r\nT.W.:+ 0.000 kg\r\n\x03");
-                Assert.Equal(new[] { "1", "1.250", "12.5g/pcs", "100", "g" }, read[0]);
-                Assert.Equal(new[] { "1", "1.000", "25.0g/pcs", "40", "g" }, read[1]);
+                Assert.Equal(new[] { "1", "1.250", "0.0125kg/pcs", "100", "kg" }, read[0]);
+                Assert.Equal(new[] { "1", "1.000", "0.025kg/pcs", "40", "kg" }, read[1]);
             }
         }
 
@@ -207,7 +207,7 @@ namespace ScaleDataGather.Tests
                     "\x02G.W.:+ 1.750 kg\r\nU.W.:+ 12.5 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 1.250 kg\r\nT.W.:+ 0.500 kg\r\n\x03",
                     "\x02G.W.:+ 2.500 kg\r\nN.W.:+ 2.000 kg\r\nT.W.:+ 0.500 kg\r\n\x03");
                 // the net weight keeps the sign that follows its label
-                Assert.Equal(new[] { "1", "+1.250", "12.5g/pcs", "100", "g" }, read[0]);
+                Assert.Equal(new[] { "1", "+1.250", "0.0125kg/pcs", "100", "kg" }, read[0]);
                 Assert.Equal(new[] { "2", "2.500", "+2.000", "0.500", "kg" }, read[1]);
             }
         }
@@ -234,6 +234,8 @@ namespace ScaleDataGather.Tests
                     "G.W.:+ 10.000 lb\r\nU.W.: 45.359237 g/pcs\r\nTotal: 100 pcs\r\n"));
                 Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "ZALTARIX JCA Counting Scale Series", 1,
                     "\r\nJCA\r\nT.W./G.W.\r\n0.000 lb\r\n10.000 lb\r\nN.W.\r\nU.W./PCS\r\n10.000 lb\r\n45.359237 g\r\n100\r\n~P1\r\n"));
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "ZALTARIX JDI", 1,
+                    "\x02G.W.:+ 10.000 lb\r\nU.W.:+ 45.359237 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 10.000 lb\r\nT.W.:+ 0.000 lb\r\n\x03"));
             }
         }
 
