@@ -75,27 +75,45 @@ namespace ScaleDataGather.BLL
         {
             SerialPort Port = null;
 
-            // Parity is always None whatever aParity holds. A stop-bit string other than "1",
-            // "1.5" or "2" leaves Port null, and a null sStopBit throws here.
+            // The parity is the one aParity names ("None", "Odd", "Even", "Mark" or "Space"; None
+            // when unset). A stop-bit string other than "1", "1.5" or "2" leaves Port null, and a
+            // null sStopBit throws here.
+            Parity parity = (Parity)Enum.Parse(typeof(Parity), sParity ?? "None", true);
             if (sStopBit.Equals("1"))
             {
-                Port = new SerialPort(sComPort, iBaudRate, Parity.None, iDataBytes, StopBits.One);
+                Port = new SerialPort(sComPort, iBaudRate, parity, iDataBytes, StopBits.One);
             }
             else if (sStopBit.Equals("1.5"))
             {
-                Port = new SerialPort(sComPort, iBaudRate, Parity.None, iDataBytes, StopBits.OnePointFive);
+                Port = new SerialPort(sComPort, iBaudRate, parity, iDataBytes, StopBits.OnePointFive);
             }
             else if (sStopBit.Equals("2"))
             {
-                Port = new SerialPort(sComPort, iBaudRate, Parity.None, iDataBytes, StopBits.Two); 
+                Port = new SerialPort(sComPort, iBaudRate, parity, iDataBytes, StopBits.Two); 
             }
             return Port;
         }
 
         /// <summary>
+        /// Grams in one kilogram, tonne, pound or ounce, the units a gram unit weight is given in;
+        /// 0 for any other unit, in which it keeps its grams.
+        /// </summary>
+        private static double GramsPerUnit(string unit)
+        {
+            switch (unit.ToLower())
+            {
+                case "kg": return 1000;
+                case "t": return 1000000;
+                case "lb": return 453.59237;
+                case "oz": return 28.349523125;
+                default: return 0;
+            }
+        }
+
+        /// <summary>
         /// Called once per burst of received bytes. reStr carries the partial printout between
-        /// calls: it is prefixed to the new bytes, set to the newest chunk while a record is
-        /// incomplete, and cleared to "" once a record is parsed and isSteady is set true. Any
+        /// calls: it is prefixed to the new bytes, set to all the text buffered so far while a record
+        /// is incomplete, and cleared to "" once a record is parsed and isSteady is set true. Any
         /// exception is swallowed, so a failed read or a short record leaves the outputs as they
         /// were and isSteady false.
         /// </summary>
@@ -136,15 +154,15 @@ namespace ScaleDataGather.BLL
                         // The accumulated text, not the new chunk, is searched for markers, so a
                         // printout split across several reads is still recognised.
                         sPackage += sCAPT;
-                        reStr = sCAPT;
+                        reStr = sPackage;
                         int iTotalPosition = sPackage.LastIndexOf("Total:");
                         int iTotalEndPosition = sPackage.LastIndexOf("pcs");
 
                         // Position 0 is excluded on purpose: a record that starts with "Total:"
                         // has no weight lines before it and would break the indexing below. The
-                        // test also passes when "pcs" appears before "Total:", because both are
-                        // independent last-occurrence searches.
-                        if ((iTotalPosition > 0) && (iTotalEndPosition >= 0))
+                        // "pcs" must follow "Total:", so a count line cut short waits for the rest
+                        // (the unit weight's "g/pcs" comes before it).
+                        if ((iTotalPosition > 0) && (iTotalEndPosition > iTotalPosition))
                         {
                             //判断毛净重
                             if (sPackage.IndexOf("N.W.") >= 0)
@@ -155,21 +173,20 @@ namespace ScaleDataGather.BLL
                             {
                                 isNetWeight = false;
                             }
-                            // Order matters. The specific "N.W.:+" and "G.W.:+" are removed before
-                            // the bare "+", otherwise the sign would go first and leave "N.W.:"
-                            // behind; the final ".W.:" catches any remaining label such as
-                            // "T.W.:". After this each printout line becomes one comma-separated
-                            // field.
-                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:+", "").Replace("G.W.:+", "").Replace("+", "").Replace("U.W.:","").Replace(".W.:","");
+                            // The "N.W.:" and "G.W.:" labels are removed whole, so the sign after
+                            // them stays with the number until a bare "+" is dropped; the final
+                            // ".W.:" catches any remaining label such as "T.W.:". After this each
+                            // printout line becomes one comma-separated field.
+                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:", "").Replace("G.W.:", "").Replace("+", "").Replace("U.W.:","").Replace(".W.:","");
                             // Field 0 is the first weight line, field 1 the unit weight and field
                             // 2 the third weight. Fewer than three fields throws IndexOutOfRange,
                             // which the outer catch hides.
                             string[] WeightData = sPackage.Split(',');
                             iMeterTypeID = 1;
 
-                            // Takes the first character that is not '.', digit or '+', plus the
-                            // following non-digits, as the unit. For "1.250kg" this gives "kg".
-                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+]\D*");
+                            // Takes the first character that is not '.', digit, '+' or '-', plus
+                            // the following non-digits, as the unit. For "-1.250kg" this gives "kg".
+                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sType = ma.Value;
@@ -210,9 +227,9 @@ namespace ScaleDataGather.BLL
                                 TraeW = null;
                                 
                             }
-                            else if (System.Text.RegularExpressions.Regex.Match(WeightData[1], @"[^\.\d+]\D*").Value.Replace("/pcs", "").ToLower() != sType.ToLower())
+                            else if (System.Text.RegularExpressions.Regex.Match(WeightData[1], @"[^\.\d+]\D*").Value.Replace("/pcs", "").ToLower() == "g" && GramsPerUnit(sType) > 0)
                             {
-                                NetW = (Convert.ToString((Convert.ToDouble(NetW.Replace("g/pcs", "")) / 1000))) + sType + "/pcs";
+                                NetW = (Convert.ToString((Convert.ToDouble(NetW.Replace("g/pcs", "")) / GramsPerUnit(sType)))) + sType + "/pcs";
                             }
 
                             // Marks a complete record and drops the buffered text so the next call
@@ -238,13 +255,13 @@ namespace ScaleDataGather.BLL
 
                         string sCAPT1 = Encoding.ASCII.GetString(Data1);
                         sPackage += sCAPT1;
-                        reStr = sCAPT1;
-                        // Same framing as the JCE series, and like it converts the unit weight
+                        reStr = sPackage;
+                        // Same framing as the JCE series, and like it converts a gram unit weight
                         // into the weighing unit.
                         int iPosition3 = sPackage.LastIndexOf("Total:");
                         int iEndPosition = sPackage.LastIndexOf("pcs");
 
-                        if ((iPosition3 > 0) && (iEndPosition >= 0))
+                        if ((iPosition3 > 0) && (iEndPosition > iPosition3))
                         {
 
                             //判断毛净重
@@ -256,15 +273,15 @@ namespace ScaleDataGather.BLL
                             {
                                 isNetWeight = false;
                             }
-                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:+", "").Replace("G.W.:+", "").Replace("+", "").Replace("U.W.:", "").Replace(".W.:", "");
+                            sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:", "").Replace("G.W.:", "").Replace("+", "").Replace("U.W.:", "").Replace(".W.:", "");
                             string[] WeightData = sPackage.Split(',');
                             iMeterTypeID = 1;
 
                             string sUnit = null;
-                            // sType and sUnit both come from this regex, so either can stay null
+                            // sType and sUnit both come from a unit regex, so either can stay null
                             // if a field has no letters; the later ToLower then throws and the
                             // outer catch hides it.
-                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+]\D*");
+                            Match ma = System.Text.RegularExpressions.Regex.Match(WeightData[0], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sType = ma.Value;
@@ -310,10 +327,10 @@ namespace ScaleDataGather.BLL
 
                                 TraeW = null;
                             }
-                            else if (sUnit.ToLower() != sType.ToLower())
+                            else if (sUnit.ToLower() == "g" && GramsPerUnit(sType) > 0)
                             {
                                 NetW = NetW.Replace("g/pcs", "");
-                                NetW = (Convert.ToString((Convert.ToDouble(NetW) / 1000))) + sType + "/pcs";
+                                NetW = (Convert.ToString((Convert.ToDouble(NetW) / GramsPerUnit(sType)))) + sType + "/pcs";
                             }
 
                             isSteady = true;
@@ -338,7 +355,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT7 = Encoding.ASCII.GetString(Data7);
 
                         sPackage += sCAPT7;
-                        reStr = sCAPT7;
+                        reStr = sPackage;
                         // Records end with the "~P1" marker; index 0 is excluded, so a buffer that
                         // begins with the marker is not treated as complete.
                         if (sPackage.LastIndexOf("~P1") > 0)
@@ -348,8 +365,8 @@ namespace ScaleDataGather.BLL
                             string[] WeightData = sPackage.Split(',');
                             iMeterTypeID = 1;
 
-                            // Breaks out of the switch with reStr still holding only the last
-                            // chunk and isSteady false; the fields read below need index 9.
+                            // Breaks out of the switch with reStr still holding the buffered text
+                            // and isSteady false; the fields read below need index 9.
                             if (WeightData.Length < 10)
                             {
                                 break;
@@ -389,7 +406,7 @@ namespace ScaleDataGather.BLL
                                 GrossW = ma.Value;
                             }
 
-                            ma = System.Text.RegularExpressions.Regex.Match(WeightData[7], @"[^\.\d+]\D*");
+                            ma = System.Text.RegularExpressions.Regex.Match(WeightData[7], @"[^\.\d+-]\D*");
                             if (ma.Success)
                             {
                                 sType1 = ma.Value;
@@ -440,18 +457,19 @@ namespace ScaleDataGather.BLL
                                 }
                                 
                             }
-                            else if (sUnit1.ToLower() != sType1.ToLower())
+                            else if (sUnit1.ToLower() == "g" && GramsPerUnit(sType1) > 0)
                             {
                                 // Gram unit weight converted to the weighing unit, e.g. NetW "350"
                                 // becomes 0.35 and then "0.35kg/pcs".
-                                Decimal fweight = Convert.ToDecimal(NetW) / 1000;
+                                Decimal fweight = Convert.ToDecimal(NetW) / (Decimal)GramsPerUnit(sType1);
                                 NetW = fweight.ToString();
                                 NetW = NetW + sType1 + "/pcs";
                             }
                             else
                             {
-                                // Units already agree, so the raw field with its unit is used as
-                                // the unit weight.
+                                // Otherwise (units that agree, a unit weight not in grams, or a
+                                // weighing unit GramsPerUnit does not know) the raw field with its
+                                // own unit is used as the unit weight.
                                 NetW = WeightData[8] + "/pcs";
                             }
 
@@ -476,7 +494,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT8 = Encoding.ASCII.GetString(Data8);
 
                         sPackage += sCAPT8;
-                        reStr = sCAPT8;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             // Labels are removed with their sign; other '+' signs stay and are
@@ -547,7 +565,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT9 = Encoding.ASCII.GetString(Data9);
 
                         sPackage += sCAPT9;
-                        reStr = sCAPT9;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("N.W.:+", "").Replace("G.W.:+", "").Replace("T.W.:+", "").Replace("+", "");
@@ -657,7 +675,7 @@ namespace ScaleDataGather.BLL
 
                         string sCAPT4 = Encoding.ASCII.GetString(Data4);
                         sPackage += sCAPT4;
-                        reStr = sCAPT4;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("+", "");
@@ -744,7 +762,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT3 = Encoding.ASCII.GetString(Data3);
 
                         sPackage += sCAPT3;
-                        reStr = sCAPT3;
+                        reStr = sPackage;
                         // This model ends each record with a form feed instead of "~P1".
                         if (sPackage.LastIndexOf("\f") > 0)
                         {
@@ -800,7 +818,7 @@ namespace ScaleDataGather.BLL
                         string sCAPT2 = Encoding.ASCII.GetString(Data2);
 
                         sPackage += sCAPT2;
-                        reStr = sCAPT2;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             sPackage = sPackage.Replace("\r\n", ",").Replace(" ", "").Replace("+", "");
@@ -863,11 +881,13 @@ namespace ScaleDataGather.BLL
                         }
 
                         string sCAPT5 = Encoding.ASCII.GetString(Data5);
+                        // ETX ends a printout; it is looked for before it is stripped below.
+                        bool isEnd5 = sCAPT5.EndsWith("\u0003");
                         // All whitespace, line breaks, STX/ETX and the "E~P1" trailer are stripped
                         // before buffering, so labels and values run together without separators.
                         sCAPT5 = sCAPT5.Replace(" ", "").Replace("\r", "").Replace("\n", "").Replace("\u0002", "").Replace("\u0003", "").Replace("E~P1", "");
                         sPackage += sCAPT5;
-                        reStr = sCAPT5;
+                        reStr = sPackage;
 
                         // Each label is searched independently; a missing label leaves that output
                         // unchanged from the previous call.
@@ -875,9 +895,9 @@ namespace ScaleDataGather.BLL
                         int iPNetW = sPackage.LastIndexOf("N.W.");
                         int iPTraeW = sPackage.LastIndexOf("T.W.");
                         
-                        // Only the gross label completes a record; a buffer with net or tare but
-                        // no gross keeps accumulating.
-                        if (iPGrossW != -1)
+                        // Only the gross label with the ETX after it completes a record; a buffer
+                        // without both keeps accumulating.
+                        if (iPGrossW != -1 && isEnd5)
                         {
                             // Skips the 4-character label plus 2 more characters, e.g. "G.W.:+"; a
                             // buffer ending within those 6 characters throws in Substring.
@@ -945,7 +965,7 @@ namespace ScaleDataGather.BLL
 
                         string sCAP11 = Encoding.ASCII.GetString(Data11);
                         sPackage += sCAP11;
-                        reStr = sCAP11;
+                        reStr = sPackage;
                         if (sPackage.LastIndexOf("~P1") > 0)
                         {
                             // Field order for this model: 3 tare, 4 gross, 7 net and unit.
@@ -1007,13 +1027,16 @@ namespace ScaleDataGather.BLL
                          }
 
                          string sCAPT6 = Encoding.ASCII.GetString(Data6);
+                         // A line break ends a printout; it is looked for before it is stripped.
+                         bool isEnd6 = sCAPT6.EndsWith("\n");
                         sCAPT6 = sCAPT6.Replace(" ", "").Replace("\r", "").Replace("\n", "");
                          sPackage += sCAPT6;
-                         reStr = sCAPT6;
+                         reStr = sPackage;
 
-                         // Five characters or fewer cannot hold a labelled value, so the call
-                         // waits for more data.
-                         if (sPackage.Length <= 5)
+                         // Five characters or fewer cannot hold a labelled value, and a printout
+                         // whose line break has not arrived is not whole, so the call waits for
+                         // more data.
+                         if (sPackage.Length <= 5 || !isEnd6)
                          {
                              break;
                          }
@@ -1021,9 +1044,9 @@ namespace ScaleDataGather.BLL
                          int iNPosition = sPackage.LastIndexOf("NW+");
 
                          string sCropParameter = null;
-                         // Index 0 is not accepted for "GW+", so a buffer that starts with it
-                         // falls through to the net branch.
-                         if (iGPosition > 0)
+                         // A buffer may start with "GW+", as a printout does once the buffer was
+                         // cleared.
+                         if (iGPosition >= 0)
                          {
                              sCropParameter = sPackage.Substring(iGPosition + 3);
                              Match ma = System.Text.RegularExpressions.Regex.Match(sCropParameter, @"[.+\d+-]+");
@@ -1088,7 +1111,7 @@ namespace ScaleDataGather.BLL
                          string sCAPT12 = Encoding.ASCII.GetString(Data12);
                          sCAPT12 = sCAPT12.Replace(" ", "").Replace("\r", "").Replace("\n", "");
                          sPackage += sCAPT12;
-                         reStr = sCAPT12;
+                         reStr = sPackage;
 
                          // ETX marks the end of a record; until it arrives the partial text stays
                          // buffered.
@@ -1171,8 +1194,8 @@ namespace ScaleDataGather.BLL
 
                          string sCAPT13 = Encoding.ASCII.GetString(Data13);
                          sPackage += sCAPT13;
-                         // ETX marks a complete record; otherwise reStr keeps only the latest
-                         // chunk and the next call rebuilds the buffer from it.
+                         // ETX marks a complete record; otherwise reStr keeps the buffered text
+                         // and the next call adds to it.
                          int iPosition2 = sPackage.IndexOf("\u0003");
                          if (iPosition2 != -1)
                          {
@@ -1256,7 +1279,17 @@ namespace ScaleDataGather.BLL
                                      // "kg" is found as "kg" only if no earlier 'g' occurs; "/pcs"
                                      // and "pcs" also count as units.
                                      string sType1 = @"((g)|(kg)|(lb)|(oz)|(tl)|(hl)|(t)|(/pcs)|(pcs))";
-                                     sType = System.Text.RegularExpressions.Regex.Match(sCropParameter1,sType1).Value;
+                                     string sUnitW = System.Text.RegularExpressions.Regex.Match(sCropParameter1,sType1).Value;
+                                     // A gram unit weight is given in the weight's unit (read with
+                                     // the tare), as in the JCE branch; another keeps its own unit.
+                                     if (sUnitW == "g" && GramsPerUnit(sType) > 0)
+                                     {
+                                         NetW = Convert.ToString(Convert.ToDouble(NetW) / GramsPerUnit(sType));
+                                     }
+                                     else
+                                     {
+                                         sType = sUnitW;
+                                     }
                                    
                                  }
                                  sPackage = sPackage.Substring(0, iuLength);
@@ -1264,10 +1297,11 @@ namespace ScaleDataGather.BLL
                              else
                              {
                                  iMeterTypeID = 2;
+                                 isNetWeight = false;
                              }
 
-                             // Gross is only read from the printout when no tare was in use; with
-                             // a tare it was already set from the net weight above.
+                             // Gross is read from the printout except in count mode with a tare,
+                             // where it was already set from the net weight above.
                              if (!isNetWeight)
                              {
                                  int iG = sPackage.IndexOf("G.W.");
@@ -1285,17 +1319,16 @@ namespace ScaleDataGather.BLL
                              if (iMeterTypeID == 1)
                              {
                                  // In count mode the unit weight gets its unit and "/pcs", e.g.
-                                 // "12.5" with "g" becomes "12.5g/pcs".
+                                 // "0.0125" with "kg" becomes "0.0125kg/pcs".
                                  NetW = NetW + sType + "/pcs";
                              }
 
-                             // Unlike the other models reStr is not cleared here; it still holds
-                             // the parsed record.
                              isSteady = true;
+                             reStr = "";
                          }
                          else
                          {
-                             reStr = sCAPT13;
+                             reStr = sPackage;
                          }
                          break;
                     default:

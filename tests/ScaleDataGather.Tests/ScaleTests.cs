@@ -117,6 +117,138 @@ namespace ScaleDataGather.Tests
             }
         }
 
+        // Calls the parser as FrmSerialScale.GetData does while a printout arrives in parts: one call
+        // after each part, then calls until it reports a whole record.
+        private string[] ParseParts(SerialPort sp, string meterModel, int meterTypeID, params string[] parts)
+        {
+            string GW = "", NW = "", TW = "", rest = "", unit = "";
+            bool isWeight = false, done = false;
+            for (int p = 0; p < parts.Length && !done; p++)
+            {
+                Send(parts[p]);
+                for (int i = 0; i < (p < parts.Length - 1 ? 1 : 20) && !done; i++)
+                {
+                    B.SerialPortBLL.getComPortDataInfo(meterModel, ref sp, ref GW, ref NW, ref TW, ref rest, ref unit,
+                        ref meterTypeID, ref isWeight, ref done);
+                }
+            }
+            return new[] { meterTypeID.ToString(), GW, NW, TW, unit };
+        }
+
+        // Calls the parser as FrmSerialScale.GetData does for one printout after another, keeping its
+        // variables from one printout to the next; gives what it reports for each.
+        private string[][] ParseInTurn(SerialPort sp, string meterModel, int meterTypeID, params string[] frames)
+        {
+            string GW = "", NW = "", TW = "", rest = "", unit = "";
+            bool isWeight = false, done = false;
+            string[][] read = new string[frames.Length][];
+            for (int f = 0; f < frames.Length; f++)
+            {
+                Send(frames[f]);
+                done = false;
+                for (int i = 0; i < 20 && !done; i++)
+                {
+                    B.SerialPortBLL.getComPortDataInfo(meterModel, ref sp, ref GW, ref NW, ref TW, ref rest, ref unit,
+                        ref meterTypeID, ref isWeight, ref done);
+                }
+                read[f] = new[] { meterTypeID.ToString(), GW, NW, TW, unit };
+            }
+            return read;
+        }
+
+        private SerialPort OpenPort()
+        {
+            SerialPort sp = new SerialPort(port, 9600, Parity.None, 8, StopBits.One);
+            sp.Encoding = Encoding.ASCII;
+            sp.ReadTimeout = 2000;
+            sp.Open();
+            return sp;
+        }
+
+        [Fact]
+        public void APrintoutSplitOverSeveralReadsIsParsedWhole()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                Assert.Equal(new[] { "2", "2.500", "2.000", "0.500", "kg" }, ParseParts(sp, Jwe, 2,
+                    "\r\nT.W.:\r\n0.500 kg\r\nN.W.:", "\r\n2.000 kg\r\nG.W.:\r\n", "2.500 kg\r\n~P1\r\n"));
+                // a count printout split within its count waits for its end
+                Assert.Equal(new[] { "1", "1.250", "0.0125kg/pcs", "100", "kg" }, ParseParts(sp, "ZALTARIX JCE Counting Scale Series", 1,
+                    "G.W.:+ 1.250 kg\r\nU.W.: 12.5 g/pcs\r\nTotal: 1", "00 pcs\r\n"));
+                Assert.Equal(new[] { "1", "1.250", "0.0125kg/pcs", "100", "kg" }, ParseParts(sp, "Zaltarix JWI-700C Counting Indicator Series", 1,
+                    "G.W.:+ 1.250 kg\r\nU.W.: 12.5 g/pcs\r\nTotal: 1", "00 pcs\r\n"));
+                // a balance printout split within its weight waits for its end
+                Assert.Equal(new[] { "2", "12.3456", null, null, "g" }, ParseParts(sp, "ZALTARIX SNUGII Precision Balance", 2,
+                    "ST,GW+ 12.3", "456 g\r\n"));
+                Assert.Equal(new[] { "2", "12.3456", "12.3456", "0.0000", "g" }, ParseParts(sp, "ZALTARIX SNUGIII Precision Balance", 2,
+                    "\x02T.W.:+ 0.0000 g\r\nN.W.:+ 12.3456 g\r\nG.W.:+ 12.3", "456 g\r\nE~P1\x03"));
+            }
+        }
+
+        [Fact]
+        public void AJdiPrintoutIsReadFromItselfNotFromTheOneBefore()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                string[][] read = ParseInTurn(sp, "ZALTARIX JDI", 1,
+                    "\x02G.W.:+ 1.250 kg\r\nU.W.:+ 12.5 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 1.250 kg\r\nT.W.:+ 0.000 kg\r\n\x03",
+                    "\x02G.W.:+ 1.000 kg\r\nU.W.:+ 25.0 g\r\nTotal:+ 40 pcs\r\nN.W.:+ 1.000 kg\r\nT.W.:+ 0.000 kg\r\n\x03");
+                Assert.Equal(new[] { "1", "1.250", "0.0125kg/pcs", "100", "kg" }, read[0]);
+                Assert.Equal(new[] { "1", "1.000", "0.025kg/pcs", "40", "kg" }, read[1]);
+            }
+        }
+
+        [Fact]
+        public void AJdiWeighingAfterACountWithATareReadsItsGross()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                string[][] read = ParseInTurn(sp, "ZALTARIX JDI", 1,
+                    "\x02G.W.:+ 1.750 kg\r\nU.W.:+ 12.5 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 1.250 kg\r\nT.W.:+ 0.500 kg\r\n\x03",
+                    "\x02G.W.:+ 2.500 kg\r\nN.W.:+ 2.000 kg\r\nT.W.:+ 0.500 kg\r\n\x03");
+                // the net weight keeps the sign that follows its label
+                Assert.Equal(new[] { "1", "+1.250", "0.0125kg/pcs", "100", "kg" }, read[0]);
+                Assert.Equal(new[] { "2", "2.500", "+2.000", "0.500", "kg" }, read[1]);
+            }
+        }
+
+        [Fact]
+        public void ABalancePrintoutThatBeginsWithItsGrossLabelGivesItsGross()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                Assert.Equal(new[] { "2", "12.3456", null, null, "g" }, Parse(sp, "ZALTARIX SNUGII Precision Balance", 2,
+                    "GW+ 12.3456 g\r\n"));
+            }
+        }
+
+        [Fact]
+        public void AGramUnitWeightIsGivenInTheUnitOfTheWeight()
+        {
+            using (SerialPort sp = OpenPort())
+            {
+                // 100 pieces of 45.359237 g (0.1 lb) weighed in pounds
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "ZALTARIX JCE Counting Scale Series", 1,
+                    "G.W.:+ 10.000 lb\r\nU.W.: 45.359237 g/pcs\r\nTotal: 100 pcs\r\n"));
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "Zaltarix JWI-700C Counting Indicator Series", 1,
+                    "G.W.:+ 10.000 lb\r\nU.W.: 45.359237 g/pcs\r\nTotal: 100 pcs\r\n"));
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "ZALTARIX JCA Counting Scale Series", 1,
+                    "\r\nJCA\r\nT.W./G.W.\r\n0.000 lb\r\n10.000 lb\r\nN.W.\r\nU.W./PCS\r\n10.000 lb\r\n45.359237 g\r\n100\r\n~P1\r\n"));
+                Assert.Equal(new[] { "1", "10.000", "0.1lb/pcs", "100", "lb" }, Parse(sp, "ZALTARIX JDI", 1,
+                    "\x02G.W.:+ 10.000 lb\r\nU.W.:+ 45.359237 g\r\nTotal:+ 100 pcs\r\nN.W.:+ 10.000 lb\r\nT.W.:+ 0.000 lb\r\n\x03"));
+            }
+        }
+
+        [Fact]
+        public void APortTakesTheConfiguredParity()
+        {
+            B.SerialPortBLL config = new B.SerialPortBLL { ComPort = port, BaudRate = 9600, aParity = "Even", DataBytes = 8, StopBit = "1" };
+            using (SerialPort sp = config.GetPort())
+            {
+                Assert.Equal(Parity.Even, sp.Parity);
+            }
+        }
+
         private static bool PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
