@@ -229,6 +229,9 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // -1 hides the bar and re-enables the form after a failure.
+                ProgressBarSetValue(-1);
             }
         }
         #endregion

@@ -129,6 +129,23 @@ namespace ScaleDataGather.Tests
             Assert.Equal("Total\t\t\t=SUM(D1:D6)\t=SUM(E1:E6)", pricing[6]);
         }
 
+        [Fact]
+        public void GoodsReportThatFailsSaysWhyAndEnablesTheFormAgain()
+        {
+            AddSlip(2, steel, acme, "10", null, null, null);
+            using (printFrm frm = new printFrm())
+            {
+                // the label stencil runs the report on the calling thread
+                frm.Stencil = B.PrintStencil.Inside;
+                frm.Show();
+                // the report's query fails: the database file is damaged
+                File.WriteAllText(Path.Combine(Dir, "ScaleDataGather.Tests.db"), "not a database");
+
+                Assert.NotNull(TestUi.Run(frm, "btnGoods_Click"));
+                Assert.True(frm.Enabled);
+            }
+        }
+
         // Renders each page of a PrintDocument into a bitmap of the page's size.
         private class BitmapPrintController : PrintController
         {
