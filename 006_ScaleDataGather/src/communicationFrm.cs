@@ -144,7 +144,9 @@ namespace ScaleDataGather
                 int? length = SelectPortInfo.GetLength(0);
                 if (length > 0)
                 {
-                    for (int i = 0; i < length; i++)
+                    // Saved rows beyond the rows built above (one per port present now) have no
+                    // controls to go back into.
+                    for (int i = 0; i < length && i <= PortNum0; i++)
                     {
                         // Saved row i goes back into control row i, which need not be the row it
                         // came from, because SaveInfo keeps only ticked rows. Controls.Find

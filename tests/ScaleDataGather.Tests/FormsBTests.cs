@@ -220,6 +220,30 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
+        public void MoreSavedPortsThanPortsPresentStillLoadTheRowsAndCaptions()
+        {
+            M.Ports.SelectPortInfo = new string[,] { { "1", "", "/dev/ttyFORMSB0" }, { "1", "", "/dev/ttyFORMSB1" } };
+            M.brareto_Meter meter = new B.brareto_Meter().GetModel(1);
+            meter.ImagePath = string.Concat(Enumerable.Repeat("../", 20)) + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "meter.png");
+            new B.brareto_Meter().Update(meter);
+            try
+            {
+                using (communicationFrm frm = new communicationFrm())
+                {
+                    // one port present now
+                    frm.PortNum = 1;
+                    Assert.Null(Run(frm, "communicationFrm_Load"));
+                    Assert.True(((CheckBox)frm.Controls.Find("chkStar0", true)[0]).Checked);
+                    Assert.Equal(B.LoadXML.UiUnit_communicationTitle, frm.Text);
+                }
+            }
+            finally
+            {
+                M.Ports.SelectPortInfo = null;
+            }
+        }
+
+        [Fact]
         public void SavedScaleSettingsReachConfigHashTableAndTheIniOperationIniReads()
         {
             string port = "/dev/ttyFORMSB" + Guid.NewGuid().ToString("N").Substring(0, 6);
