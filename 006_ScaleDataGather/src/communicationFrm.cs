@@ -80,8 +80,8 @@ namespace ScaleDataGather
                 // 137 and so on.
                 int picMeterHeight = 8 + picMeterTop;//控件相对于panel顶部的距离,每行递增行间距
                 // The designer already built row 0, so only PortNum - 1 rows are added here,
-                // numbered from 1 upward.
-                int PortNum0 = PortNum - 1;
+                // numbered from 1 upward, and none when no port is present.
+                int PortNum0 = Math.Max(PortNum - 1, 0);
                 ComboBox[] comMeter = new ComboBox[PortNum0];
                 ComboBox[] comPor = new ComboBox[PortNum0];
                 CheckBox[] chkBox = new CheckBox[PortNum0];
