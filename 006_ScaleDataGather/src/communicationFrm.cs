@@ -170,6 +170,7 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle);
             }
 
         }
