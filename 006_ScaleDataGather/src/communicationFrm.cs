@@ -197,7 +197,9 @@ namespace ScaleDataGather
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(LoadXML.UiMsg_MsgSaveFail, LoadXML.UiMsg_MsgTitle);
+            }
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)
