@@ -276,6 +276,7 @@ namespace ScaleDataGather
             }
             catch
             {
+                MessageBox.Show(BLL.LoadXML.UiMsg_MsgSaveFail, BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
