@@ -219,14 +219,17 @@ namespace ScaleDataGather
                 Model.brareto_SupplierSort Model = new ScaleDataGather.Model.brareto_SupplierSort();
                 BLL.brareto_SupplierSort BLL = new ScaleDataGather.BLL.brareto_SupplierSort();
                 // If nothing is selected, indexing throws and the catch ends the handler with no
-                // change.
+                // change, saying that nothing was saved.
                 Model = BLL.GetModel(Convert.ToInt32(dgvSupplierSort.SelectedCells[0].Value));
 
                 Model.IsActive = false;
                 BLL.Update(Model);
                 SupplierSort_DataBind();
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show(ScaleDataGather.BLL.LoadXML.UiMsg_MsgSaveFail, ScaleDataGather.BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         //删除供应商资料
         private void btnDeleteSupplier_Click(object sender, EventArgs e)
