@@ -250,7 +250,10 @@ namespace ScaleDataGather
                 BLL.Update(Model);
                 Supplier_DataBind();
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show(ScaleDataGather.BLL.LoadXML.UiMsg_MsgSaveFail, ScaleDataGather.BLL.LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
 
