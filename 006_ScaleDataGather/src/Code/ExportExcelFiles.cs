@@ -32,6 +32,7 @@ namespace ScaleDataGather.Code
             if (key_2003 != null)
             {
                 string ExcelKey2003 = key_2003.GetValue("Path").ToString();
+                key_2003.Close();
                 // The Path value is joined to "Excel.exe" with no separator added, so it only
                 // matches when the stored path already ends with a backslash.
                 if (File.Exists(ExcelKey2003 + "Excel.exe"))
@@ -42,6 +43,7 @@ namespace ScaleDataGather.Code
             if (key_2007 != null)
             {
                 string ExcelKey2007 = key_2007.GetValue("Path").ToString();
+                key_2007.Close();
                 if (File.Exists(ExcelKey2007 + "Excel.exe"))
                 {
                     excelVersion = "2007";
@@ -50,6 +52,7 @@ namespace ScaleDataGather.Code
             if (key_2010 != null)
             {
                 string ExcelKey2010 = key_2010.GetValue("Path").ToString();
+                key_2010.Close();
                 if (File.Exists(ExcelKey2010 + "Excel.exe"))
                 {
                     excelVersion = "2010";
@@ -58,6 +61,7 @@ namespace ScaleDataGather.Code
             if (key_2012 != null)
             {
                 string ExcelKey2012 = key_2012.GetValue("Path").ToString();
+                key_2012.Close();
                 if (File.Exists(ExcelKey2012 + "Excel.exe"))
                 {
                     excelVersion = "2012";
