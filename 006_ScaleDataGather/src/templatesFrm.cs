@@ -1024,6 +1024,7 @@ namespace ScaleDataGather
 
                 graph_Template.DrawImage(myBitmap,
                 barCode.Location.X, barCode.Location.Y);//写入条码
+                myBitmap.Dispose();
             }
 
             Point p = Point.Empty;
@@ -1045,6 +1046,7 @@ namespace ScaleDataGather
                     graph_Template.DrawString(lbl_Tem.Text, lbl_Tem.Font, myBrush, p);
                 }
             }
+            myBrush.Dispose();
 
             MemoryStream m = new MemoryStream();
             // The preview is stored as BMP bytes in cutline.
