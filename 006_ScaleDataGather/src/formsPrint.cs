@@ -229,6 +229,7 @@ namespace ScaleDataGather
             {
                 g.DrawString(o.Text, o.font, mySolidBrush, new Point(o.X, o.Y));
             }
+            mySolidBrush.Dispose();
 
             // The page index advances after each page; it is reset to 0 on the last page so a
             // second run of the same document (for example printing from the preview window after
