@@ -92,6 +92,9 @@ namespace ScaleDataGather
 
             ppg.Document = pd;
             ppg.ShowDialog();
+            ppg.Dispose();
+            ico.Dispose();
+            pd.Dispose();
         }
 
         /// <summary>
@@ -136,6 +139,9 @@ namespace ScaleDataGather
 
             ppg.Document = pd;
             ppg.ShowDialog();
+            ppg.Dispose();
+            ico.Dispose();
+            pd.Dispose();
         }
 
 
