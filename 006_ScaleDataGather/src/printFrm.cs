@@ -599,6 +599,8 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
+                this.WindowState = FormWindowState.Normal;
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally//目的保证用户是按取消或确定按钮也会调用的方法
             {
