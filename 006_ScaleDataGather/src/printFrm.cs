@@ -568,15 +568,17 @@ namespace ScaleDataGather
         /// </summary>
         public void PrintPriviewExcelFile()
         {
+            DateTime beforDT = System.DateTime.Now, afterDT = beforDT;
             try
             {
                 this.WindowState = FormWindowState.Minimized;
                 // The two timestamps bracket the creation of Excel and are passed to
-                // ExcelHelper.KillExcelProcesses afterwards.
-                DateTime beforDT = System.DateTime.Now;
+                // ExcelHelper.KillExcelProcesses afterwards, by the catch too when a later step
+                // fails.
+                beforDT = System.DateTime.Now;
                 Excel.ApplicationClass MyApp = new Excel.ApplicationClass();
                 MyApp.Visible = true;
-                DateTime afterDT = System.DateTime.Now;
+                afterDT = System.DateTime.Now;
                 // The third argument opens temp.xls read-only, so the preview never writes back to
                 // it.
                 Excel.Workbook wBook = MyApp.Workbooks.Open(SaveFilePath, 0, true, 5, Missing.Value, Missing.Value,
@@ -599,6 +601,7 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
+                ExcelHelper.KillExcelProcesses(beforDT, afterDT);
                 this.WindowState = FormWindowState.Normal;
                 MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
