@@ -274,7 +274,7 @@ namespace ScaleDataGather
         private void ViewExcel()
         {
 
-            this.WindowState = FormWindowState.Minimized;
+            this.Invoke(new MethodInvoker(delegate { this.WindowState = FormWindowState.Minimized; }));
             // The timestamps taken before and after creating the Excel instance are handed to
             // KillExcelProcesses to pick out the process started here.
             DateTime beforDT = System.DateTime.Now;
@@ -294,7 +294,7 @@ namespace ScaleDataGather
             ExcelApp.Visible = false;
             ExcelSheet = null;
             ExcelHelper.KillExcelProcesses(beforDT, afterDT);
-            this.WindowState = FormWindowState.Normal;
+            this.Invoke(new MethodInvoker(delegate { this.WindowState = FormWindowState.Normal; }));
         }
 
         protected override void Dispose(bool disposing)
