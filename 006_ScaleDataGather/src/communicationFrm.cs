@@ -80,8 +80,8 @@ namespace ScaleDataGather
                 // 137 and so on.
                 int picMeterHeight = 8 + picMeterTop;//控件相对于panel顶部的距离,每行递增行间距
                 // The designer already built row 0, so only PortNum - 1 rows are added here,
-                // numbered from 1 upward.
-                int PortNum0 = PortNum - 1;
+                // numbered from 1 upward, and none when no port is present.
+                int PortNum0 = Math.Max(PortNum - 1, 0);
                 ComboBox[] comMeter = new ComboBox[PortNum0];
                 ComboBox[] comPor = new ComboBox[PortNum0];
                 CheckBox[] chkBox = new CheckBox[PortNum0];
@@ -144,7 +144,9 @@ namespace ScaleDataGather
                 int? length = SelectPortInfo.GetLength(0);
                 if (length > 0)
                 {
-                    for (int i = 0; i < length; i++)
+                    // Saved rows beyond the rows built above (one per port present now) have no
+                    // controls to go back into.
+                    for (int i = 0; i < length && i <= PortNum0; i++)
                     {
                         // Saved row i goes back into control row i, which need not be the row it
                         // came from, because SaveInfo keeps only ticked rows. Controls.Find
@@ -168,6 +170,7 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle);
             }
 
         }
@@ -194,7 +197,9 @@ namespace ScaleDataGather
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(LoadXML.UiMsg_MsgSaveFail, LoadXML.UiMsg_MsgTitle);
+            }
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)

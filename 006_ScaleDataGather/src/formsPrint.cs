@@ -92,6 +92,9 @@ namespace ScaleDataGather
 
             ppg.Document = pd;
             ppg.ShowDialog();
+            ppg.Dispose();
+            ico.Dispose();
+            pd.Dispose();
         }
 
         /// <summary>
@@ -136,6 +139,9 @@ namespace ScaleDataGather
 
             ppg.Document = pd;
             ppg.ShowDialog();
+            ppg.Dispose();
+            ico.Dispose();
+            pd.Dispose();
         }
 
 
@@ -229,6 +235,7 @@ namespace ScaleDataGather
             {
                 g.DrawString(o.Text, o.font, mySolidBrush, new Point(o.X, o.Y));
             }
+            mySolidBrush.Dispose();
 
             // The page index advances after each page; it is reset to 0 on the last page so a
             // second run of the same document (for example printing from the preview window after

@@ -229,6 +229,9 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // -1 hides the bar and re-enables the form after a failure.
+                ProgressBarSetValue(-1);
             }
         }
         #endregion
@@ -565,15 +568,17 @@ namespace ScaleDataGather
         /// </summary>
         public void PrintPriviewExcelFile()
         {
+            DateTime beforDT = System.DateTime.Now, afterDT = beforDT;
             try
             {
                 this.WindowState = FormWindowState.Minimized;
                 // The two timestamps bracket the creation of Excel and are passed to
-                // ExcelHelper.KillExcelProcesses afterwards.
-                DateTime beforDT = System.DateTime.Now;
+                // ExcelHelper.KillExcelProcesses afterwards, by the catch too when a later step
+                // fails.
+                beforDT = System.DateTime.Now;
                 Excel.ApplicationClass MyApp = new Excel.ApplicationClass();
                 MyApp.Visible = true;
-                DateTime afterDT = System.DateTime.Now;
+                afterDT = System.DateTime.Now;
                 // The third argument opens temp.xls read-only, so the preview never writes back to
                 // it.
                 Excel.Workbook wBook = MyApp.Workbooks.Open(SaveFilePath, 0, true, 5, Missing.Value, Missing.Value,
@@ -596,6 +601,9 @@ namespace ScaleDataGather
             }
             catch (Exception ex)
             {
+                ExcelHelper.KillExcelProcesses(beforDT, afterDT);
+                this.WindowState = FormWindowState.Normal;
+                MessageBox.Show(ex.Message, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally//目的保证用户是按取消或确定按钮也会调用的方法
             {
