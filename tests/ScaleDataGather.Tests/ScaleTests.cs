@@ -61,24 +61,13 @@ namespace ScaleDataGather.Tests
         // Calls the parser as FrmSerialScale.GetData does, until it reports a whole record.
         private string[] Parse(SerialPort sp, string meterModel, int meterTypeID, string frame)
         {
-            Send(frame);
-            string GW = "", NW = "", TW = "", rest = "", unit = "";
-            bool isWeight = false, done = false;
-            for (int i = 0; i < 20 && !done; i++)
-            {
-                B.SerialPortBLL.getComPortDataInfo(meterModel, ref sp, ref GW, ref NW, ref TW, ref rest, ref unit,
-                    ref meterTypeID, ref isWeight, ref done);
-            }
-            return new[] { meterTypeID.ToString(), GW, NW, TW, unit };
+            return ParseParts(sp, meterModel, meterTypeID, frame);
         }
 
         [Fact]
         public void ParserReadsAFrameOfEachMeterType()
         {
-            SerialPort sp = new SerialPort(port, 9600, Parity.None, 8, StopBits.One);
-            sp.Encoding = Encoding.ASCII;
-            sp.ReadTimeout = 2000;
-            sp.Open();
+            SerialPort sp = OpenPort();
             try
             {
                 // weighing: gross, net, tare and unit
@@ -100,10 +89,7 @@ namespace ScaleDataGather.Tests
         [Fact]
         public void ANegativeReadingKeepsItsSignWithTheNumberAndItsUnit()
         {
-            SerialPort sp = new SerialPort(port, 9600, Parity.None, 8, StopBits.One);
-            sp.Encoding = Encoding.ASCII;
-            sp.ReadTimeout = 2000;
-            sp.Open();
+            SerialPort sp = OpenPort();
             try
             {
                 Assert.Equal(new[] { "2", "-1.000", "-1.000", "0.000", "kg" }, Parse(sp, Jwe, 2,
