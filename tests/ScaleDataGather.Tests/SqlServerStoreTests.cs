@@ -32,10 +32,10 @@ namespace ScaleDataGather.Tests
 
             // Each RunProcedure call passes the SqlParameters declared since the call before it.
             DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(root.FullName, "005_ScaleDataGatherDAL"))) root = root.Parent;
+            while (!Directory.Exists(Path.Combine(root.FullName, "ScaleDataGather.DAL"))) root = root.Parent;
             List<string> wrong = new List<string>();
             int calls = 0;
-            foreach (string file in Directory.GetFiles(Path.Combine(root.FullName, "005_ScaleDataGatherDAL", "src"), "*.cs"))
+            foreach (string file in Directory.GetFiles(Path.Combine(root.FullName, "ScaleDataGather.DAL", "src"), "*.cs"))
             {
                 string[] parts = Regex.Split(File.ReadAllText(file), "RunProcedure\\(\\s*\"(\\w+)\"");
                 for (int i = 1; i < parts.Length; i += 2, calls++)
