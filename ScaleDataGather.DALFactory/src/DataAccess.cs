@@ -14,7 +14,7 @@ namespace ScaleDataGather.DALFactory
 		/// the namespace prefix of every data-layer class, so the two must match. A config change
 		/// takes effect only after restart.
 		/// </summary>
-		private static readonly string path=ConfigurationManager.AppSettings["DataBaseType"];
+		private static readonly string assemblyName=ConfigurationManager.AppSettings["DataBaseType"];
 		/// <summary>
 		/// Private constructor so the factory is used only through its static methods.
 		/// </summary>
@@ -26,17 +26,15 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_User CreateBrareto_User()
 		{
-			// With path set to "ScaleDataGather.AccessDAL" this builds
+			// With assemblyName set to "ScaleDataGather.AccessDAL" this builds
 			// "ScaleDataGather.AccessDAL.brareto_User"; the class needs a public parameterless
 			// constructor.
-			string ClassNamespace=path+".brareto_User";
 			// CreateInstance returns null when the class name is not found, and the cast then
 			// yields null rather than throwing; a missing or unloadable assembly makes
 			// Assembly.Load throw instead.
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
 			// A class that exists but does not implement the interface throws InvalidCastException
 			// here.
-			return (Ixmsdd_User)objType;
+			return (Ixmsdd_User)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_User");
 		}
 
 		/// <summary>
@@ -44,9 +42,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_BasicSettings CreateBrareto_BasicSettings()
 		{
-			string ClassNamespace=path+".brareto_BasicSettings";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_BasicSettings)objType;
+			return (Ixmsdd_BasicSettings)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_BasicSettings");
 		}
 
 		/// <summary>
@@ -56,16 +52,14 @@ namespace ScaleDataGather.DALFactory
 		{
             // The desktop-database backend has no version data layer, so this returns null without
             // loading anything; callers must check for null before use.
-            if (path == "ScaleDataGather.AccessDAL")
+            if (assemblyName == "ScaleDataGather.AccessDAL")
             {
                 return null;
             }
 
 			// Past this point the backend is not the desktop database, so the version class must
 			// exist in the configured assembly.
-			string ClassNamespace=path+".brareto_DBVersion";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_DBVersion)objType;
+			return (Ixmsdd_DBVersion)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_DBVersion");
 		}
 
 		/// <summary>
@@ -73,9 +67,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Forms CreateBrareto_Forms()
 		{
-			string ClassNamespace=path+".brareto_Forms";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Forms)objType;
+			return (Ixmsdd_Forms)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Forms");
 		}
 
 		/// <summary>
@@ -83,9 +75,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Goods CreateBrareto_Goods()
 		{
-			string ClassNamespace=path+".brareto_Goods";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Goods)objType;
+			return (Ixmsdd_Goods)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Goods");
 		}
 
 		/// <summary>
@@ -93,9 +83,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_GoodsSort CreateBrareto_GoodsSort()
 		{
-			string ClassNamespace=path+".brareto_GoodsSort";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_GoodsSort)objType;
+			return (Ixmsdd_GoodsSort)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_GoodsSort");
 		}
 
 		/// <summary>
@@ -103,9 +91,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_InterfaceSetting CreateBrareto_InterfaceSetting()
 		{
-			string ClassNamespace=path+".brareto_InterfaceSetting";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_InterfaceSetting)objType;
+			return (Ixmsdd_InterfaceSetting)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_InterfaceSetting");
 		}
 
 		/// <summary>
@@ -113,9 +99,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_InvalidForms CreateBrareto_InvalidForms()
 		{
-			string ClassNamespace=path+".brareto_InvalidForms";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_InvalidForms)objType;
+			return (Ixmsdd_InvalidForms)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_InvalidForms");
 		}
 
 		/// <summary>
@@ -123,9 +107,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Lable CreateBrareto_Lable()
 		{
-			string ClassNamespace=path+".brareto_Lable";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Lable)objType;
+			return (Ixmsdd_Lable)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Lable");
 		}
 
 		/// <summary>
@@ -133,9 +115,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Meter CreateBrareto_Meter()
 		{
-			string ClassNamespace=path+".brareto_Meter";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Meter)objType;
+			return (Ixmsdd_Meter)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Meter");
 		}
 
 		/// <summary>
@@ -143,9 +123,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_MeterType CreateBrareto_MeterType()
 		{
-			string ClassNamespace=path+".brareto_MeterType";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_MeterType)objType;
+			return (Ixmsdd_MeterType)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_MeterType");
 		}
 
 		/// <summary>
@@ -153,9 +131,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Popedom CreateBrareto_Popedom()
 		{
-			string ClassNamespace=path+".brareto_Popedom";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Popedom)objType;
+			return (Ixmsdd_Popedom)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Popedom");
 		}
 
 		/// <summary>
@@ -163,9 +139,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Report CreateBrareto_Report()
 		{
-			string ClassNamespace=path+".brareto_Report";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Report)objType;
+			return (Ixmsdd_Report)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Report");
 		}
 
 		/// <summary>
@@ -173,9 +147,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Sacle_Unit CreateBrareto_Sacle_Unit()
 		{
-			string ClassNamespace=path+".brareto_Sacle_Unit";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Sacle_Unit)objType;
+			return (Ixmsdd_Sacle_Unit)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Sacle_Unit");
 		}
 
 		/// <summary>
@@ -183,9 +155,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_serial_number CreateBrareto_serial_number()
 		{
-			string ClassNamespace=path+".brareto_serial_number";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_serial_number)objType;
+			return (Ixmsdd_serial_number)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_serial_number");
 		}
 
 		/// <summary>
@@ -193,9 +163,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_Supplier CreateBrareto_Supplier()
 		{
-			string ClassNamespace=path+".brareto_Supplier";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_Supplier)objType;
+			return (Ixmsdd_Supplier)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_Supplier");
 		}
 
 		/// <summary>
@@ -203,9 +171,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_SupplierSort CreateBrareto_SupplierSort()
 		{
-			string ClassNamespace=path+".brareto_SupplierSort";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_SupplierSort)objType;
+			return (Ixmsdd_SupplierSort)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_SupplierSort");
 		}
 
 		/// <summary>
@@ -213,9 +179,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_templates CreateBrareto_templates()
 		{
-			string ClassNamespace=path+".brareto_templates";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_templates)objType;
+			return (Ixmsdd_templates)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_templates");
 		}
 
 		/// <summary>
@@ -223,9 +187,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_UserPower CreateBrareto_UserPower()
 		{
-			string ClassNamespace=path+".brareto_UserPower";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_UserPower)objType;
+			return (Ixmsdd_UserPower)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_UserPower");
 		}
 
 		/// <summary>
@@ -233,9 +195,7 @@ namespace ScaleDataGather.DALFactory
 		/// </summary>
 		public static Ixmsdd_ViewPage CreateBrareto_ViewPage()
 		{
-			string ClassNamespace=path+".brareto_ViewPage";
-			object objType=Assembly.Load(path).CreateInstance(ClassNamespace);
-			return (Ixmsdd_ViewPage)objType;
+			return (Ixmsdd_ViewPage)Assembly.Load(assemblyName).CreateInstance(assemblyName+".brareto_ViewPage");
 		}
 	}
 }
