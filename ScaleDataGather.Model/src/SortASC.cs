@@ -13,9 +13,7 @@ namespace ScaleDataGather.Model
         /// </summary>
         public int Compare(ServerDBVersion verX, ServerDBVersion verY)
         {
-            string x = verX.ver;
-            string y = verY.ver;
-            return x.CompareTo(y);
+            return verX.ver.CompareTo(verY.ver);
         }
     }
 }

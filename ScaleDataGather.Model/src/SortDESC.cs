@@ -13,9 +13,7 @@ namespace ScaleDataGather.Model
         /// </summary>
         public int Compare(ServerDBVersion verX, ServerDBVersion verY)
         {
-            string x = verX.ver;
-            string y = verY.ver;
-            return y.CompareTo(x);
+            return verY.ver.CompareTo(verX.ver);
         }      
 
     }
