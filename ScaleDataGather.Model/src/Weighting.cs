@@ -43,9 +43,9 @@ namespace ScaleDataGather.Model
 
             if (match.Success)
             {
-                // The first character must not be G, W, colon or plus, so it starts at the number:
-                // "G.W.:12.5kg" gives ".:12.5"? No; the dot after W is allowed, giving ".:" is
-                // excluded by the colon, and the result is "12.5".
+                // The first character must not be G, W, colon or plus, and a dot of the label is
+                // followed by a letter or colon, so the match starts at the number: "G.W.:12.5kg"
+                // gives "12.5".
                 gw = Regex.Match(match.Value, @"[^GW:+][.\d+-]+").Value;
             }
 
