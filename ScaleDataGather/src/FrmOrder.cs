@@ -215,7 +215,7 @@ namespace ScaleDataGather
             int index = order.Value.IndexOf("-");
             if (index != order.Value.Length - 1)
             {
-                _order = (Order)order;
+                _order = order;
                 this.DialogResult = DialogResult.OK;
             }
             else
@@ -223,7 +223,7 @@ namespace ScaleDataGather
                 // _order is set before the prompt. A cancelled prompt leaves it set while the
                 // dialog stays open, so callers should go by DialogResult, not by Order being
                 // non-null.
-                _order = (Order)order;
+                _order = order;
                 FrmPrompt frmPrompt = new FrmPrompt(order.Value);
                 if (frmPrompt.ShowDialog() == DialogResult.OK)
                 {

@@ -59,8 +59,8 @@ namespace ScaleDataGather
                 label2.Text = ScaleID;
                 this.MeterID = Int32.Parse(MeterID);
 
-                BLL.brareto_Meter xmsm = new BLL.brareto_Meter();
-                DataSet ds= xmsm.GetList("MeterID=" + MeterID);
+                BLL.brareto_Meter meterBll = new BLL.brareto_Meter();
+                DataSet ds= meterBll.GetList("MeterID=" + MeterID);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     MeterTypeID = ds.Tables[0].Rows[0]["MeterTypeID"].ToString();
@@ -207,9 +207,9 @@ namespace ScaleDataGather
                 lblAlarmMessage.Text = LoadXML.UiMsg_ConfigError1;
                 return false;
             }
-            int isOk = PublicMethod.IsLegality(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["LowValue"].ToString(),
+            int legality = PublicMethod.IsLegality(ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["LowValue"].ToString(),
                 ConfigHashTable.GetConfigHashTable().GetConfigByGuid(ScaleID)["HightValue"].ToString(), Weight);
-            switch (isOk)
+            switch (legality)
             {
                 case 0://输出值正常
                     return true;
@@ -383,11 +383,10 @@ namespace ScaleDataGather
         {
             try
             {
-                string GW = "", NW = "", TW = "", strSelesct = "";
+                string GW = "", NW = "", TW = "", partialRecord = "";
                 string stype = "";
                 bool revsuccess = false;
                 bool isWeight = false;
-                string nameStr = ScaleName;
                 // An empty MeterTypeID, when no meter row was found, makes int.Parse throw, which
                 // ends the thread through the outer catch.
                 int iMeterTypeID = int.Parse(MeterTypeID);
@@ -398,7 +397,7 @@ namespace ScaleDataGather
                     Thread.Sleep(500);
                     // The same variables are passed by ref on every loop, so whatever this call
                     // leaves in them carries into the next pass, including iMeterTypeID.
-                    SerialPortBLL.getComPortDataInfo(nameStr, ref serialPort, ref GW, ref NW, ref TW, ref strSelesct,
+                    SerialPortBLL.getComPortDataInfo(ScaleName, ref serialPort, ref GW, ref NW, ref TW, ref partialRecord,
                         ref stype, ref iMeterTypeID, ref isWeight, ref revsuccess);
                     if (revsuccess)
                     {
@@ -489,7 +488,7 @@ namespace ScaleDataGather
                                 }
                             }
                         }));
-                        strSelesct = "";
+                        partialRecord = "";
                     }
                 }
             }
@@ -551,8 +550,7 @@ namespace ScaleDataGather
                 model.Price = TW == null ? (decimal?)null : decimal.Parse(TW);
                 model.TotalValue = NW == null ? (decimal?)null : decimal.Parse(NW);
             }
-            BLL.brareto_Forms o = new BLL.brareto_Forms();
-            int id=o.Add(model);
+            int id=new BLL.brareto_Forms().Add(model);
             this.FrmBannerAddForm(id);
             if (OperationXML.IsRealPrint())
             {
