@@ -75,17 +75,17 @@ namespace ScaleDataGather
                 comMeter0.ValueMember = "meterID";
 
                 //动态添加控件
-                int picMeterTop = 43;  //控件行间距
+                int rowSpacing = 43;  //控件行间距
                 // Row 0 sits at y = 8, so the added rows start one pitch lower, at 51, then 94,
                 // 137 and so on.
-                int picMeterHeight = 8 + picMeterTop;//控件相对于panel顶部的距离,每行递增行间距
+                int rowTop = 8 + rowSpacing;//控件相对于panel顶部的距离,每行递增行间距
                 // The designer already built row 0, so only PortNum - 1 rows are added here,
                 // numbered from 1 upward, and none when no port is present.
-                int PortNum0 = Math.Max(PortNum - 1, 0);
-                ComboBox[] comMeter = new ComboBox[PortNum0];
-                ComboBox[] comPor = new ComboBox[PortNum0];
-                CheckBox[] chkBox = new CheckBox[PortNum0];
-                for (int i = 0; i < PortNum0; i++)
+                int addedRows = Math.Max(PortNum - 1, 0);
+                ComboBox[] comMeter = new ComboBox[addedRows];
+                ComboBox[] comPor = new ComboBox[addedRows];
+                CheckBox[] chkBox = new CheckBox[addedRows];
+                for (int i = 0; i < addedRows; i++)
                 {
                     // Each combo gets its own DataSet. Combos bound to the same table on one form
                     // share a binding position, so choosing a meter in one would change all of
@@ -96,7 +96,7 @@ namespace ScaleDataGather
                     // Names must end in the row number. CheckStatEvent, SaveInfo and
                     // getCheckedStar find a row's other controls by swapping this prefix.
                     string ComMeterName = "ComMeter" + tempNum;
-                    comMeter[i].Location = new System.Drawing.Point(200, picMeterHeight);//仪表下拉框位置
+                    comMeter[i].Location = new System.Drawing.Point(200, rowTop);//仪表下拉框位置
                     comMeter[i].Name = ComMeterName;
                     comMeter[i].Size = new System.Drawing.Size(237, 50);
                     comMeter[i].SelectedIndexChanged += new System.EventHandler(this.ComMeterChangIndex);
@@ -108,7 +108,7 @@ namespace ScaleDataGather
                     //启用多选框
                     chkBox[i] = new CheckBox();
                     string ChkStarName = "chkStar" + tempNum;
-                    chkBox[i].Location = new System.Drawing.Point(16, picMeterHeight);//启用多选框位置
+                    chkBox[i].Location = new System.Drawing.Point(16, rowTop);//启用多选框位置
                     chkBox[i].Name = ChkStarName;
                     chkBox[i].Text = LoadXML.UiFrm_ChkStart;
                     chkBox[i].Size = new System.Drawing.Size(48, 16);
@@ -117,7 +117,7 @@ namespace ScaleDataGather
                     //端口
                     comPor[i] = new ComboBox();
                     string comPortName = "comPort" + tempNum;
-                    comPor[i].Location = new System.Drawing.Point(70, picMeterHeight);//端口下拉框位置
+                    comPor[i].Location = new System.Drawing.Point(70, rowTop);//端口下拉框位置
                     comPor[i].Name = comPortName;
                     comPor[i].Size = new System.Drawing.Size(93, 20);
                     comPor[i].Items.AddRange(SerialPort.GetPortNames());
@@ -126,7 +126,7 @@ namespace ScaleDataGather
                     comPor[i].Enabled = false;
                     comPor[i].DropDownStyle = ComboBoxStyle.DropDownList;//组合框下拉样式列表
 
-                    picMeterHeight += picMeterTop;
+                    rowTop += rowSpacing;
                 }
                 panel1.Controls.AddRange(comMeter);
                 panel1.Controls.AddRange(comPor);
@@ -141,12 +141,12 @@ namespace ScaleDataGather
                 {
                     SelectPortInfo = OperationXML.getSaveComInfo();
                 }
-                int? length = SelectPortInfo.GetLength(0);
+                int length = SelectPortInfo.GetLength(0);
                 if (length > 0)
                 {
                     // Saved rows beyond the rows built above (one per port present now) have no
                     // controls to go back into.
-                    for (int i = 0; i < length && i <= PortNum0; i++)
+                    for (int i = 0; i < length && i <= addedRows; i++)
                     {
                         // Saved row i goes back into control row i, which need not be the row it
                         // came from, because SaveInfo keeps only ticked rows. Controls.Find
@@ -217,8 +217,7 @@ namespace ScaleDataGather
             try
             {
                 this.Port.Close();
-                bool ifThreadisAlive = thread.IsAlive;
-                if (ifThreadisAlive)
+                if (thread.IsAlive)
                 {
                     thread.Abort();
                 }
@@ -281,8 +280,7 @@ namespace ScaleDataGather
                 // matching row's image is shown, and no match leaves the current picture.
                 string filterString = "MeterID=" + meterID;
                 System.Data.DataSet ds = meterBll.GetList(filterString);
-                int cout = ds.Tables[0].Rows.Count;
-                if (cout > 0)
+                if (ds.Tables[0].Rows.Count > 0)
                 {
                     picMeter.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/" + ds.Tables[0].Rows[0]["imagePath"].ToString());
                 }
