@@ -94,8 +94,7 @@ namespace ScaleDataGather
                 try
                 {
                     formsPrint print = new formsPrint();
-                    object formIDs = this.btnPrint.Tag;
-                    print.PrintReport(formIDs);
+                    print.PrintReport(this.btnPrint.Tag);
                 }
                 catch (Exception exception)
                 {

@@ -162,13 +162,13 @@ namespace ScaleDataGather
             }
             else
             {
-                Model.brareto_SupplierSort Model = new ScaleDataGather.Model.brareto_SupplierSort();
-                BLL.brareto_SupplierSort Bll = new ScaleDataGather.BLL.brareto_SupplierSort();
+                Model.brareto_SupplierSort model = new ScaleDataGather.Model.brareto_SupplierSort();
+                BLL.brareto_SupplierSort bll = new ScaleDataGather.BLL.brareto_SupplierSort();
 
-                Model.SortDesc = this.txtSupplierSort.Text.Trim();
-                Model.IsActive = true;
+                model.SortDesc = this.txtSupplierSort.Text.Trim();
+                model.IsActive = true;
 
-                Bll.Add(Model);
+                bll.Add(model);
                 this.txtSupplierSort.Text = "";
                 SupplierSort_DataBind();
             }
@@ -216,14 +216,14 @@ namespace ScaleDataGather
                     return;
                 }
 
-                Model.brareto_SupplierSort Model = new ScaleDataGather.Model.brareto_SupplierSort();
-                BLL.brareto_SupplierSort BLL = new ScaleDataGather.BLL.brareto_SupplierSort();
+                Model.brareto_SupplierSort model = new ScaleDataGather.Model.brareto_SupplierSort();
+                BLL.brareto_SupplierSort bll = new ScaleDataGather.BLL.brareto_SupplierSort();
                 // If nothing is selected, indexing throws and the catch ends the handler with no
                 // change, saying that nothing was saved.
-                Model = BLL.GetModel(Convert.ToInt32(dgvSupplierSort.SelectedCells[0].Value));
+                model = bll.GetModel(Convert.ToInt32(dgvSupplierSort.SelectedCells[0].Value));
 
-                Model.IsActive = false;
-                BLL.Update(Model);
+                model.IsActive = false;
+                bll.Update(model);
                 SupplierSort_DataBind();
             }
             catch
@@ -242,12 +242,12 @@ namespace ScaleDataGather
                     return;
                 }
 
-                Model.brareto_Supplier Model = new ScaleDataGather.Model.brareto_Supplier();
-                BLL.brareto_Supplier BLL = new ScaleDataGather.BLL.brareto_Supplier();
-                Model = BLL.GetModel(Convert.ToInt32(dgvSupplier.SelectedCells[0].Value));
+                Model.brareto_Supplier model = new ScaleDataGather.Model.brareto_Supplier();
+                BLL.brareto_Supplier bll = new ScaleDataGather.BLL.brareto_Supplier();
+                model = bll.GetModel(Convert.ToInt32(dgvSupplier.SelectedCells[0].Value));
 
-                Model.IsActive = false;
-                BLL.Update(Model);
+                model.IsActive = false;
+                bll.Update(model);
                 Supplier_DataBind();
             }
             catch
