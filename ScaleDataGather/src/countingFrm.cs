@@ -112,7 +112,7 @@ namespace ScaleDataGather
                     Model.brareto_Forms model = new Model.brareto_Forms();
                     model.ID = 1;
                     model.FormID = "";
-                    model.MeterID = new int?(this.GetMeterID());
+                    model.MeterID = this.GetMeterID();
                     model.SortID = this.GoodsSortID;
                     // These Tags are set only by the goods and supplier pickers, while CheckForm
                     // tests the Text alone. Any parse failure here lands in the catch below and
@@ -141,11 +141,11 @@ namespace ScaleDataGather
                     model.UnitWeight = this.txtUnitW.Text + this.label2.Text;
                     // A non-numeric count throws here, and the save is abandoned through the
                     // catch.
-                    model.Amount = new decimal?(decimal.Parse(this.txtCount.Text));
+                    model.Amount = decimal.Parse(this.txtCount.Text);
                     model.recTypeID = true;
-                    model.CreateTime = new DateTime?(new BLL.brareto_BasicSettings().GetDateTime());
+                    model.CreateTime = new BLL.brareto_BasicSettings().GetDateTime();
                     model.isactive = true;
-                    model.SupplierID = new int?(int.Parse(this.txtCompany.Tag.ToString()));
+                    model.SupplierID = int.Parse(this.txtCompany.Tag.ToString());
                     BLL.brareto_Forms forms = new BLL.brareto_Forms();
                     // A non-null Tag marks the slip as saved. btnPrint_Click refuses to print
                     // while it is null, and it holds the key passed to DataChange and PrintReport.
