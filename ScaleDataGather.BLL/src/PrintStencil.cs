@@ -22,7 +22,7 @@ namespace ScaleDataGather.BLL
         /// 收获单打印机模版
         /// </summary>
         FormModel_1 = 4,
-        // Names printFrm uses for the same templates (GAPS §7.4).
+        // Names printFrm uses for the same templates.
         Real = NoCollectPrint,
         A5 = CollectPrintMaterial,
         B5 = CollectPrintSupplier,
