@@ -20,11 +20,10 @@ namespace ScaleDataGather.BLL
            // ETX.
            string temp_struct = "\u0002{0}{1}{2}{3}{4}\u0003";
            string len = "";
-           System.Text.Encoding Default = System.Text.Encoding.Default;
            // The length counts bytes in the system default encoding, so non-ASCII text may add
            // more than one per character. The "1" adds one byte for the check character. Example:
            // guid "ABC", operation "GET", attribute "" gives 7, written "007".
-           int byteCount = Default.GetByteCount(guid + operation + attribute + "1");
+           int byteCount = System.Text.Encoding.Default.GetByteCount(guid + operation + attribute + "1");
            len = byteCount.ToString();
            while (len.Length < 3) len = "0" + len;
 
