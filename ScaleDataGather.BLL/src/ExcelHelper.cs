@@ -1489,7 +1489,7 @@ namespace ScaleDataGather.BLL
             try
             {
                 //2.将文件写入另存为输出文件
-                ((Excel.Workbook)workBook).SaveAs(outputFile, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing);
+                workBook.SaveAs(outputFile, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing);
 
                 //3.释放资源
                 workBook.Close(null, null, null);
@@ -1581,7 +1581,7 @@ namespace ScaleDataGather.BLL
             {
                 // rowCount / rows is already integer division, so this adds one page for the
                 // partial last page.
-                return Convert.ToInt32(rowCount / rows) + 1;
+                return rowCount / rows + 1;
             }
         }
 
@@ -1647,7 +1647,7 @@ namespace ScaleDataGather.BLL
             try
             {
                 //2.将文件写入另存为输出文件
-                ((Excel.Workbook)workBook).SaveAs(outputFile, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing);
+                workBook.SaveAs(outputFile, missing, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing);
             
                 //3.释放资源
                 workBook.Close(null, null, null);
