@@ -712,9 +712,9 @@ namespace ScaleDataGather.BLL
                 // The unit mode is decided once per sheet from the first record. It is on if
                 // column 4 or 5 matches digits, a hyphen, two digits, a dot and two digits. It is
                 // re-evaluated at each group break from the record starting the new group.
-                bool is_old = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][4].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
-                bool is_new = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][5].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
-                if (is_old || is_new)
+                bool isGrossHongKong = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][4].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
+                bool isSuttleHongKong = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][5].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
+                if (isGrossHongKong || isSuttleHongKong)
                 {
                     isHongKong = true;
                 }
@@ -816,9 +816,9 @@ namespace ScaleDataGather.BLL
                         flagValue = dt.Rows[newRow][flagIndex_HK].ToString();
                         flagValue2 = dt.Rows[newRow][flagIndex].ToString().Trim();
                         #region 样品检查
-                        bool _is_old = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][4].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
-                        bool _is_new = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][5].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
-                        if (_is_old || _is_new)
+                        bool _isGrossHongKong = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][4].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
+                        bool _isSuttleHongKong = System.Text.RegularExpressions.Regex.IsMatch(dt.Rows[newRow][5].ToString().Trim(), @"\d+-\d{2}\.\d{2}");
+                        if (_isGrossHongKong || _isSuttleHongKong)
                         {
                             isHongKong = true;
                         }
