@@ -497,7 +497,7 @@ namespace ScaleDataGather.BLL
          public static readonly string FrmPrompt_MaxTare = OperationXML.ReadXML(UiXML, "LableText", "MaxTare");
          public static readonly string FrmPrompt_MinTare = OperationXML.ReadXML(UiXML, "LableText", "MinTare");
          /// <summary>
-         /// UiUpperLowerError is read from "MessageBox" although it is grouped with the "LableText"
+         /// FrmPrompt_UpperLowerError is read from "MessageBox" although it is grouped with the "LableText"
          /// prompt labels.
          /// </summary>
          public static readonly string FrmPrompt_UpperLowerError = OperationXML.ReadXML(UiXML, "MessageBox", "UpperLowerError");
