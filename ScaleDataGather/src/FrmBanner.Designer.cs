@@ -296,7 +296,7 @@ namespace ScaleDataGather
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new System.Drawing.Size(80, 70);
             this.toolStripButton3.ToolTipText = "退出系统";
-            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
             // 
             // toolStrip1
             // 
@@ -328,7 +328,7 @@ namespace ScaleDataGather
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(80, 70);
             this.toolStripButton5.Text = "通讯端口设置";
-            this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click_1);
+            this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click);
             // 
             // pbcompanyLogo
             // 

@@ -186,14 +186,13 @@ namespace ScaleDataGather
                     int len = ports.GetLength(0);
                     for (int i = 0; i < len; i++)
                     {
-                        string port = ports[i, 0];
+                        string MeterID = ports[i, 0];
                         string ScaleID = ports[i, 1];
-                        string MeterID = ports[i, 2];
-                        // The arguments go in the order MeterID, ScaleID, port. Column 2 of each
-                        // row therefore reaches CreatForm as its first parameter and column 0 as
-                        // its third. The window name, the tab and grid names and the table name
-                        // are all built from that first parameter.
-                        CallbackCreatFormEvent(MeterID, ScaleID, port);
+                        string port = ports[i, 2];
+                        // Each row holds MeterID, meter model and port name. The window name, the
+                        // tab and grid names and the table name are all built from the port, the
+                        // first parameter.
+                        CallbackCreatFormEvent(port, ScaleID, MeterID);
                     }
                     Thread.Sleep(2000);
                 }
@@ -507,10 +506,9 @@ namespace ScaleDataGather
         #endregion
 
         #region 菜单栏和工具栏
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            // This handler is wired to toolStripButton3, the exit button; toolStripButton5 uses
-            // toolStripButton5_Click_1. Close raises FormClosing here, which ends the process.
+            // Close raises FormClosing here, which ends the process.
             if (DialogResult.OK == MessageBox.Show(LoadXML.UiMsg_MsgConfirmExit, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
                 this.Close();
@@ -1147,7 +1145,7 @@ namespace ScaleDataGather
             frm.ShowDialog();
         }
 
-        private void toolStripButton5_Click_1(object sender, EventArgs e)
+        private void toolStripButton5_Click(object sender, EventArgs e)
         {
             communicationFrm frm = new communicationFrm();
             frm.ShowDialog();
