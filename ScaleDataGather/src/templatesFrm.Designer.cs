@@ -230,7 +230,7 @@ namespace ScaleDataGather
             this.txtBarCodeSizeXmm.TabIndex = 3;
             this.txtBarCodeSizeXmm.TabStop = false;
             this.txtBarCodeSizeXmm.Text = "44.98";
-            this.txtBarCodeSizeXmm.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtBarCodeSizeXmm.Click += new System.EventHandler(this.txtSize_Click);
             this.txtBarCodeSizeXmm.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // label11
@@ -250,7 +250,7 @@ namespace ScaleDataGather
             this.txtBarCodeSizeX.TabIndex = 3;
             this.txtBarCodeSizeX.TabStop = false;
             this.txtBarCodeSizeX.Text = "170";
-            this.txtBarCodeSizeX.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtBarCodeSizeX.Click += new System.EventHandler(this.txtSize_Click);
             this.txtBarCodeSizeX.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // label5
@@ -297,7 +297,7 @@ namespace ScaleDataGather
             this.txtBarCodeSizeYmm.TabIndex = 3;
             this.txtBarCodeSizeYmm.TabStop = false;
             this.txtBarCodeSizeYmm.Text = "10.05";
-            this.txtBarCodeSizeYmm.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtBarCodeSizeYmm.Click += new System.EventHandler(this.txtSize_Click);
             this.txtBarCodeSizeYmm.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // label6
@@ -317,7 +317,7 @@ namespace ScaleDataGather
             this.txtBarCodeSizeY.TabIndex = 3;
             this.txtBarCodeSizeY.TabStop = false;
             this.txtBarCodeSizeY.Text = "38";
-            this.txtBarCodeSizeY.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtBarCodeSizeY.Click += new System.EventHandler(this.txtSize_Click);
             this.txtBarCodeSizeY.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // lblBarCodeType
@@ -461,7 +461,7 @@ namespace ScaleDataGather
             this.txtPageSizeXmm.TabIndex = 3;
             this.txtPageSizeXmm.TabStop = false;
             this.txtPageSizeXmm.Text = "56.89";
-            this.txtPageSizeXmm.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtPageSizeXmm.Click += new System.EventHandler(this.txtSize_Click);
             this.txtPageSizeXmm.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // txtPageSizeX
@@ -472,7 +472,7 @@ namespace ScaleDataGather
             this.txtPageSizeX.TabIndex = 3;
             this.txtPageSizeX.TabStop = false;
             this.txtPageSizeX.Text = "215";
-            this.txtPageSizeX.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtPageSizeX.Click += new System.EventHandler(this.txtSize_Click);
             this.txtPageSizeX.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // label9
@@ -510,7 +510,7 @@ namespace ScaleDataGather
             this.txtPageSizeYmm.TabIndex = 3;
             this.txtPageSizeYmm.TabStop = false;
             this.txtPageSizeYmm.Text = "29.9";
-            this.txtPageSizeYmm.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtPageSizeYmm.Click += new System.EventHandler(this.txtSize_Click);
             this.txtPageSizeYmm.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // lblPageX
@@ -539,7 +539,7 @@ namespace ScaleDataGather
             this.txtPageSizeY.TabIndex = 3;
             this.txtPageSizeY.TabStop = false;
             this.txtPageSizeY.Text = "113";
-            this.txtPageSizeY.Click += new System.EventHandler(this.txt_ClientSizeChanged);
+            this.txtPageSizeY.Click += new System.EventHandler(this.txtSize_Click);
             this.txtPageSizeY.Leave += new System.EventHandler(this.txtSize_PXtoMM_Leave);
             // 
             // label4

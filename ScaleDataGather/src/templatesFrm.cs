@@ -294,22 +294,22 @@ namespace ScaleDataGather
                 }
                 else if (o.GetType().Name == "BarcodeControl")
                 {
-                    Cobainsoft.Windows.Forms.BarcodeControl lbl = (Cobainsoft.Windows.Forms.BarcodeControl)o;
+                    Cobainsoft.Windows.Forms.BarcodeControl barcodeControl = (Cobainsoft.Windows.Forms.BarcodeControl)o;
 
-                    int x = lbl.Location.X;
-                    int y = lbl.Location.Y;
+                    int x = barcodeControl.Location.X;
+                    int y = barcodeControl.Location.Y;
 
-                    if (x + lbl.Size.Width > this.pnlPage.Size.Width)
+                    if (x + barcodeControl.Size.Width > this.pnlPage.Size.Width)
                     {
-                        x = this.pnlPage.Size.Width - lbl.Size.Width;
+                        x = this.pnlPage.Size.Width - barcodeControl.Size.Width;
                     }
 
-                    if (y + lbl.Size.Height > this.pnlPage.Size.Height)
+                    if (y + barcodeControl.Size.Height > this.pnlPage.Size.Height)
                     {
-                        y = this.pnlPage.Size.Height - lbl.Size.Height;
+                        y = this.pnlPage.Size.Height - barcodeControl.Size.Height;
                     }
 
-                    lbl.Location = new Point(x, y);
+                    barcodeControl.Location = new Point(x, y);
                 }
             }
 
@@ -669,21 +669,21 @@ namespace ScaleDataGather
                 //如果选择的对象为Label
                 if (this.objSelect.GetType().Name == "Label")
                 {
-                    Label p1 = (Label)this.objSelect;
+                    Label lbl = (Label)this.objSelect;
 
                     switch (e.KeyCode)
                     {
                         case Keys.Left:
-                            p1.Location = new Point(p1.Location.X - 1, p1.Location.Y);
+                            lbl.Location = new Point(lbl.Location.X - 1, lbl.Location.Y);
                             break;
                         case Keys.Right:
-                            p1.Location = new Point(p1.Location.X + 1, p1.Location.Y);
+                            lbl.Location = new Point(lbl.Location.X + 1, lbl.Location.Y);
                             break;
                         case Keys.Up:
-                            p1.Location = new Point(p1.Location.X, p1.Location.Y - 1);
+                            lbl.Location = new Point(lbl.Location.X, lbl.Location.Y - 1);
                             break;
                         case Keys.Down:
-                            p1.Location = new Point(p1.Location.X, p1.Location.Y + 1);
+                            lbl.Location = new Point(lbl.Location.X, lbl.Location.Y + 1);
                             break;
                         default: break;
                     }
@@ -756,14 +756,14 @@ namespace ScaleDataGather
             else
             {
                 // Anything that is not a Label is taken to be the BarcodeControl.
-                Cobainsoft.Windows.Forms.BarcodeControl lbl = (Cobainsoft.Windows.Forms.BarcodeControl)obj;
+                Cobainsoft.Windows.Forms.BarcodeControl barcodeControl = (Cobainsoft.Windows.Forms.BarcodeControl)obj;
 
                 Point newlocation = this.PointToClient(Control.MousePosition);
 
                 int changeX = newlocation.X - mouseOldPoint.X;
                 int changeY = newlocation.Y - mouseOldPoint.Y;
-                int newX = lbl.Location.X + changeX;
-                int newY = lbl.Location.Y + changeY;
+                int newX = barcodeControl.Location.X + changeX;
+                int newY = barcodeControl.Location.Y + changeY;
 
                 if (newX < 0)
                 {
@@ -774,18 +774,18 @@ namespace ScaleDataGather
                     newY = 0;
                 }
 
-                if (newX + lbl.Size.Width > this.pnlPage.Size.Width)
+                if (newX + barcodeControl.Size.Width > this.pnlPage.Size.Width)
                 {
-                    newX = this.pnlPage.Size.Width - lbl.Size.Width;
+                    newX = this.pnlPage.Size.Width - barcodeControl.Size.Width;
                 }
 
-                if (newY + lbl.Size.Height > this.pnlPage.Size.Height)
+                if (newY + barcodeControl.Size.Height > this.pnlPage.Size.Height)
                 {
-                    newY = this.pnlPage.Size.Height - lbl.Size.Height;
+                    newY = this.pnlPage.Size.Height - barcodeControl.Size.Height;
                 }
 
 
-                lbl.Location = new Point(newX, newY);
+                barcodeControl.Location = new Point(newX, newY);
             }
         }
 
@@ -950,7 +950,7 @@ namespace ScaleDataGather
         /// Bound to the size boxes' Click events. It selects the whole text so that typing after a
         /// click replaces the value.
         /// </summary>
-        private void txt_ClientSizeChanged(Object sender, EventArgs e)
+        private void txtSize_Click(Object sender, EventArgs e)
         {
             TextBox txt = (TextBox)sender;
             txt.SelectAll();
@@ -1052,10 +1052,7 @@ namespace ScaleDataGather
             // The preview is stored as BMP bytes in cutline.
             bit_Template.Save(m, System.Drawing.Imaging.ImageFormat.Bmp);
 
-            Byte[] bitData = new Byte[m.Length];
-            bitData = m.ToArray();
-
-            templates.cutline = bitData;
+            templates.cutline = m.ToArray();
 
             try
             {
@@ -1063,8 +1060,7 @@ namespace ScaleDataGather
                 // the label rows need as t_id.
                 if (templates.id == 0)
                 {
-                    int selectID= new BLL.brareto_templates().Add(templates);
-                    templates.id = selectID;
+                    templates.id = new BLL.brareto_templates().Add(templates);
                 }
                 else
                 {
