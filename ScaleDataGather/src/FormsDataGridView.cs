@@ -46,8 +46,8 @@ namespace ScaleDataGather
         private void BindData(int top, string strWhere, string orderField)
         {
             List<ScaleDataGather.Model.brareto_InterfaceSetting> list = new ScaleDataGather.BLL.brareto_InterfaceSetting().GetModelList("");
-            ScaleDataGather.BLL.brareto_Forms frm = new ScaleDataGather.BLL.brareto_Forms();
-            DataTable dt = frm.GetList(top, strWhere, orderField).Tables[0];
+            ScaleDataGather.BLL.brareto_Forms bll = new ScaleDataGather.BLL.brareto_Forms();
+            DataTable dt = bll.GetList(top, strWhere, orderField).Tables[0];
             dgvRecord.DataSource = dt;
 
             dgvRecord.Columns["ID"].Visible = false;

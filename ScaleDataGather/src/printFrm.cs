@@ -93,8 +93,7 @@ namespace ScaleDataGather
             supplierFrm f = new supplierFrm();
             if (DialogResult.OK == f.ShowDialog())
             {
-                Model.brareto_Supplier s = new ScaleDataGather.Model.brareto_Supplier();
-                s = f.Supplier;
+                Model.brareto_Supplier s = f.Supplier;
                 txtSupplier.Text = s.Supplier;
                 txtSupplier.Tag = s;
             }
@@ -824,24 +823,24 @@ namespace ScaleDataGather
                     // ExistsRegedit returns the installed Excel version as text. "2003" selects
                     // the .xls filter and anything else .xlsx. Text that is not a number makes
                     // int.Parse throw, and the catch below shows that.
-                    string s = ExportExcelFiles.ExistsRegedit();
-                    SaveFileDialog friendlyName = new SaveFileDialog();
-                    if (int.Parse(s) == 2003)
+                    string excelVersion = ExportExcelFiles.ExistsRegedit();
+                    SaveFileDialog saveFileDialog = new SaveFileDialog();
+                    if (int.Parse(excelVersion) == 2003)
                     {
-                        friendlyName.Filter = "EXECL文件(*.xls) |*.xls";
+                        saveFileDialog.Filter = "EXECL文件(*.xls) |*.xls";
                     }
                     else
                     {
-                        friendlyName.Filter = "EXECL文件(*.xlsx) |*.xlsx";
+                        saveFileDialog.Filter = "EXECL文件(*.xlsx) |*.xlsx";
                     }
-                    friendlyName.Title = " to EXCEL";
-                    friendlyName.FilterIndex = 0;
+                    saveFileDialog.Title = " to EXCEL";
+                    saveFileDialog.FilterIndex = 0;
                     // Pool threads are MTA and common dialogs need the UI thread, so ShowDialog is
                     // run through Invoke.
-                    if ((DialogResult)this.Invoke(new Func<DialogResult>(friendlyName.ShowDialog)) == DialogResult.OK)
+                    if ((DialogResult)this.Invoke(new Func<DialogResult>(saveFileDialog.ShowDialog)) == DialogResult.OK)
                     {
                         // The third argument true overwrites a file already at the chosen path.
-                        File.Copy(SaveFilePath, friendlyName.FileName, true);
+                        File.Copy(SaveFilePath, saveFileDialog.FileName, true);
                         MessageBox.Show(LoadXML.UiMsg_ExportSuccess, LoadXML.UiMsg_MsgTitle, MessageBoxButtons.OK,
                                         MessageBoxIcon.Asterisk);
                     }
