@@ -67,9 +67,7 @@ namespace ScaleDataGather.AccessDAL
 			parameters[2].Value = model.GoodsDesc;
 			parameters[3].Value = model.IsActive;
 
-            int result;
-			result = DbHelperOleDb.InsertSqlTranIdentity(strSql.ToString(), "brareto_Goods", parameters);
-			return result;
+			return DbHelperOleDb.InsertSqlTranIdentity(strSql.ToString(), "brareto_Goods", parameters);
 		}
 		/// <summary>
 		/// 更新一条数据

@@ -54,9 +54,7 @@ namespace ScaleDataGather.AccessDAL
 			parameters[4].Value = model.Tel;
 			parameters[5].Value = model.IsActive;
 
-			int result;
-			result = DbHelperOleDb.InsertSqlTranIdentity(strSql.ToString(), "brareto_Supplier", parameters);
-			return result;
+			return DbHelperOleDb.InsertSqlTranIdentity(strSql.ToString(), "brareto_Supplier", parameters);
 		}
 		/// <summary>
 		/// 更新一条数据

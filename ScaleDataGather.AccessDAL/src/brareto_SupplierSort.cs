@@ -46,9 +46,7 @@ namespace ScaleDataGather.AccessDAL
 			parameters[0].Value = model.SortDesc;
 			parameters[1].Value = model.IsActive;
 
-			int result;
-			result = DbHelperOleDb.InsertSqlTranIdentity(strSql.ToString(), "brareto_SupplierSort", parameters);
-			return result;
+			return DbHelperOleDb.InsertSqlTranIdentity(strSql.ToString(), "brareto_SupplierSort", parameters);
 		}
 		/// <summary>
 		/// 更新一条数据

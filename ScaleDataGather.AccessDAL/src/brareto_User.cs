@@ -172,7 +172,7 @@ namespace ScaleDataGather.AccessDAL
 		{
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@UserName", OleDbType.VarChar,50)};
-			parameters[0].Value = (object)userName ?? string.Empty;
+			parameters[0].Value = userName ?? string.Empty;
 			return parameters;
 		}
 

@@ -122,8 +122,8 @@ namespace ScaleDataGather.AccessDAL
 					sort=SortType.DESC;
 				else if (strOrder.ToLower().IndexOf("asc")>=0)
 				{
-					string[] b = strOrder.ToLower().Split(' ');
-					if (2 == b.Length && b[1].Equals("asc"))
+					string[] SortStr = strOrder.ToLower().Split(' ');
+					if (2 == SortStr.Length && SortStr[1].Equals("asc"))
 						sort=SortType.ASC;
 				}
             }
@@ -155,10 +155,10 @@ namespace ScaleDataGather.AccessDAL
 		parameters[9].Direction = ParameterDirection.Output;
 		parameters[10].Direction = ParameterDirection.Output;
 			//创建DataSet
-		DataSet studentDataSet = DbHelperSQL.RunProcedure("SP_ViewPage", parameters, "ds");
+		DataSet ds = DbHelperSQL.RunProcedure("SP_ViewPage", parameters, "ds");
 		TotalCount = (Int32)parameters[9].Value;
 		TotalPageCount = (Int32)parameters[10].Value;
-		return studentDataSet;
+		return ds;
 		}
 
 		/// <summary>
