@@ -31,8 +31,7 @@ namespace ScaleDataGather.DAL
             parameters[2].Value = beginTime;
             parameters[3].Value = endTime;
            // The result table is named "ReportWeighting", so callers can read it by that name.
-           DataSet ds= DbHelperSQL.RunProcedure("SP_brareto_ReportWeighting",parameters,"ReportWeighting");
-           return ds;
+            return DbHelperSQL.RunProcedure("SP_brareto_ReportWeighting",parameters,"ReportWeighting");
         }
 
         /// <summary>
@@ -51,8 +50,7 @@ namespace ScaleDataGather.DAL
             parameters[1].Value = ID;
             parameters[2].Value = beginTime;
             parameters[3].Value = endTime;
-            DataSet ds = DbHelperSQL.RunProcedure("SP_brareto_ReportCounting", parameters, "ReportCounting");
-            return ds;
+            return DbHelperSQL.RunProcedure("SP_brareto_ReportCounting", parameters, "ReportCounting");
         }
 
         /// <summary>
@@ -69,8 +67,7 @@ namespace ScaleDataGather.DAL
             parameters[1].Value = ID;
             parameters[2].Value = beginTime;
             parameters[3].Value = endTime;
-            DataSet ds = DbHelperSQL.RunProcedure("SP_brareto_ReportPriceing", parameters, "ReportPriceing");
-            return ds;
+            return DbHelperSQL.RunProcedure("SP_brareto_ReportPriceing", parameters, "ReportPriceing");
         }
 
         #endregion ExtensionMethod

@@ -137,7 +137,7 @@ namespace ScaleDataGather.DAL
 			int ret=0;
 			SqlParameter[] parameters = {
 					new SqlParameter("@UserName", SqlDbType.VarChar,50)};
-			parameters[0].Value = (object)username ?? string.Empty;
+			parameters[0].Value = username ?? string.Empty;
 
 			DbHelperSQL.RunProcedure("SP_brareto_User_DeleteForms",parameters,out ret);
 			Delete(username);
