@@ -56,9 +56,9 @@ namespace ScaleDataGather.Tests
         public void FactoryCreatesEach005ClassTheProgramCalls()
         {
             // DataAccess reads appSettings DataBaseType once into a static field: set that field, and put it back.
-            FieldInfo path = typeof(DataAccess).GetField("path", BindingFlags.NonPublic | BindingFlags.Static);
-            object kept = path.GetValue(null);
-            path.SetValue(null, "ScaleDataGather.DAL");
+            FieldInfo assemblyName = typeof(DataAccess).GetField("assemblyName", BindingFlags.NonPublic | BindingFlags.Static);
+            object kept = assemblyName.GetValue(null);
+            assemblyName.SetValue(null, "ScaleDataGather.DAL");
             try
             {
                 // brareto_serial_number has no caller in the program.
@@ -70,7 +70,7 @@ namespace ScaleDataGather.Tests
             }
             finally
             {
-                path.SetValue(null, kept);
+                assemblyName.SetValue(null, kept);
             }
         }
     }
