@@ -1,5 +1,5 @@
 // Stand-in for the barcode control Cobainsoft.Windows.Forms.BarcodeControl, outside code that
-// cannot be had here. Written from its callers (006 formsPrint.cs, templatesFrm.cs,
+// cannot be had here. Written from its callers (formsPrint.cs, templatesFrm.cs,
 // templatesFrm.Designer.cs): a Control with the members they use, drawing the barcode of Data
 // through ZXing.Net for the types that package knows; other types are drawn as Code 128.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel (the Excel automation library), outside program that
-// cannot be had here; written from its callers (001 ExcelHelper.cs, 006 printFrm.cs, formsManageFrm.cs,
+// cannot be had here; written from its callers (ExcelHelper.cs, printFrm.cs, formsManageFrm.cs,
 // Code/ExportExcelFiles.cs), called members only.
 // Workbooks, sheets and cells are kept in memory. The one file format, for Workbooks.Open and
 // Workbook.SaveAs, is UTF-8 tab-separated text: line n holds row n, its tab-separated fields are
@@ -26,7 +26,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
     /// What Excel 2003's installer leaves: Excel.exe in its folder (here the program's folder) and that folder
-    /// as value Path of HKLM\SOFTWARE\Microsoft\Office\11.0\Excel\InstallRoot, where 006
+    /// as value Path of HKLM\SOFTWARE\Microsoft\Office\11.0\Excel\InstallRoot, where
     /// Code/ExportExcelFiles.cs looks for it. Mono keeps the registry in files (/etc/mono/registry).
     /// </summary>
     internal static class Installer

@@ -1,6 +1,6 @@
 // Stand-in for the licence web-service proxy ScaleDataGather.ServiceReference1.ZaltarixWebService
 // (a SOAP web reference), outside code that cannot be had here. Written from its callers
-// (006 FrmBanner.cs, SerialFrm.cs). It is a licence server that always refuses: every call throws
+// (FrmBanner.cs, SerialFrm.cs). It is a licence server that always refuses: every call throws
 // WebException, as an unreachable server does, so the callers fall back to their local checks.
 using System;
 using System.Net;

@@ -1,5 +1,5 @@
 // Stand-in for System.Management (WMI), which Mono does not implement (it throws
-// NotImplementedException); called members only, as 001 ClentMACAddress.macaddress() calls them.
+// NotImplementedException); called members only, as ClentMACAddress.macaddress() calls them.
 // A ManagementClass("Win32_NetworkAdapterConfiguration") lists the machine's network adapters from
 // System.Net.NetworkInformation: "MacAddress" as "AA:BB:CC:DD:EE:FF" and "IPEnabled", true only for the
 // first adapter that is up, not loopback and has a hardware address.

@@ -1,5 +1,5 @@
 // Stand-in for the media player control AxWMPLib.AxWindowsMediaPlayer (an ActiveX wrapper),
-// outside code that cannot be had here. Written from its callers (006 FrmSerialScale.Designer.cs,
+// outside code that cannot be had here. Written from its callers (FrmSerialScale.Designer.cs,
 // FrmSerialScale.cs): a Control that plays nothing; it keeps URL, the loop setting and whether it
 // was last told to play or stop.
 using System.ComponentModel;

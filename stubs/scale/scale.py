@@ -4,7 +4,7 @@
 socat joins two pseudo-terminals: the program's end is linked as PORT (default /dev/ttyUSB0,
 a name Mono's SerialPort.GetPortNames lists), the other end is this script's. For each reading
 it is given, the script writes one printout frame of the chosen meter model, exactly as
-001 SerialPortBLL.getComPortDataInfo parses it, and it prints every command the program sends.
+SerialPortBLL.getComPortDataInfo parses it, and it prints every command the program sends.
 
 Usage (as root, since the link goes under /dev):
     python3 stubs/scale/scale.py [--port /dev/ttyUSB0] [--model jwe] [--unit kg] [READING ...]

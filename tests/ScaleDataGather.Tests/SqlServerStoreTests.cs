@@ -11,12 +11,12 @@ using Xunit;
 
 namespace ScaleDataGather.Tests
 {
-    // The SQL Server store (005, DataBaseType ScaleDataGather.DAL). No SQL Server runs here: its script is parsed and
-    // held against the procedures the 005 sources call, and the factory is made to build the store's classes.
+    // The SQL Server store (DataBaseType ScaleDataGather.DAL). No SQL Server runs here: its script is parsed and
+    // held against the procedures its sources call, and the factory is made to build the store's classes.
     public class SqlServerStoreTests
     {
         [Fact]
-        public void ScriptParsesAndDeclaresEachProcedureThe005SourcesCallWithTheirParameters()
+        public void ScriptParsesAndDeclaresEachProcedureTheStoreSourcesCallWithTheirParameters()
         {
             IList<ParseError> errors;
             TSqlScript script;
@@ -53,7 +53,7 @@ namespace ScaleDataGather.Tests
         }
 
         [Fact]
-        public void FactoryCreatesEach005ClassTheProgramCalls()
+        public void FactoryCreatesEachStoreClassTheProgramCalls()
         {
             // DataAccess reads appSettings DataBaseType once into a static field: set that field, and put it back.
             FieldInfo assemblyName = typeof(DataAccess).GetField("assemblyName", BindingFlags.NonPublic | BindingFlags.Static);
